@@ -1,0 +1,5 @@
+using FENLETEC.Classes;
+
+namespace FENLETEC.Repertorium.BalanceSheet
+{
+}
