@@ -9,12 +9,12 @@ using FENLETEC.Classes;
 using FENLETEC.Classes.BasicData;
 using FENLETEC.Classes.Configuration;
 using FENLETEC.Classes.DataBase;
-using FENLETEC.Classes.WindowPanel;
 using FENLETEC.Controls;
 using FENLETEC.Controls.Common;
 using FENLETEC.Controls.ToolStripData;
 
 using ELNEDOR.PrintLib;
+using TELNELIAVersion = FENLETEC.Tool.Version.Version;
 #endregion
 
 namespace FENLETEC.Repertorium.Widoki

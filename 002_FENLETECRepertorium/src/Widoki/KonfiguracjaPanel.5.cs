@@ -9,6 +9,7 @@ using FENLETEC.Repertorium.Forms;
 using FENLETEC.Classes.Configuration;
 using FENLETEC.Controls.Shared;
 using Uslugodawca = FENLETEC.Classes.DataBase.Uslugodawca;
+using TELNELIAVersion = FENLETEC.Tool.Version.Version;
 
 namespace FENLETEC.Repertorium.Widoki
 {

@@ -9,7 +9,7 @@ using FENLETEC.Repertorium.GIIF;
 
 namespace FENLETEC.Repertorium.Widoki
 {
-    public sealed class KursyEuroPanel : Classes.WindowPanel
+    public sealed class KursyEuroPanel : WindowPanel
     {
         private DataSet dse;
         private GroupBox groupBox1;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 namespace FENLETEC.Repertorium.Workers {
     using Classes.Workers;
-    using FENLETEC.Classes.Configuration;
     public class StatusEventArgs : EventArgs {
         public FlagiStatus Status;
 

@@ -9,6 +9,7 @@ using FENLETEC.Classes;
 using FENLETEC.DB;
 using ELNEDOR.PrintLib;
 using Text = System.Drawing.Text;
+using TELNELIAVersion = FENLETEC.Tool.Version.Version;
 
 namespace FENLETEC.Repertorium.Wydruki
 {

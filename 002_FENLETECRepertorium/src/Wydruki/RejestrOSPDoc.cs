@@ -1520,7 +1520,7 @@ namespace FENLETEC.Repertorium.Wydruki
             psInfoPS.PrintPosition = PrintingPositionType.Footer;
             psInfoPS.Size = new SizeF(780F, 12.5F);
             // The program version is read once, when the template is built.
-            psInfoPS.Text = "vendor.example PrintLib v. 0.3 Notaris v. " + FENLETEC.Classes.TELNELIAVersion.ActualVersion;
+            psInfoPS.Text = "vendor.example PrintLib v. 0.3 Notaris v. " + FENLETEC.Tool.Version.Version.ActualVersion;
             psInfoPS.TextAligment = StringAlignment.Near;
 
             stringFormatInfoPS.Alignment = StringAlignment.Near;

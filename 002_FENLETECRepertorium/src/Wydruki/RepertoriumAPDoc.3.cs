@@ -9,6 +9,7 @@ using FENLETEC.Classes;
 using FENLETEC.Classes.Configuration;
 using FENLETEC.Classes.BasicData;
 using FENLETEC.Repertorium.StructClasses;
+using TELNELIAVersion = FENLETEC.Tool.Version.Version;
 
 namespace FENLETEC.Repertorium.Wydruki
 {

@@ -13,6 +13,7 @@ using FENLETEC.Classes.Helpers;
 using FENLETEC.Classes.Wydruki;
 using FENLETEC.Classes.BasicData;
 using FENLETEC.Classes.Configuration;
+using TELNELIAVersion = FENLETEC.Tool.Version.Version;
 
 namespace FENLETEC.Repertorium.Wydruki
 {

@@ -9,6 +9,7 @@ using FENLETEC.Classes.Configuration;
 
 using Controls;
 using System.IO;
+using TELNELIAVersion = FENLETEC.Tool.Version.Version;
 
 namespace FENLETEC.Repertorium.Wydruki
 {	

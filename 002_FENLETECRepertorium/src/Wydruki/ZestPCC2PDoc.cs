@@ -10,6 +10,7 @@ using FENLETEC.Classes.DataBase;
 
 using FENLETEC.Repertorium.Wydruki;
 using FENLETEC.Classes.Configuration;
+using TELNELIAVersion = FENLETEC.Tool.Version.Version;
 
 namespace FENLETEC.Repertorium.Wydruki
 {

@@ -1,0 +1,52 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using FENLETEC.Repertorium;
+using Xunit;
+
+namespace Repertorium.Tests
+{
+    public class MainWindowTests
+    {
+        /// <summary>
+        /// The panel each view in the build opens; a view that comes into the build adds its line.
+        /// </summary>
+        private static readonly Dictionary<RepertoriumView, Type> Widoki = new Dictionary<RepertoriumView, Type>
+        {
+        };
+
+        [Fact]
+        public void StartShowsMainWindowWhoseViewsOpenTheirPanelsAndWorkerStatus()
+        {
+            Ui.Run(() =>
+            {
+                RepertoriumForm okno = Program.UtworzOkno();
+                okno.Show();
+                ToolStrip widoki = (ToolStrip)okno.Controls["widokiToolStrip"];
+                Assert.Equal(Widoki.Keys.Select(w => w + "TSButton").OrderBy(n => n),
+                             widoki.Items.Cast<ToolStripItem>().Select(i => i.Name).OrderBy(n => n));
+                foreach (KeyValuePair<RepertoriumView, Type> widok in Widoki)
+                {
+                    widoki.Items[widok.Key + "TSButton"].PerformClick();
+                    Assert.IsType(widok.Value, okno.AktywnyPanel);
+                    Assert.Same(okno, okno.AktywnyPanel.Parent);
+                    Assert.True(okno.AktywnyPanel.Visible);
+                }
+
+                ToolStripItem status = ((StatusStrip)okno.Controls["statusStrip"]).Items["statusTSLabel"];
+                HashSet<string> stany = new HashSet<string>();
+                DateTime koniec = DateTime.Now.AddSeconds(4);
+                while (DateTime.Now < koniec && stany.Count < 2)
+                {
+                    Application.DoEvents();
+                    stany.Add(status.Text);
+                    Thread.Sleep(50);
+                }
+                okno.Close();
+                Assert.Equal(new[] { "Oczekiwanie", "Praca" }, stany.OrderBy(s => s));
+            });
+        }
+    }
+}
