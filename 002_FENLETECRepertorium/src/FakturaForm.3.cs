@@ -6,6 +6,7 @@ using FENLETEC.DataBase;
 using FENLETEC.Classes;
 using FENLETEC.Classes.BasicData;
 using FENLETEC.Classes.Configuration;
+using LastIdData = FENLETEC.Classes.DataBase.OstatnieId;
 
 namespace FENLETEC.Repertorium
 {

@@ -13,6 +13,7 @@ using System.Drawing.Printing;
 using FENLETEC.Repertorium.Forms;
 using FENLETEC.Repertorium.Wydruki;
 using FENLETEC.Classes.BasicData;
+using LastIdData = FENLETEC.Classes.DataBase.OstatnieId;
 
 namespace FENLETEC.Repertorium
 {

@@ -95,7 +95,7 @@ namespace FENLETEC.Repertorium {
             groups = null;
             // Starts on the register day stored in the current LastIdData, replacing the date text
             // set by the designer.
-            dataTSTextBox.Data = Classes.LastIdData.CurrentData().DataRepertorium;
+            dataTSTextBox.Data = Classes.DataBase.OstatnieId.CurrentData().DataRepertorium;
         }
 
         #region Events
@@ -105,7 +105,7 @@ namespace FENLETEC.Repertorium {
         /// pressed afterwards.
         /// </summary>
         private void biezacyDzienTSMenuItem_Click(object sender, EventArgs e) {
-            dataTSTextBox.Data = Classes.LastIdData.CurrentData().DataRepertorium;
+            dataTSTextBox.Data = Classes.DataBase.OstatnieId.CurrentData().DataRepertorium;
         }
 
         /// <summary>
@@ -151,7 +151,7 @@ namespace FENLETEC.Repertorium {
             // Hidden while the pages are rebuilt, shown again at the end; an exception midway
             // leaves the panel hidden.
             Visible = false;
-            Classes.LastIdData lid = Classes.LastIdData.CurrentData();
+            Classes.DataBase.OstatnieId lid = Classes.DataBase.OstatnieId.CurrentData();
             // The balance day is set before Groups, because assigning Groups is what rebuilds the
             // pages.
             repertorium.Page.Balance.Day = dataTSTextBox.Data;

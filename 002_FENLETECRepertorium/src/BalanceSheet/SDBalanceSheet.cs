@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 
-using DB = FENLETEC.DB.BD;
+using FENLETEC.DB;
 
 namespace FENLETEC.Repertorium.BalanceSheet
 {    
@@ -115,7 +115,7 @@ namespace FENLETEC.Repertorium.BalanceSheet
 
                 DataTable dane;
 
-                dane = DB.SExQueryDT(query);
+                dane = BD.SExQueryDT(query);
 
                 if (dane.Rows.Count > 0)
                 {

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 
-using DB = FENLETEC.DB.BD;
+using FENLETEC.DB;
 
 namespace FENLETEC.Repertorium.BalanceSheet
 {    
@@ -108,7 +108,7 @@ namespace FENLETEC.Repertorium.BalanceSheet
 
                 // SUM always returns one row. It is NULL when nothing matches, which UGBalance
                 // shows as an empty cell.
-                DataTable dane = DB.SExQueryDT(query);
+                DataTable dane = BD.SExQueryDT(query);
 
                 if (dane.Rows.Count > 0)
                 {

@@ -147,7 +147,7 @@ continue;
         private void wyczyscKlientowBT_Click(object sender, EventArgs e)
         {
             // Removes every imported client except those flagged nie_kasoj = 'Y'.
-            FENLETEC.DB.BD b = new FENLETEC.DB.BD(RepertoriumConfiguration.IP, RepertoriumConfiguration.Baza, "DB_USER", "DB_PASSWORD");
+            FENLETEC.DB.BD b = new FENLETEC.DB.BD(RepertoriumConfiguration.IP, RepertoriumConfiguration.Baza, RepertoriumConfiguration.Uzytkownik, RepertoriumConfiguration.Haslo);
             b.ExNonQuery("DELETE FROM p_lorrorix_klient WHERE nie_kasoj <> 'Y'");
             b.Dispose();
         }
