@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using FENLETEC.Classes.Configuration;
 using FENLETEC.Classes.Workers;
 using FENLETEC.Repertorium.Widoki;
 using FENLETEC.Repertorium.Workers;
@@ -97,6 +98,8 @@ namespace FENLETEC.Repertorium
         /// </summary>
         public void UaktualnijUstawienia()
         {
+            RepertoriumConfiguration.Load();
+            RepertoriumConfiguration2.ReadConfiguration();
         }
 
         /// <summary>
