@@ -45,6 +45,8 @@ CREATE TABLE oplata (
   id_klienta_do_pcc BIGINT NOT NULL DEFAULT 0,
   id_klienta_do_os BIGINT NOT NULL DEFAULT 0,
   id_klienta_pl_os BIGINT NOT NULL DEFAULT 0,
+  id_klienta_do_odkw BIGINT NOT NULL DEFAULT 0,
+  id_klienta_do_ug BIGINT NOT NULL DEFAULT 0,
   do_zestawienia_sd CHAR(1) NOT NULL DEFAULT 'N',
   do_zestawienia_pcc CHAR(1) NOT NULL DEFAULT 'N',
   do_zestawienia_os CHAR(1) NOT NULL DEFAULT 'N',
@@ -87,8 +89,33 @@ CREATE TABLE zalacznik (
   nazwa VARCHAR(255) NOT NULL DEFAULT '',
   rozmiar BIGINT NOT NULL DEFAULT 0,
   komentarz TEXT,
+  zawartosc LONGBLOB,
   KEY (id_czynnosci)
 ) DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE stawka_podatku (
+  id_stawki INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  lp INT NOT NULL DEFAULT 0,
+  stawka DECIMAL(5,2) NOT NULL DEFAULT 0,
+  nazwa_skrocona VARCHAR(20) NOT NULL DEFAULT '',
+  nazwa VARCHAR(255) NOT NULL DEFAULT '',
+  aktywna TINYINT(1) NOT NULL DEFAULT 1
+) DEFAULT CHARSET=utf8mb4;
+
+INSERT INTO stawka_podatku VALUES
+  (1, 1, 23, '23%', 'VAT 23%', 1),
+  (2, 2, 8, '8%', 'VAT 8%', 1),
+  (3, 3, 5, '5%', 'VAT 5%', 1),
+  (4, 4, 0, '0%', 'VAT 0%', 1),
+  (5, 5, 0, 'zw.', 'Zwolniona', 1);
+
+INSERT INTO rodzaj VALUES
+  (1, 'Umowy sprzedaży', 102, '1', '1990-01-01', '9999-12-31'),
+  (2, 'Umowy darowizny', 105, '1', '1990-01-01', '9999-12-31'),
+  (3, 'Testamenty', 112, '1', '1990-01-01', '9999-12-31'),
+  (56, 'Protesty weksli', 301, '1', '1990-01-01', '9999-12-31'),
+  (57, 'Poświadczenia', 201, '1', '1990-01-01', '9999-12-31'),
+  (58, 'Wypisy, odpisy i wyciągi', 401, '1', '1990-01-01', '9999-12-31');
 
 -- Parties and office
 
@@ -132,6 +159,8 @@ CREATE TABLE rodzaj_klienta (
 
 CREATE TABLE uslugodawca (
   id_uslugodawcy BIGINT NOT NULL PRIMARY KEY,
+  imie VARCHAR(100) NOT NULL DEFAULT '',
+  nazwisko VARCHAR(100) NOT NULL DEFAULT '',
   nazwa VARCHAR(255) NOT NULL DEFAULT '',
   adres VARCHAR(255) NOT NULL DEFAULT '',
   NIP VARCHAR(13) NOT NULL DEFAULT '',
@@ -255,12 +284,14 @@ CREATE TABLE Informacja (
   szczegoly TEXT
 ) DEFAULT CHARSET=utf8mb4;
 
--- The register's counters: one row with the register day and the next numbers.
+-- The register's counters: one row with the register day, the next numbers and the next ids.
 CREATE TABLE ostatnie_id (
   numer_repertorium BIGINT NOT NULL,
   numer_aktu BIGINT NOT NULL,
   numer_faktury BIGINT NOT NULL,
-  data_repertorium DATE NOT NULL
+  data_repertorium DATE NOT NULL,
+  id_czynnosci BIGINT NOT NULL,
+  id_klienta BIGINT NOT NULL
 ) DEFAULT CHARSET=utf8mb4;
 
-INSERT INTO ostatnie_id VALUES (1, 1, 1, CURDATE());
+INSERT INTO ostatnie_id VALUES (1, 1, 1, CURDATE(), 1, 1);

@@ -4,21 +4,15 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using FENLETEC.Classes;
 using FENLETEC.Classes.BasicData;
-using FENLETEC.Classes.BusinessLogic;
-using FENLETEC.Classes.BusinessLogic.Error;
-using FENLETEC.Classes.BusinessLogic.Values;
 using FENLETEC.Classes.Configuration;
 using FENLETEC.Classes.Configuration.Repertorium;
 using FENLETEC.Classes.DataBase;
-using FENLETEC.Classes.GUI.Deklaracje;
-using FENLETEC.Classes.Names;
 using FENLETEC.Controls;
 using FENLETEC.Controls.Delegates;
 using FENLETEC.Controls.Repertorium;
 using FENLETEC.Controls.Shared;
 using FENLETEC.DataBase;
 using FENLETEC.DB;
-using FENLETEC.Names.GUI;
 
 namespace FENLETEC.Repertorium
 {

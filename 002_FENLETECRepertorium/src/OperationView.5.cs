@@ -6,18 +6,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
-using FENLETEC.ConfigurationAssistant;
-using DataBase;
 
 using FENLETEC.Classes;
 using FENLETEC.Classes.BasicData;
-using FENLETEC.Classes.DataMatrixes;
-using FENLETEC.Classes.Edits;
-using FENLETEC.Classes.Edits.DocumentOperation;
-using FENLETEC.Classes.Exceptions;
-using FENLETEC.Classes.Roles;
-using FENLETEC.Classes.Search;
-using FENLETEC.Classes.Unions;
 
 using FENLETEC.Controls;
 using FENLETEC.Controls.Repertorium;

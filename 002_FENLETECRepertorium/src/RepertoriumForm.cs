@@ -23,11 +23,14 @@ namespace FENLETEC.Repertorium
         private readonly Dictionary<RepertoriumView, Func<WindowPanel>> widoki = new Dictionary<RepertoriumView, Func<WindowPanel>>();
         private readonly Dictionary<RepertoriumView, WindowPanel> panele = new Dictionary<RepertoriumView, WindowPanel>();
         private WindowPanel aktywnyPanel;
+        private MenuStrip scaloneMenu;
 
         public RepertoriumForm()
         {
             InitializeComponent();
             this.Text = "Repertorium " + FENLETEC.Tool.Version.Version.ActualVersion;
+            DodajWidok(RepertoriumView.DodawanieCzynnosci, "Czynności", global::Repertorium.Properties.Resources.ikona_czynnosc, delegate { return new DodawanieCzynnosciPanel(); });
+            DodajWidok(RepertoriumView.RepertoriumDniaDzisiejszego, "Repertorium dnia", global::Repertorium.Properties.Resources.zamknij_dzien, delegate { return new DodawanieCzynnosciPanel(); });
             MainBos.OnStatusChange += MainBos_OnStatusChange;
         }
 
@@ -88,7 +91,9 @@ namespace FENLETEC.Repertorium
         /// </summary>
         public void PolaczMenu(MenuStrip menuPanelu)
         {
-            ToolStripManager.RevertMerge(glowneMenuStrip);
+            if (scaloneMenu != null)
+                ToolStripManager.RevertMerge(glowneMenuStrip, scaloneMenu);
+            scaloneMenu = menuPanelu;
             if (menuPanelu != null)
                 ToolStripManager.Merge(menuPanelu, glowneMenuStrip);
         }

@@ -15,6 +15,8 @@ namespace Repertorium.Tests
         /// </summary>
         private static readonly Dictionary<RepertoriumView, Type> Widoki = new Dictionary<RepertoriumView, Type>
         {
+            { RepertoriumView.DodawanieCzynnosci, typeof(DodawanieCzynnosciPanel) },
+            { RepertoriumView.RepertoriumDniaDzisiejszego, typeof(DodawanieCzynnosciPanel) },
         };
 
         [Fact]

@@ -1,26 +1,95 @@
 using System;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 
 namespace Repertorium.Tests
 {
     /// <summary>
-    /// Runs a test's window code on its own STA thread and hands back what it threw.
+    /// Runs a test's window code on its own STA thread, and drives the dialogs it opens from
+    /// timers, which tick inside their modal loops.
     /// </summary>
     internal static class Ui
     {
+        private static Exception blad;
+
         public static void Run(Action test)
         {
-            Exception blad = null;
+            blad = null;
             Thread watek = new Thread(() =>
             {
                 try { test(); }
-                catch (Exception e) { blad = e; }
+                catch (Exception e) { if (blad == null) blad = e; }
             });
+            watek.IsBackground = true;
             watek.SetApartmentState(ApartmentState.STA);
             watek.Start();
-            watek.Join();
+            if (!watek.Join(TimeSpan.FromMinutes(3)))
+                throw new TimeoutException("The window test did not finish.");
             if (blad != null)
                 throw new Exception(blad.Message, blad);
+        }
+
+        /// <summary>
+        /// Runs akcja once on the first shown form of type T that fits warunek. An error in it is
+        /// kept for Run and closes the form.
+        /// </summary>
+        public static void Gdy<T>(Action<T> akcja, Func<T, bool> warunek = null) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                T okno = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible && (warunek == null || warunek(f)));
+                if (okno == null)
+                    return;
+                timer.Stop();
+                timer.Dispose();
+                try { akcja(okno); }
+                catch (Exception e)
+                {
+                    if (blad == null) blad = e;
+                    okno.Close();
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>
+        /// Answers the next message box with the button that gives odpowiedz, and hands back its
+        /// text through tekst.
+        /// </summary>
+        public static void Komunikat(Action<string> tekst, DialogResult odpowiedz = DialogResult.OK)
+        {
+            Gdy<Form>(okno =>
+            {
+                tekst((string)okno.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(okno));
+                okno.DialogResult = odpowiedz;
+            }, okno => okno.GetType().Name == "MessageBoxForm");
+        }
+
+        public static T Znajdz<T>(Control w, string nazwa) where T : Control
+        {
+            return (T)w.Controls.Find(nazwa, true).Single();
+        }
+
+        public static ToolStripItem Przycisk(Control w, string pasek, string nazwa)
+        {
+            return Znajdz<ToolStrip>(w, pasek).Items[nazwa];
+        }
+
+        /// <summary>
+        /// Lets the window handle what is waiting, e.g. timers and painting.
+        /// </summary>
+        public static void Czekaj(int ms)
+        {
+            DateTime koniec = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < koniec)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
         }
     }
 }

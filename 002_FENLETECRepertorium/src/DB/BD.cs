@@ -24,7 +24,7 @@ namespace FENLETEC.DB
             opis.UserID = user;
             opis.Password = password;
             opis.CharacterSet = "utf8mb4";
-            opis.SslMode = MySqlSslMode.None;
+            opis.SslMode = MySqlSslMode.Disabled;
             opis.AllowUserVariables = true;
             opis.TreatTinyAsBoolean = false;
             opis.AllowZeroDateTime = true;
@@ -79,24 +79,46 @@ namespace FENLETEC.DB
             return polecenie;
         }
 
-        public static DataTable SExQueryDT(string sql)
+        public static DataTable SExQueryDT(string sql, params object[] wartosci)
         {
-            return Wspolne.ExQuery(sql).GetSchemaTable();
+            return Wspolne.ExQuery(sql, wartosci).GetSchemaTable();
         }
 
         /// <summary>
         /// The first value of the result, or "" when there is no row.
         /// </summary>
-        public static string SExQueryS(string sql)
+        public static string SExQueryS(string sql, params object[] wartosci)
         {
-            DataTable wynik = SExQueryDT(sql);
+            DataTable wynik = SExQueryDT(sql, wartosci);
             return wynik.Rows.Count > 0 && wynik.Columns.Count > 0 ? wynik.Rows[0][0].ToString() : "";
         }
 
-        public static int SExNonQuery(string sql)
+        public static int SExNonQuery(string sql, params object[] wartosci)
         {
-            return Wspolne.ExNonQuery(sql);
+            return Wspolne.ExNonQuery(sql, wartosci);
         }
+
+        /// <summary>
+        /// Binds the values to session variables at once, through parameters, and returns their
+        /// names for statement text that is run later on the shared connection, as the Save
+        /// methods that return statements need.
+        /// </summary>
+        public static string[] Zmienne(params object[] wartosci)
+        {
+            string[] nazwy = new string[wartosci.Length];
+            if (wartosci.Length == 0)
+                return nazwy;
+            string[] przypisania = new string[wartosci.Length];
+            for (int i = 0; i < wartosci.Length; i++)
+            {
+                nazwy[i] = "@z" + (++licznikZmiennych);
+                przypisania[i] = nazwy[i] + "=@p" + i;
+            }
+            SExNonQuery("SET " + string.Join(", ", przypisania), wartosci);
+            return nazwy;
+        }
+
+        private static long licznikZmiennych;
 
         public void Dispose()
         {

@@ -25,6 +25,10 @@ namespace FENLETEC.Classes.Configuration
         public static string Baza { get { return Wartosc("Baza"); } set { wartosci["Baza"] = value; } }
         public static string Uzytkownik { get { return Wartosc("Uzytkownik"); } set { wartosci["Uzytkownik"] = value; } }
         public static string Haslo { get { return Wartosc("Haslo"); } set { wartosci["Haslo"] = value; } }
+        /// <summary>
+        /// "0": copies for the tax office are charged; otherwise they are free.
+        /// </summary>
+        public static string BezOplatyUs { get { return Wartosc("BezOplatyUs"); } set { wartosci["BezOplatyUs"] = value; } }
 
         private static string Wartosc(string nazwa)
         {

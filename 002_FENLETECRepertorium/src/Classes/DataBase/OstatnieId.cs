@@ -5,8 +5,8 @@ using FENLETEC.DB;
 namespace FENLETEC.Classes.DataBase
 {
     /// <summary>
-    /// The register's counters, one row of the table ostatnie_id: the register day and the next
-    /// register, deed and invoice numbers. Load opens a transaction on the shared connection and
+    /// The register's counters, one row of the table ostatnie_id: the register day, the next
+    /// register, deed and invoice numbers, and the next ids of entries and archived parties. Load opens a transaction on the shared connection and
     /// holds the row; Save writes it and commits what was done since; Abort rolls back what was
     /// not saved.
     /// </summary>
@@ -16,6 +16,8 @@ namespace FENLETEC.Classes.DataBase
         public long NumerAktu { get; set; }
         public long NumerFaktury { get; set; }
         public DateTime DataRepertorium { get; set; }
+        public long IdCzynnosci { get; set; }
+        public long IdKlienta { get; set; }
 
         public OstatnieId() : this(true)
         {
@@ -35,11 +37,13 @@ namespace FENLETEC.Classes.DataBase
 
         private void Wczytaj(string blokada)
         {
-            DataRow wiersz = BD.SExQueryDT("SELECT numer_repertorium, numer_aktu, numer_faktury, data_repertorium FROM ostatnie_id" + blokada).Rows[0];
+            DataRow wiersz = BD.SExQueryDT("SELECT * FROM ostatnie_id" + blokada).Rows[0];
             NumerRepertorium = Convert.ToInt64(wiersz["numer_repertorium"]);
             NumerAktu = Convert.ToInt64(wiersz["numer_aktu"]);
             NumerFaktury = Convert.ToInt64(wiersz["numer_faktury"]);
             DataRepertorium = Convertions.DateMToR(wiersz["data_repertorium"].ToString());
+            IdCzynnosci = Convert.ToInt64(wiersz["id_czynnosci"]);
+            IdKlienta = Convert.ToInt64(wiersz["id_klienta"]);
         }
 
         public void Load()
@@ -50,8 +54,8 @@ namespace FENLETEC.Classes.DataBase
 
         public void Save()
         {
-            BD.Wspolne.ExNonQuery("UPDATE ostatnie_id SET numer_repertorium=@p0, numer_aktu=@p1, numer_faktury=@p2, data_repertorium=@p3",
-                NumerRepertorium, NumerAktu, NumerFaktury, DataRepertorium.Date);
+            BD.SExNonQuery("UPDATE ostatnie_id SET numer_repertorium=@p0, numer_aktu=@p1, numer_faktury=@p2, data_repertorium=@p3, " +
+                "id_czynnosci=@p4, id_klienta=@p5", NumerRepertorium, NumerAktu, NumerFaktury, DataRepertorium.Date, IdCzynnosci, IdKlienta);
             BD.SExNonQuery("COMMIT");
         }
 

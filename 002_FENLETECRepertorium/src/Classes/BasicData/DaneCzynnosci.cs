@@ -1,0 +1,31 @@
+using System;
+
+namespace FENLETEC.Classes.BasicData
+{
+    /// <summary>
+    /// The data of a register entry (a row of czynnosc). NumerAktu is the deed number: 0 when the
+    /// entry is no notarial deed, -5 when it is given by hand or the entry is a template.
+    /// </summary>
+    public class DaneCzynnosci
+    {
+        public long IdCzynnosci;
+        public NumerRepertorium NumerRepertorium = new NumerRepertorium("");
+        public DateTime Data;
+        public DateTime ZnacznikCzasu;
+        public StatusCzynnosci Status = StatusCzynnosci.Typ.Nowa;
+        public long NumerAktu;
+        public long IdUslugodawcy;
+        public long IdZastUslugodawcy;
+        public long IdReferentaCzynnosci;
+        public string Tytul = "";
+        public string Tresc = "";
+        public string Uwagi = "";
+        public string Strony = "";
+        public string PotwierdzenieOdbioru = "";
+
+        public DaneCzynnosci Kopia()
+        {
+            return (DaneCzynnosci)MemberwiseClone();
+        }
+    }
+}

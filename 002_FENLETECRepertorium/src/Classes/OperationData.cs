@@ -1,0 +1,10 @@
+namespace FENLETEC.Classes
+{
+    /// <summary>
+    /// The data of a listed register entry.
+    /// </summary>
+    public class OperationData
+    {
+        public long IdCzynnosci;
+    }
+}
