@@ -3,8 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using FENLETEC.Classes;
-using FENLETEC.Classes.BalanceSheet;
-using FENLETEC.Classes.Settings;
 using FENLETEC.Controls;
 using FENLETEC.Repertorium.BalanceSheet;
 using FENLETEC.Classes.Configuration;

@@ -31,6 +31,7 @@ namespace FENLETEC.Repertorium
             this.Text = "Repertorium " + FENLETEC.Tool.Version.Version.ActualVersion;
             DodajWidok(RepertoriumView.DodawanieCzynnosci, "Czynności", global::Repertorium.Properties.Resources.ikona_czynnosc, delegate { return new DodawanieCzynnosciPanel(); });
             DodajWidok(RepertoriumView.RepertoriumDniaDzisiejszego, "Repertorium dnia", global::Repertorium.Properties.Resources.zamknij_dzien, delegate { return new DodawanieCzynnosciPanel(); });
+            DodajWidok(RepertoriumView.Przelewy, "Przelewy", null, delegate { return new PrzelewyPanel(); });
             MainBos.OnStatusChange += MainBos_OnStatusChange;
         }
 

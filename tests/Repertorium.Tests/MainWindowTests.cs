@@ -17,6 +17,7 @@ namespace Repertorium.Tests
         {
             { RepertoriumView.DodawanieCzynnosci, typeof(DodawanieCzynnosciPanel) },
             { RepertoriumView.RepertoriumDniaDzisiejszego, typeof(DodawanieCzynnosciPanel) },
+            { RepertoriumView.Przelewy, typeof(FENLETEC.Repertorium.Widoki.PrzelewyPanel) },
         };
 
         [Fact]

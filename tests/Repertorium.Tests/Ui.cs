@@ -69,6 +69,23 @@ namespace Repertorium.Tests
             }, okno => okno.GetType().Name == "MessageBoxForm");
         }
 
+        /// <summary>
+        /// Confirms the next print or file dialog with OK.
+        /// </summary>
+        public static void Dialog()
+        {
+            Gdy<Form>(okno => okno.DialogResult = DialogResult.OK, okno => okno.GetType().Name == "DialogForm");
+        }
+
+        /// <summary>
+        /// Raises a mouse move over the control, as the mouse passing over it does.
+        /// </summary>
+        public static void Mysz(Control nad, int x, int y)
+        {
+            typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(nad, new object[] { new MouseEventArgs(MouseButtons.None, 0, x, y, 0) });
+        }
+
         public static T Znajdz<T>(Control w, string nazwa) where T : Control
         {
             return (T)w.Controls.Find(nazwa, true).Single();

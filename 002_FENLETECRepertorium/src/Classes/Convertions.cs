@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using FENLETEC.Classes.Configuration;
 
 namespace FENLETEC.Classes
 {
@@ -30,6 +31,18 @@ namespace FENLETEC.Classes
         public static double DoubleMToR(string liczba)
         {
             return liczba.Length == 0 ? 0 : double.Parse(liczba, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// An amount (a number, or a number as the database writes it) with two decimals; for the
+        /// register print, 0 is left blank unless the settings ask for 0,00.
+        /// </summary>
+        public static string DoubleToFString(object kwota, RodzajKonwersji rodzaj)
+        {
+            double wartosc = kwota is double ? (double)kwota : DoubleMToR(kwota.ToString());
+            if (wartosc == 0 && rodzaj == RodzajKonwersji.Plik && !RepertoriumConfiguration2.Repertorium.DrukZeroWRep)
+                return "";
+            return wartosc.ToString("F2");
         }
     }
 }

@@ -1,10 +1,14 @@
+using System.Collections.Generic;
+using FENLETEC.Classes.BasicData;
+
 namespace FENLETEC.Classes
 {
     /// <summary>
-    /// A register entry as a list names it.
+    /// A register entry as a list or a print names it: its data and its fee groups.
     /// </summary>
     public class Operation
     {
         public OperationData Data = new OperationData();
+        public List<Oplata> Oplaty = new List<Oplata>();
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Imaging;
-using FENLETEC.Classes.General.Formatowanie;
 using FENLETEC.Classes.DataBase;
 
 namespace FENLETEC.Repertorium.Przelewy

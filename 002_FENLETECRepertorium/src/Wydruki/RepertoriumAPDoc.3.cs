@@ -3,12 +3,10 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using IPL.PrintLib;
-using IPL.PrintLib.Action;
 
 using FENLETEC.Classes;
 using FENLETEC.Classes.Configuration;
 using FENLETEC.Classes.BasicData;
-using FENLETEC.Repertorium.StructClasses;
 using TELNELIAVersion = FENLETEC.Tool.Version.Version;
 
 namespace FENLETEC.Repertorium.Wydruki

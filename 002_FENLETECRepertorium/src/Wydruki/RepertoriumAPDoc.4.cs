@@ -4,13 +4,12 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using Drawing = System.Drawing;
 
-using ELNEDOR.PrintLib;
+using IPL.PrintLib;
+using ELNEDOR = IPL;
 
 using FENLETEC.Classes;
 using FENLETEC.Controls;
 using FENLETEC.Classes.DataBase;
-using FENLETEC.Classes.Helpers;
-using FENLETEC.Classes.Wydruki;
 using FENLETEC.Classes.BasicData;
 using FENLETEC.Classes.Configuration;
 using TELNELIAVersion = FENLETEC.Tool.Version.Version;

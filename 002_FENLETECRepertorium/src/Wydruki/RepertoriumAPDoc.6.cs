@@ -2,12 +2,11 @@ using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using ELNEDOR.PrintLib;
+using IPL.PrintLib;
 using FENLETEC.Classes;
 using FENLETEC.Classes.DataBase;
 using FENLETEC.Classes.Configuration;
 
-using Controls;
 using System.IO;
 using TELNELIAVersion = FENLETEC.Tool.Version.Version;
 
@@ -17,15 +16,8 @@ namespace FENLETEC.Repertorium.Wydruki
 	/// Print document whose banner opens the Repertorium A register for the period DataOd to
 	/// DataDo.
 	/// </summary>
-	public class RepertoriumAPDoc : PrintDoc
+	public partial class RepertoriumAPDoc : PrintDoc
 	{
-		/// <summary>
-		/// DataOd and DataDo must be set before BanerPS is called; otherwise the period shows the
-		/// DateTime default value.
-		/// </summary>
-		public  DateTime DataOd;
-		public  DateTime DataDo;
-		
 		public bool StrABPolaczone=true;
 
 		public RepertoriumAPDoc()

@@ -3,7 +3,7 @@ namespace FENLETEC.Repertorium.Wydruki
     /// <summary>
     /// Dokument wydruku repertorium.
     /// </summary>
-    public partial class RepertoriumAPDoc : ELNEDOR.PrintLib.PrintDoc
+    public partial class RepertoriumAPDoc : IPL.PrintLib.PrintDoc
     {
         /// <summary>
         /// Numer repertorium od którego wydrukować formularze.

@@ -43,7 +43,7 @@ namespace FENLETEC.Classes.BasicData
                 Klienci.Add(kopia);
             }
             if (!zachowajId)
-                Dane.IdCzynnosci = 0;
+                Dane.IdCzynnosci = Dane.RodzinaOplat = 0;
         }
 
         /// <summary>
@@ -64,6 +64,7 @@ namespace FENLETEC.Classes.BasicData
             Dane.IdUslugodawcy = Convert.ToInt64(wiersz["id_uslugodawcy"]);
             Dane.IdZastUslugodawcy = Convert.ToInt64(wiersz["id_zast_not"]);
             Dane.IdReferentaCzynnosci = Convert.ToInt64(wiersz["id_ref_czy"]);
+            Dane.RodzinaOplat = Convert.ToInt64(wiersz["rodzina_oplat"]);
             Dane.Tytul = wiersz["tytul"].ToString();
             Dane.Tresc = wiersz["tresc"].ToString();
             Dane.Uwagi = wiersz["uwagi"].ToString();
@@ -106,15 +107,17 @@ namespace FENLETEC.Classes.BasicData
             }
             if (Dane.IdCzynnosci == 0)
                 Dane.IdCzynnosci = lastId.IdCzynnosci++;
+            if (Dane.RodzinaOplat == 0)
+                Dane.RodzinaOplat = Dane.IdCzynnosci;
             string id = Wartosci(Dane.IdCzynnosci);
             polecenia.Add("INSERT INTO czynnosc (id_czynnosci, numer_repertorium, data, status, numer_aktu, tytul, id_uslugodawcy, " +
-                "id_zast_not, id_ref_czy, znacznik_czasu, strony, tresc, uwagi, potwierdzenie_odbioru) VALUES (" + id + ", " +
+                "id_zast_not, id_ref_czy, rodzina_oplat, znacznik_czasu, strony, tresc, uwagi, potwierdzenie_odbioru) VALUES (" + id + ", " +
                 Wartosci(Dane.NumerRepertorium.CalyNumer, Dane.Data.Date, Dane.Status.ToString(), Dane.NumerAktu, Dane.Tytul,
-                    Dane.IdUslugodawcy, Dane.IdZastUslugodawcy, Dane.IdReferentaCzynnosci, Dane.ZnacznikCzasu, Dane.Strony,
+                    Dane.IdUslugodawcy, Dane.IdZastUslugodawcy, Dane.IdReferentaCzynnosci, Dane.RodzinaOplat, Dane.ZnacznikCzasu, Dane.Strony,
                     Dane.Tresc, Dane.Uwagi, Dane.PotwierdzenieOdbioru) +
                 ") ON DUPLICATE KEY UPDATE numer_repertorium=VALUES(numer_repertorium), data=VALUES(data), status=VALUES(status), " +
                 "numer_aktu=VALUES(numer_aktu), tytul=VALUES(tytul), id_uslugodawcy=VALUES(id_uslugodawcy), id_zast_not=VALUES(id_zast_not), " +
-                "id_ref_czy=VALUES(id_ref_czy), znacznik_czasu=VALUES(znacznik_czasu), strony=VALUES(strony), tresc=VALUES(tresc), " +
+                "id_ref_czy=VALUES(id_ref_czy), rodzina_oplat=VALUES(rodzina_oplat), znacznik_czasu=VALUES(znacznik_czasu), strony=VALUES(strony), tresc=VALUES(tresc), " +
                 "uwagi=VALUES(uwagi), potwierdzenie_odbioru=VALUES(potwierdzenie_odbioru)");
             polecenia.Add("DELETE FROM oplata WHERE id_czynnosci=" + id);
             foreach (Oplata oplata in Oplaty)

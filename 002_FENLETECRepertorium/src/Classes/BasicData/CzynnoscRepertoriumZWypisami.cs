@@ -57,7 +57,8 @@ namespace FENLETEC.Classes.BasicData
         }
 
         /// <summary>
-        /// The statements that store the entry, then each copy with its link.
+        /// The statements that store the entry, then each copy with its link; the copies' fees are
+        /// totalled with the entry's.
         /// </summary>
         public override string Save(OstatnieId lastId)
         {
@@ -65,6 +66,7 @@ namespace FENLETEC.Classes.BasicData
             Zapisz(lastId, polecenia);
             foreach (WypisCzynnosciRepertorium wypis in Wypisy)
             {
+                wypis.Dane.RodzinaOplat = Dane.RodzinaOplat;
                 wypis.Zapisz(lastId, polecenia);
                 string powiazanie = Wartosci(Dane.IdCzynnosci, wypis.Dane.IdCzynnosci);
                 polecenia.Add("DELETE FROM powiazanie_czynnosc_wypis WHERE (id_czynnosci, id_wypisu) = (" + powiazanie + ")");

@@ -17,6 +17,11 @@ namespace FENLETEC.Classes.BasicData
         public long IdUslugodawcy;
         public long IdZastUslugodawcy;
         public long IdReferentaCzynnosci;
+        /// <summary>
+        /// The fee family: the id of the deed whose fees the entry's fees are totalled with (a
+        /// deed and its copies); 0 until saved.
+        /// </summary>
+        public long RodzinaOplat;
         public string Tytul = "";
         public string Tresc = "";
         public string Uwagi = "";

@@ -7,6 +7,7 @@ namespace FENLETEC.Classes.Configuration.Repertorium
     {
         public Wypisy Wypisy { get; set; }
         public Zestawienia Zestawienia { get; set; }
+        public Faktura Faktura { get; set; }
         public long IdDomyslnegoUslugodawcy { get; set; }
         public long IdStawkiPodatkuOplatyNotarialnej { get; set; }
         public bool DodajNapisTelneliaNotarialny { get; set; }
@@ -14,11 +15,32 @@ namespace FENLETEC.Classes.Configuration.Repertorium
         /// The statistics kind given to every copy; 0 gives none.
         /// </summary>
         public int KlasyfikujWypisy { get; set; }
+        public bool PierwszaPusta { get; set; }
+        public bool PodsumowanieOplatWRepA { get; set; }
+        public int StronaRepertoriumA { get; set; }
+        public bool PamietajStrone { get; set; }
+        /// <summary>
+        /// Parts A and B of the register printed side by side on one sheet.
+        /// </summary>
+        public bool DrukRepNa1SrtonieA3 { get; set; }
+        public bool NotariuszWRepA { get; set; }
+        public bool ZastepcaNotWRepA { get; set; }
+        /// <summary>
+        /// Amounts of 0 are printed in the register as 0,00 rather than left blank.
+        /// </summary>
+        public bool DrukZeroWRep { get; set; }
+        public NumeracjaStronType NumeracjaStron { get; set; }
+        public Marginesy MarginesyRepA { get; set; }
+        public Marginesy MarginesyRepB { get; set; }
 
         public Repertorium()
         {
             Wypisy = new Wypisy();
             Zestawienia = new Zestawienia();
+            Faktura = new Faktura();
+            StronaRepertoriumA = 1;
+            MarginesyRepA = new Marginesy();
+            MarginesyRepB = new Marginesy();
         }
     }
 }

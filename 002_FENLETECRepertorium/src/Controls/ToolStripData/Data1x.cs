@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+
+namespace FENLETEC.Controls.ToolStripData
+{
+    /// <summary>
+    /// A picker of one day.
+    /// </summary>
+    public class Data1x : DateTimePicker
+    {
+        public Data1x()
+        {
+            Format = DateTimePickerFormat.Custom;
+            CustomFormat = "yyyy-MM-dd";
+        }
+    }
+}
