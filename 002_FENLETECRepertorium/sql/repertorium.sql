@@ -157,6 +157,13 @@ CREATE TABLE rodzaj_klienta (
   nazwa VARCHAR(100) NOT NULL DEFAULT ''
 ) DEFAULT CHARSET=utf8mb4;
 
+INSERT INTO rodzaj_klienta VALUES
+  (1, 'Osoby fizyczne'),
+  (2, 'Firmy'),
+  (3, 'Sąd'),
+  (4, 'Urząd skarbowy'),
+  (5, 'Urząd gminy');
+
 CREATE TABLE uslugodawca (
   id_uslugodawcy BIGINT NOT NULL PRIMARY KEY,
   imie VARCHAR(100) NOT NULL DEFAULT '',

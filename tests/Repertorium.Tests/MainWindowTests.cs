@@ -18,6 +18,8 @@ namespace Repertorium.Tests
             { RepertoriumView.DodawanieCzynnosci, typeof(DodawanieCzynnosciPanel) },
             { RepertoriumView.RepertoriumDniaDzisiejszego, typeof(DodawanieCzynnosciPanel) },
             { RepertoriumView.Przelewy, typeof(FENLETEC.Repertorium.Widoki.PrzelewyPanel) },
+            { RepertoriumView.Klienci, typeof(FENLETEC.Repertorium.Widoki.KlienciPanel) },
+            { RepertoriumView.Zalaczniki, typeof(FENLETEC.Repertorium.Widoki.ZalacznikiPanel) },
         };
 
         [Fact]

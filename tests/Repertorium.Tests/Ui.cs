@@ -70,11 +70,19 @@ namespace Repertorium.Tests
         }
 
         /// <summary>
-        /// Confirms the next print or file dialog with OK.
+        /// Confirms the next print dialog with OK, or the next file dialog with its Save or Open
+        /// button, which takes the file name set by the program.
         /// </summary>
         public static void Dialog()
         {
-            Gdy<Form>(okno => okno.DialogResult = DialogResult.OK, okno => okno.GetType().Name == "DialogForm");
+            Gdy<Form>(okno =>
+            {
+                Button zapisz = okno.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save" || b.Text == "Open");
+                if (zapisz != null)
+                    zapisz.PerformClick();
+                else
+                    okno.DialogResult = DialogResult.OK;
+            }, okno => okno.GetType().Name == "DialogForm");
         }
 
         /// <summary>
@@ -84,6 +92,15 @@ namespace Repertorium.Tests
         {
             typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(nad, new object[] { new MouseEventArgs(MouseButtons.None, 0, x, y, 0) });
+        }
+
+        /// <summary>
+        /// Raises a key press on the control, as typing the key does.
+        /// </summary>
+        public static void Klawisz(Control w, Keys klawisz)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(w, new object[] { new KeyEventArgs(klawisz) });
         }
 
         public static T Znajdz<T>(Control w, string nazwa) where T : Control

@@ -4,7 +4,8 @@ namespace FENLETEC.Classes
 {
     /// <summary>
     /// The font, brush, pen and text alignments of the printed statements. They are made on first
-    /// use, so callers that never call Initialize get them too.
+    /// use, so callers that never call Initialize get them too. The alignments do not clip: under
+    /// Mono a printer's Graphics has an empty clip, and text clipped to its box is not printed.
     /// </summary>
     public static class GraphicObjects
     {
@@ -43,7 +44,7 @@ namespace FENLETEC.Classes
 
         private static StringFormat Format(StringAlignment alignment, StringAlignment lineAlignment)
         {
-            StringFormat format = new StringFormat();
+            StringFormat format = new StringFormat(StringFormatFlags.NoClip);
             format.Alignment = alignment;
             format.LineAlignment = lineAlignment;
             return format;

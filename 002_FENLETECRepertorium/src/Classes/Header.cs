@@ -26,15 +26,10 @@ namespace FENLETEC.Classes
             }
         }
 
-        public int Count
-        {
-            get { return columns.Count; }
-        }
-
         /// <summary>
         /// Whether the columns are split over the two pages of a spread.
         /// </summary>
-        public bool IsTwoPage
+        private bool IsTwoPage
         {
             get { return columns.Exists(c => c != null && c.Data.OddPage); }
         }

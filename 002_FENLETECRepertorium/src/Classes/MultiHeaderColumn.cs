@@ -27,11 +27,6 @@ namespace FENLETEC.Classes
             }
         }
 
-        public int Count
-        {
-            get { return columns.Count; }
-        }
-
         public override int GetWidth(PaperKind kind)
         {
             int width = 0;

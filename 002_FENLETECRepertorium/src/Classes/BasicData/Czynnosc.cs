@@ -129,13 +129,8 @@ namespace FENLETEC.Classes.BasicData
             polecenia.Add("DELETE FROM powiazanie_czynnosc_klient WHERE id_czynnosci=" + id);
             foreach (KlientArchiwum klient in Klienci)
             {
-                if (klient.IdKlienta == 0)
-                    klient.IdKlienta = lastId.IdKlienta++;
-                string idKlienta = Wartosci(klient.IdKlienta);
-                polecenia.Add("INSERT INTO klient_archiwum (id_klienta, imie, nazwisko, nazwa, opis) VALUES (" + idKlienta + ", " +
-                    Wartosci(klient.Imie, klient.Nazwisko, klient.Nazwa, klient.Opis) + ") ON DUPLICATE KEY UPDATE imie=VALUES(imie), " +
-                    "nazwisko=VALUES(nazwisko), nazwa=VALUES(nazwa), opis=VALUES(opis)");
-                polecenia.Add("INSERT INTO powiazanie_czynnosc_klient (id_czynnosci, id_klienta) VALUES (" + id + ", " + idKlienta + ")");
+                polecenia.Add(klient.Save(lastId));
+                polecenia.Add("INSERT INTO powiazanie_czynnosc_klient (id_czynnosci, id_klienta) VALUES (" + id + ", " + Wartosci(klient.IdKlienta) + ")");
             }
         }
 

@@ -1,31 +1,25 @@
-using System;
 using System.Data;
 
 namespace FENLETEC.Classes.DataBase
 {
     /// <summary>
-    /// A party as frozen on a register entry (table klient_archiwum).
+    /// A party as frozen on a register entry or an invoice (table klient_archiwum, with the
+    /// columns of klient).
     /// </summary>
-    public class KlientArchiwum
+    public class KlientArchiwum : Klient
     {
-        public long IdKlienta { get; set; }
-        public string Imie { get; set; }
-        public string Nazwisko { get; set; }
-        public string Nazwa { get; set; }
-        public string Opis { get; set; }
-
         public KlientArchiwum()
         {
-            Imie = Nazwisko = Nazwa = Opis = "";
         }
 
         public KlientArchiwum(DataRow wiersz)
         {
-            IdKlienta = Convert.ToInt64(wiersz["id_klienta"]);
-            Imie = wiersz["imie"].ToString();
-            Nazwisko = wiersz["nazwisko"].ToString();
-            Nazwa = wiersz["nazwa"].ToString();
-            Opis = wiersz["opis"].ToString();
+            Wczytaj(wiersz);
+        }
+
+        protected override string Tabela
+        {
+            get { return "klient_archiwum"; }
         }
 
         public KlientArchiwum Kopia()
