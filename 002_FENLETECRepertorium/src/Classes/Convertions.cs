@@ -34,6 +34,14 @@ namespace FENLETEC.Classes
         }
 
         /// <summary>
+        /// An amount as the prints write it ("1 234,56" or "1234.56"); no value gives 0.
+        /// </summary>
+        public static double ToDoubleZPL(string kwota)
+        {
+            return DoubleMToR(kwota.Replace(" ", "").Replace("\u00a0", "").Replace(',', '.'));
+        }
+
+        /// <summary>
         /// An amount (a number, or a number as the database writes it) with two decimals; for the
         /// register print, 0 is left blank unless the settings ask for 0,00.
         /// </summary>

@@ -10,5 +10,10 @@ namespace FENLETEC.Classes
     {
         public OperationData Data = new OperationData();
         public List<Oplata> Oplaty = new List<Oplata>();
+
+        public CenyCzynnosci Prices
+        {
+            get { return new CenyCzynnosci(Oplaty); }
+        }
     }
 }

@@ -12,6 +12,7 @@ namespace FENLETEC.Classes
         public long NumerAktu;
         public DateTime DataCzynnosci;
         public long IdUslugodawcy;
+        public long RodzinaOplat;
         public string Strony = "";
         public string Tytul = "";
         public string Tresc = "";

@@ -1,0 +1,43 @@
+using System;
+using System.Collections.Generic;
+using FENLETEC.Classes.BasicData;
+
+namespace FENLETEC.Classes
+{
+    /// <summary>
+    /// The amounts of a register entry summed over its fee groups, as text with two decimals.
+    /// </summary>
+    public class CenyCzynnosci
+    {
+        private readonly List<Oplata> oplaty;
+
+        public CenyCzynnosci(List<Oplata> oplaty)
+        {
+            this.oplaty = oplaty;
+        }
+
+        private string Suma(Func<Oplata, double> kwota)
+        {
+            double suma = 0;
+            foreach (Oplata oplata in oplaty)
+                suma += kwota(oplata);
+            return suma.ToString("F2");
+        }
+
+        public string PodatekOdSpadkowIDarowiznSum() { return Suma(o => o.PodatekOdSpadkowIDarowizn); }
+        public string PodatekOdCzynnosciCywilnoprawnychSum() { return Suma(o => o.PodatekOdCzynnosciCywilnoprawnych); }
+        public string OplataSadowaSum() { return Suma(o => o.OplataSadowa); }
+        public string WynagrodzenieNotariuszaSum() { return Suma(o => o.WynagrodzenieNotariusza); }
+        public string PodatekVatSum() { return Suma(o => o.PodatekVAT); }
+
+        /// <summary>
+        /// The notary's fee with its VAT.
+        /// </summary>
+        public string KwotaBrutto() { return Suma(o => o.WynagrodzenieNotariusza + o.PodatekVAT); }
+
+        /// <summary>
+        /// The taxes, the court fee and the gross fee together.
+        /// </summary>
+        public string Razem() { return Suma(o => o.PodatekOdSpadkowIDarowizn + o.PodatekOdCzynnosciCywilnoprawnych + o.OplataSadowa + o.WynagrodzenieNotariusza + o.PodatekVAT); }
+    }
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace FENLETEC.Controls.Repertorium
+{
+    /// <summary>
+    /// A part of a register page: a grid of the day's entries, some of whose columns can be
+    /// edited; the rows changed since they were shown are stored by Zapisz.
+    /// </summary>
+    public abstract class CzescRepertorium : UserControl
+    {
+        protected DataGridView siatka;
+        protected readonly HashSet<DataGridViewRow> zmienione = new HashSet<DataGridViewRow>();
+        private bool wczytywanie;
+
+        protected CzescRepertorium(string nazwa, string[] kolumny, bool[] edytowalne)
+        {
+            siatka = new DataGridView();
+            siatka.AllowUserToAddRows = false;
+            siatka.AllowUserToDeleteRows = false;
+            siatka.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
+            siatka.Dock = DockStyle.Fill;
+            siatka.Name = nazwa + "Siatka";
+            siatka.RowHeadersVisible = false;
+            for (int i = 0; i < kolumny.Length; i++)
+            {
+                DataGridViewTextBoxColumn kolumna = new DataGridViewTextBoxColumn();
+                kolumna.HeaderText = kolumny[i];
+                kolumna.ReadOnly = !edytowalne[i];
+                kolumna.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
+                siatka.Columns.Add(kolumna);
+            }
+            siatka.CellValueChanged += new DataGridViewCellEventHandler(siatka_CellValueChanged);
+            Name = nazwa;
+            Controls.Add(siatka);
+        }
+
+        /// <summary>
+        /// Shows the rows; each row's Tag is what Zapisz stores it into.
+        /// </summary>
+        protected void Pokaz(List<object[]> wiersze, List<object> znaczniki)
+        {
+            wczytywanie = true;
+            siatka.Rows.Clear();
+            zmienione.Clear();
+            for (int i = 0; i < wiersze.Count; i++)
+                siatka.Rows[siatka.Rows.Add(wiersze[i])].Tag = znaczniki[i];
+            wczytywanie = false;
+        }
+
+        private void siatka_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (wczytywanie || e.RowIndex < 0)
+                return;
+            zmienione.Add(siatka.Rows[e.RowIndex]);
+            Edytowano();
+        }
+
+        /// <summary>
+        /// Marks the part as edited.
+        /// </summary>
+        protected abstract void Edytowano();
+
+        /// <summary>
+        /// Stores the changed rows.
+        /// </summary>
+        public abstract void Zapisz();
+
+        protected static string Tekst(DataGridViewRow wiersz, int kolumna)
+        {
+            return Convert.ToString(wiersz.Cells[kolumna].Value) ?? "";
+        }
+    }
+}
