@@ -288,7 +288,8 @@ CREATE TABLE powiazanie_kt_ka (
 
 CREATE TABLE kurs_euro (
   data DATE NOT NULL PRIMARY KEY,
-  wartosc DECIMAL(10,4) NOT NULL DEFAULT 0
+  nr_tabeli INT NOT NULL DEFAULT 0,
+  wartosc DECIMAL(10,4) NULL
 ) DEFAULT CHARSET=utf8mb4;
 
 -- Administration

@@ -33,6 +33,7 @@ namespace FENLETEC.Repertorium
             DodajWidok(RepertoriumView.RepertoriumDniaDzisiejszego, "Repertorium dnia", global::Repertorium.Properties.Resources.zamknij_dzien, delegate { return new DodawanieCzynnosciPanel(); });
             DodajWidok(RepertoriumView.Przelewy, "Przelewy", null, delegate { return new PrzelewyPanel(); });
             DodajWidok(RepertoriumView.Klienci, "Klienci", global::Repertorium.Properties.Resources.ikona_klienci, delegate { return new KlienciPanel(); });
+            DodajWidok(RepertoriumView.KursEuro, "Kursy EURO", global::Repertorium.Properties.Resources.ikona_euro, delegate { return new KursyEuroPanel(); });
             DodajWidok(RepertoriumView.Zalaczniki, "Załączniki", global::Repertorium.Properties.Resources.ikona_zalaczniki, delegate { return new ZalacznikiPanel(); });
             MainBos.OnStatusChange += MainBos_OnStatusChange;
         }

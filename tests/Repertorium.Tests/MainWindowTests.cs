@@ -19,6 +19,7 @@ namespace Repertorium.Tests
             { RepertoriumView.RepertoriumDniaDzisiejszego, typeof(DodawanieCzynnosciPanel) },
             { RepertoriumView.Przelewy, typeof(FENLETEC.Repertorium.Widoki.PrzelewyPanel) },
             { RepertoriumView.Klienci, typeof(FENLETEC.Repertorium.Widoki.KlienciPanel) },
+            { RepertoriumView.KursEuro, typeof(FENLETEC.Repertorium.Widoki.KursyEuroPanel) },
             { RepertoriumView.Zalaczniki, typeof(FENLETEC.Repertorium.Widoki.ZalacznikiPanel) },
         };
 

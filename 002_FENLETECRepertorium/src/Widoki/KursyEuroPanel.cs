@@ -211,7 +211,7 @@ namespace FENLETEC.Repertorium.Widoki
             // Because of the short-circuit, the site is checked only when fetching from the
             // internet is enabled.
             if ((Classes.Configuration.RepertoriumConfiguration2.Repertorium.KartaTransakcji.PobierajKursZInternetu)
-            && (Classes.Internet.Conection.IsWWWSiteOnline("http://www.nbp.pl")))
+            && (Classes.Internet.Conection.IsWWWSiteOnline(Classes.Configuration.RepertoriumConfiguration.AdresKursowNBP)))
             {
                 // All stored rates are deleted only after both checks pass, and before the fetch
                 // dialog runs, so the dialog then has every day to fetch.

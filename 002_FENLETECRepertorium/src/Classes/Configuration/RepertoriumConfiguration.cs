@@ -28,6 +28,10 @@ namespace FENLETEC.Classes.Configuration
         /// <summary>
         /// "0": copies for the tax office are charged; otherwise they are free.
         /// </summary>
+        /// <summary>
+        /// The address of the central bank's exchange-rates service.
+        /// </summary>
+        public static string AdresKursowNBP { get { return Wartosc("AdresKursowNBP"); } set { wartosci["AdresKursowNBP"] = value; } }
         public static string BezOplatyUs { get { return Wartosc("BezOplatyUs"); } set { wartosci["BezOplatyUs"] = value; } }
 
         private static string Wartosc(string nazwa)

@@ -8,6 +8,7 @@ namespace FENLETEC.Classes.Configuration.Repertorium
         public Wypisy Wypisy { get; set; }
         public Zestawienia Zestawienia { get; set; }
         public Faktura Faktura { get; set; }
+        public KartaTransakcji KartaTransakcji { get; set; }
         public long IdDomyslnegoUslugodawcy { get; set; }
         public long IdStawkiPodatkuOplatyNotarialnej { get; set; }
         public bool DodajNapisTelneliaNotarialny { get; set; }
@@ -38,6 +39,7 @@ namespace FENLETEC.Classes.Configuration.Repertorium
             Wypisy = new Wypisy();
             Zestawienia = new Zestawienia();
             Faktura = new Faktura();
+            KartaTransakcji = new KartaTransakcji();
             StronaRepertoriumA = 1;
             MarginesyRepA = new Marginesy();
             MarginesyRepB = new Marginesy();
