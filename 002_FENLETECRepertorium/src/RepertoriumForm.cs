@@ -31,6 +31,7 @@ namespace FENLETEC.Repertorium
             this.Text = "Repertorium " + FENLETEC.Tool.Version.Version.ActualVersion;
             DodajWidok(RepertoriumView.DodawanieCzynnosci, "Czynności", global::Repertorium.Properties.Resources.ikona_czynnosc, delegate { return new DodawanieCzynnosciPanel(); });
             DodajWidok(RepertoriumView.RepertoriumDniaDzisiejszego, "Repertorium dnia", global::Repertorium.Properties.Resources.zamknij_dzien, delegate { return new DodawanieCzynnosciPanel(); });
+            DodajWidok(RepertoriumView.Skorowidz, "Skorowidz", global::Repertorium.Properties.Resources.ikona_skorowidz, delegate { return new SkorowidzPanel(); });
             DodajWidok(RepertoriumView.Przelewy, "Przelewy", null, delegate { return new PrzelewyPanel(); });
             DodajWidok(RepertoriumView.Klienci, "Klienci", global::Repertorium.Properties.Resources.ikona_klienci, delegate { return new KlienciPanel(); });
             DodajWidok(RepertoriumView.KursEuro, "Kursy EURO", global::Repertorium.Properties.Resources.ikona_euro, delegate { return new KursyEuroPanel(); });

@@ -17,6 +17,7 @@ namespace Repertorium.Tests
         {
             { RepertoriumView.DodawanieCzynnosci, typeof(DodawanieCzynnosciPanel) },
             { RepertoriumView.RepertoriumDniaDzisiejszego, typeof(DodawanieCzynnosciPanel) },
+            { RepertoriumView.Skorowidz, typeof(FENLETEC.Repertorium.Widoki.SkorowidzPanel) },
             { RepertoriumView.Przelewy, typeof(FENLETEC.Repertorium.Widoki.PrzelewyPanel) },
             { RepertoriumView.Klienci, typeof(FENLETEC.Repertorium.Widoki.KlienciPanel) },
             { RepertoriumView.KursEuro, typeof(FENLETEC.Repertorium.Widoki.KursyEuroPanel) },

@@ -214,9 +214,9 @@ namespace FENLETEC.Repertorium.BalanceSheet
                     }
                 }
             }
-            // Office details for the "<notariusz.*>" placeholders are read from this object after
-            // all deed rows are inserted.
-            Classes.DataBase.Uslugodawca uslodawca = new Classes.DataBase.Uslugodawca();
+            // Office details for the "<notariusz.*>" placeholders are read from the office the
+            // settings name, after all deed rows are inserted.
+            Classes.DataBase.Uslugodawca uslodawca = Classes.DataBase.Uslugodawca.Create();
             string wyjsciowa = "";
             // Only the last three characters are checked, and the check is case-sensitive. A
             // template ending in "RTF" is therefore refused with a message.

@@ -18,6 +18,13 @@ namespace FENLETEC.Classes.DataBase
         public string NIP { get; set; }
         public string Telefon { get; set; }
         public string Email { get; set; }
+        public string Ulica { get; set; }
+        public string NumerLokalu { get; set; }
+        public string KodPocztowy { get; set; }
+        public string Miejscowosc { get; set; }
+        public string Gmina { get; set; }
+        public string Regon { get; set; }
+        public string NumerKonta { get; set; }
 
         public string NazwaId
         {
@@ -26,7 +33,7 @@ namespace FENLETEC.Classes.DataBase
 
         public Uslugodawca()
         {
-            Imie = Nazwisko = Nazwa = Adres = NIP = Telefon = Email = "";
+            Imie = Nazwisko = Nazwa = Adres = NIP = Telefon = Email = Ulica = NumerLokalu = KodPocztowy = Miejscowosc = Gmina = Regon = NumerKonta = "";
         }
 
         /// <summary>
@@ -55,6 +62,13 @@ namespace FENLETEC.Classes.DataBase
             uslugodawca.NIP = wiersz["NIP"].ToString();
             uslugodawca.Telefon = wiersz["telefon"].ToString();
             uslugodawca.Email = wiersz["email"].ToString();
+            uslugodawca.Ulica = wiersz["ulica"].ToString();
+            uslugodawca.NumerLokalu = wiersz["numer_lokalu"].ToString();
+            uslugodawca.KodPocztowy = wiersz["kod_pocztowy"].ToString();
+            uslugodawca.Miejscowosc = wiersz["miejscowosc"].ToString();
+            uslugodawca.Gmina = wiersz["gmina"].ToString();
+            uslugodawca.Regon = wiersz["regon"].ToString();
+            uslugodawca.NumerKonta = wiersz["numer_konta"].ToString();
             return uslugodawca;
         }
     }

@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+
 namespace FENLETEC.Classes.Configuration.Repertorium
 {
     /// <summary>
@@ -14,5 +17,19 @@ namespace FENLETEC.Classes.Configuration.Repertorium
         public bool PamietajSad { get; set; }
         public long IdPamietanySad { get; set; }
         public bool SprawdzNumeryStatystyczne { get; set; }
+        /// <summary>
+        /// The folder the summaries and the index are written to.
+        /// </summary>
+        public string FolderPlikowXls { get; set; }
+        /// <summary>
+        /// The RTF template of the index; the one shipped with the program unless set.
+        /// </summary>
+        public string SzablonSkorowidz { get; set; }
+
+        public Zestawienia()
+        {
+            FolderPlikowXls = "";
+            SzablonSkorowidz = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "szablony_wydruku", "notaris-skorowidz.rtf");
+        }
     }
 }
