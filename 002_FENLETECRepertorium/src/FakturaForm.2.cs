@@ -21,13 +21,6 @@ namespace FENLETEC.Repertorium
 	/// </summary>
 	public partial class FakturaForm : System.Windows.Forms.Form {
 
-		private static string EscapeSql(string value){
-			if (value == null){
-				return value;
-			}
-			return value.Replace("\\", "\\\\").Replace("'", "''");
-		}
-
 		private string getNumerFaktury(int id_faktury){
 			return BD.SExQueryS("SELECT numer_faktury FROM faktura WHERE id_faktury LIKE '"+id_faktury.ToString()+"'");
 		}
@@ -87,7 +80,7 @@ namespace FENLETEC.Repertorium
 			ArrayList wypisyWG = new ArrayList();
 			string numeryWypisow = "SELECT id_wypisu AS id_czynnosci FROM powiazanie_czynnosc_wypis WHERE";
 			string bezWypisow = "SELECT DISTINCT c.id_czynnosci FROM czynnosc AS c LEFT JOIN powiazanie_czynnosc_wypis AS p ON c.id_czynnosci=p.id_wypisu WHERE p.id_wypisu IS NULL";
-			string query1 = "SELECT czynnosc.id_czynnosci, czynnosc.numer_repertorium, czynnosc.tytul, Czynnosc.data, sum(oplata.oplata_sadowa), sum(oplata.podatek_od_spadkow_i_darowizn), sum(oplata.podatek_od_czynnosci_cywilnoprawnych), sum(oplata.wynagrodzenie_notariusza), sum(oplata.podatek_vat), id_stawki, procent_podatku FROM czynnosc, oplata WHERE czynnosc.id_czynnosci = oplata.id_czynnosci AND ";
+			string query1 = "SELECT czynnosc.id_czynnosci, czynnosc.numer_repertorium, czynnosc.tytul, Czynnosc.data, sum(oplata.oplata_sadowa), sum(oplata.oplata_skarbowa), sum(oplata.podatek_od_spadkow_i_darowizn), sum(oplata.podatek_od_czynnosci_cywilnoprawnych), sum(oplata.oplata_za_druk_ksiegi_wieczystej), sum(oplata.wynagrodzenie_notariusza), sum(oplata.podatek_vat), id_stawki, procent_podatku FROM czynnosc, oplata WHERE czynnosc.id_czynnosci = oplata.id_czynnosci AND ";
 			string query2 = "SELECT DISTINCT data FROM czynnosc WHERE ";
 			numery = numery.Replace(" ","");
 			numery = numery.Replace("\n","");
@@ -148,9 +141,9 @@ namespace FENLETEC.Repertorium
 					dataSet2.Clear();
 					dataSet2 = DataBaseEx.QueryDs(query2);
 				} else if (this.stop==false){
-					string queryCzynnosci = "SELECT czynnosc.id_czynnosci, czynnosc.numer_repertorium, czynnosc.tytul, czynnosc.data, sum(oplata.oplata_sadowa) , sum(oplata.podatek_od_spadkow_i_darowizn), sum(oplata.podatek_od_czynnosci_cywilnoprawnych), sum(oplata.wynagrodzenie_notariusza), sum(oplata.podatek_vat), id_stawki, procent_podatku FROM czynnosc, oplata WHERE czynnosc.id_czynnosci = oplata.id_czynnosci AND ";
+					string queryCzynnosci = "SELECT czynnosc.id_czynnosci, czynnosc.numer_repertorium, czynnosc.tytul, czynnosc.data, sum(oplata.oplata_sadowa) , sum(oplata.oplata_skarbowa), sum(oplata.podatek_od_spadkow_i_darowizn), sum(oplata.podatek_od_czynnosci_cywilnoprawnych), sum(oplata.oplata_za_druk_ksiegi_wieczystej), sum(oplata.wynagrodzenie_notariusza), sum(oplata.podatek_vat), id_stawki, procent_podatku FROM czynnosc, oplata WHERE czynnosc.id_czynnosci = oplata.id_czynnosci AND ";
 					
-					string querySumaOplat = "SELECT sum(oplata_sadowa), sum(podatek_od_spadkow_i_darowizn), sum(podatek_od_czynnosci_cywilnoprawnych), sum(wynagrodzenie_notariusza) , sum(podatek_vat), id_stawki, procent_podatku FROM Oplata WHERE ";
+					string querySumaOplat = "SELECT sum(oplata_sadowa), sum(oplata_skarbowa), sum(podatek_od_spadkow_i_darowizn), sum(podatek_od_czynnosci_cywilnoprawnych), sum(oplata_za_druk_ksiegi_wieczystej), sum(wynagrodzenie_notariusza) , sum(podatek_vat), id_stawki, procent_podatku FROM Oplata WHERE ";
 					string queryCzynnosciWWypisie = "SELECT numer_repertorium FROM czynnosc WHERE ";
 					string queryWypis = "SELECT id_czynnosci FROM powiazanie_czynnosc_wypis WHERE ";
 					
@@ -250,7 +243,7 @@ namespace FENLETEC.Repertorium
 					string tytul = "Oplata za czynności nr. "+this.czynnosci.Text;
                     usluga.Tytulem = tytul;
                     usluga.Ilosc = 1;
-                    usluga.Netto = rNetto;
+                    usluga.Netto = usluga.CenaJednostkowa = rNetto;
                     usluga.Lp = Lp;
                     Lp++;
                     listaUslug.Add(usluga);
@@ -304,6 +297,7 @@ namespace FENLETEC.Repertorium
                         usluga.Tytulem = temp.Tytul;
                         usluga.Ilosc = Convert.ToDouble(temp.Ilosc);
                         usluga.Netto = tempNetto;
+                        usluga.CenaJednostkowa = tempNetto / usluga.Ilosc;
 						
 						double procentPodatku;
 						if ((tempPodatek>0)&&(tempNetto>0)){

@@ -264,7 +264,7 @@ namespace FENLETEC.Repertorium
                 faktura.Klient.Imie = imie.Text;
                 faktura.Klient.Nazwisko = nazwisko.Text;
                 faktura.Klient.Nazwa = nazwa.Text;
-                faktura.Klient.NIP = nip.Text;
+                faktura.Klient.Nip = nip.Text;
                 faktura.Klient.Pesel = peselTB.Text;
                 faktura.Klient.Ulica = ulicaT.Text;
                 faktura.Klient.NumerDomu = nrDomT.Text;
@@ -442,7 +442,7 @@ namespace FENLETEC.Repertorium
                     fakturaPrint.drukDane.oplaty[2] = Convert.ToDecimal(spadek_Pricetextbox.Value);
                     fakturaPrint.drukDane.oplaty[4] = Convert.ToDecimal(wieczysta_Pricetextbox.Value);
 
-                    fakturaPrint.drukDane.daneCzynnosciFakturyKorygowanej = null;
+                    UstawDaneKorygowanej();
 
                     pD.Document = printDocument1;
                     // Printing, saving and closing happen only when the user confirms the print
@@ -460,9 +460,9 @@ namespace FENLETEC.Repertorium
 
                         LastIdData lastId = new LastIdData();
                         lastId.Load();
-                        // The printed number comes from the stored counter, not from the number
-                        // box, so both must agree for the print to match the saved invoice.
-                        fakturaPrint.nr_faktury = lastId.NumerFaktury.ToString() + "/" + lastId.DataRepertorium.Year.ToString();
+                        // The printed number is the one the form shows and saves (for a correction
+                        // its K number).
+                        fakturaPrint.nr_faktury = numerFaktury.Text;
 
                         rodzajFVat = new RodzajFaktury(
                             RepertoriumConfiguration2.Repertorium.Faktura.Oryginal,
@@ -576,7 +576,7 @@ namespace FENLETEC.Repertorium
                     // prints as a positive value.
                     fakturaPrint.drukDane.pozostalo = SaldoPriceTextBox.Text.Replace("-", "") + " zł";
 
-                    fakturaPrint.drukDane.daneCzynnosciFakturyKorygowanej = null;
+                    UstawDaneKorygowanej();
 
                     if (!checkBox2.Checked) fakturaPrint.extended_titles = true;
                     else fakturaPrint.extended_titles = false;
@@ -586,7 +586,7 @@ namespace FENLETEC.Repertorium
 
                     try
                     {
-                        fakturaPrint.nr_faktury = lastId.NumerFaktury.ToString() + "/" + lastId.DataRepertorium.Year.ToString();
+                        fakturaPrint.nr_faktury = numerFaktury.Text;
 
                         rodzajFVat = new RodzajFaktury(
                             RepertoriumConfiguration2.Repertorium.Faktura.Oryginal, 
@@ -595,6 +595,7 @@ namespace FENLETEC.Repertorium
 
                         printPreviewDialog1.Document = printDocument1;
                         printPreviewDialog1.ShowDialog(this);
+                        lastId.Abort();
                     }
                     catch (System.Exception)
                     {
@@ -622,7 +623,7 @@ namespace FENLETEC.Repertorium
 
         private void button1_Click_1(object sender, EventArgs e)
         {
-            FENLETEC.Controls.Shared.KlientForm26 klientS = new FENLETEC.Controls.Shared.KlientForm26();
+            FENLETEC.Controls.Shared.KlientForm26mini klientS = new FENLETEC.Controls.Shared.KlientForm26mini();
 
             if (faktura.Klient != null)
                 klientS.Klient = faktura.Klient.ToKlient();
@@ -705,7 +706,7 @@ namespace FENLETEC.Repertorium
                     fakturaZmianaNumeracji.NumerFaktury = nrFakturyKor;
 
                     if (nrFakturyKorVat == nrFakturyVat)
-                        fakturaZmianaNumeracji.NumerFakturyKolejnyTenSamRok = "K" + Convert.ToInt32(nrFakturyKor.Substring(1, nrFakturyKor.Length - 6)) + "/" + nrFakturyVat;
+                        fakturaZmianaNumeracji.NumerFakturyKolejnyTenSamRok = "K" + (Convert.ToInt32(nrFakturyKor.Substring(1, nrFakturyKor.Length - 6)) + 1) + "/" + nrFakturyVat;
                     else
                         fakturaZmianaNumeracji.NumerFakturyKolejnyTenSamRok = "K" + "1" + "/" + nrFakturyVat;
 
@@ -721,7 +722,7 @@ namespace FENLETEC.Repertorium
                         "\r\n - numerów faktur VAT", "Uwaga !!!");
                 }
                 else
-                    nrFVatKor = "K" + (Convert.ToInt32(nrFakturyKor.Substring(1, nrFakturyKor.Length - 6)) + 1) +
+                    nrFVatKor = "K" + (nrFakturyKorVat == nrFakturyVat ? Convert.ToInt32(nrFakturyKor.Substring(1, nrFakturyKor.Length - 6)) + 1 : 1) +
                         "/" + nrFakturyVat;
             }
 

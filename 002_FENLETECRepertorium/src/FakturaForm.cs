@@ -1,16 +1,10 @@
 using System;
-using KoperacjeClass;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using FENLETEC.Controls.Common;
-using FENLETEC.Controls.Service;
-using FENLETEC.Controls.Util;
-using nsOplaty;
-using RepertoriumLibrary.Class;
-using RepertoriumLibrary.Util;
 using System.Data.Common;
 
 namespace FENLETEC.Repertorium
@@ -93,7 +87,7 @@ namespace FENLETEC.Repertorium
             checkBox1 = new System.Windows.Forms.CheckBox();
             rodzaj = new System.Windows.Forms.ComboBox();
             label10 = new System.Windows.Forms.Label();
-            printDocument1 = new System.Drawing.Printing.PrintDocument();
+            printDocument1 = new FENLETEC.Classes.DokumentRastrowy();
             formaPlatnosci = new System.Windows.Forms.ComboBox();
             label11 = new System.Windows.Forms.Label();
             ds = new System.Data.DataSet();
@@ -1020,7 +1014,6 @@ namespace FENLETEC.Repertorium
             // button6
             //
             button6.Anchor = (System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
-            button6.DialogResult = System.Windows.Forms.DialogResult.OK;
             button6.Location = new System.Drawing.Point(8, 56);
             button6.Name = "button6";
             button6.Size = new System.Drawing.Size(80, 24);

@@ -23,6 +23,8 @@ namespace FENLETEC.Repertorium
         private string forma_platnosci;
         private DateTime dataFaktury;
         private DateTime dataPlatnosci;
+        private DateTime dataCzynnosci;
+        private NipPesel nipCzyPesel;
 
         public long IdFaktury
         {
@@ -156,6 +158,30 @@ namespace FENLETEC.Repertorium
             }
         }
 
+        public DateTime DataCzynnosci
+        {
+            get
+            {
+                    return dataCzynnosci;
+            }
+            set
+            {
+                    dataCzynnosci = value;
+            }
+        }
+
+        public NipPesel NIPCzyPESEL
+        {
+            get
+            {
+                    return nipCzyPesel;
+            }
+            set
+            {
+                    nipCzyPesel = value;
+            }
+        }
+
         public long IdKorygujacej
         {
             get
@@ -254,6 +280,8 @@ namespace FENLETEC.Repertorium
                 this.id_korygujacej = Convert.ToInt64(dataTable.Rows[0]["id_korygujacej"].ToString());
                 this.id_korygowanej = Convert.ToInt64(dataTable.Rows[0]["id_korygowanej"].ToString());
                 this.gotowka = Convertions.DoubleMToR(dataTable.Rows[0]["gotowka"].ToString());
+                this.dataCzynnosci = Convertions.DateMToR(dataTable.Rows[0]["data_czynnosci"].ToString());
+                this.nipCzyPesel = dataTable.Rows[0]["nip_pesel"].ToString() == "P" ? NipPesel.Pesel : NipPesel.NIP;
             }
         }
 

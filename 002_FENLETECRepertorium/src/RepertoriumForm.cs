@@ -29,10 +29,14 @@ namespace FENLETEC.Repertorium
         {
             InitializeComponent();
             this.Text = "Repertorium " + FENLETEC.Tool.Version.Version.ActualVersion;
-            DodajWidok(RepertoriumView.DodawanieCzynnosci, "Czynności", global::Repertorium.Properties.Resources.ikona_czynnosc, delegate { return new DodawanieCzynnosciPanel(); });
+            DodajWidok(RepertoriumView.Czynnosci, "Czynności", global::Repertorium.Properties.Resources.ikona_czynnosc, delegate { return new CzynnosciPanel(); });
+            DodajWidok(RepertoriumView.DodawanieCzynnosci, "Dodawanie czynności", global::Repertorium.Properties.Resources.ikona_czynnosc, delegate { return new DodawanieCzynnosciPanel(); });
             DodajWidok(RepertoriumView.RepertoriumDniaDzisiejszego, "Repertorium dnia", global::Repertorium.Properties.Resources.zamknij_dzien, delegate { return new DodawanieCzynnosciPanel(); });
+            DodajWidok(RepertoriumView.Archiwum, "Archiwum", global::Repertorium.Properties.Resources.ikona_otworz, delegate { return new RepertoriumPanel(); });
             DodajWidok(RepertoriumView.Skorowidz, "Skorowidz", global::Repertorium.Properties.Resources.ikona_skorowidz, delegate { return new SkorowidzPanel(); });
             DodajWidok(RepertoriumView.Przelewy, "Przelewy", null, delegate { return new PrzelewyPanel(); });
+            DodajWidok(RepertoriumView.Faktury, "Faktury", global::Repertorium.Properties.Resources.faktura, delegate { return new FakturaPanel(); });
+            DodajWidok(RepertoriumView.Kasa, "Kasa", global::Repertorium.Properties.Resources.ikona_kasa, delegate { return new KasaPanel(); });
             DodajWidok(RepertoriumView.Klienci, "Klienci", global::Repertorium.Properties.Resources.ikona_klienci, delegate { return new KlienciPanel(); });
             DodajWidok(RepertoriumView.KursEuro, "Kursy EURO", global::Repertorium.Properties.Resources.ikona_euro, delegate { return new KursyEuroPanel(); });
             DodajWidok(RepertoriumView.Zalaczniki, "Załączniki", global::Repertorium.Properties.Resources.ikona_zalaczniki, delegate { return new ZalacznikiPanel(); });

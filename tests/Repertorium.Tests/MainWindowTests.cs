@@ -15,10 +15,14 @@ namespace Repertorium.Tests
         /// </summary>
         private static readonly Dictionary<RepertoriumView, Type> Widoki = new Dictionary<RepertoriumView, Type>
         {
+            { RepertoriumView.Czynnosci, typeof(FENLETEC.Repertorium.Widoki.CzynnosciPanel) },
+            { RepertoriumView.Archiwum, typeof(RepertoriumPanel) },
             { RepertoriumView.DodawanieCzynnosci, typeof(DodawanieCzynnosciPanel) },
             { RepertoriumView.RepertoriumDniaDzisiejszego, typeof(DodawanieCzynnosciPanel) },
             { RepertoriumView.Skorowidz, typeof(FENLETEC.Repertorium.Widoki.SkorowidzPanel) },
             { RepertoriumView.Przelewy, typeof(FENLETEC.Repertorium.Widoki.PrzelewyPanel) },
+            { RepertoriumView.Faktury, typeof(FENLETEC.Repertorium.Widoki.FakturaPanel) },
+            { RepertoriumView.Kasa, typeof(FENLETEC.Repertorium.Widoki.KasaPanel) },
             { RepertoriumView.Klienci, typeof(FENLETEC.Repertorium.Widoki.KlienciPanel) },
             { RepertoriumView.KursEuro, typeof(FENLETEC.Repertorium.Widoki.KursyEuroPanel) },
             { RepertoriumView.Zalaczniki, typeof(FENLETEC.Repertorium.Widoki.ZalacznikiPanel) },

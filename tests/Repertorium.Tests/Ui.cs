@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -13,6 +14,7 @@ namespace Repertorium.Tests
     internal static class Ui
     {
         private static Exception blad;
+        private static readonly HashSet<Form> obsluzone = new HashSet<Form>();
 
         public static void Run(Action test)
         {
@@ -39,11 +41,17 @@ namespace Repertorium.Tests
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 50;
+            Form widziane = null;
             timer.Tick += delegate
             {
-                T okno = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible && (warunek == null || warunek(f)));
-                if (okno == null)
+                T okno = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible && !obsluzone.Contains(f) && (warunek == null || warunek(f)));
+                // A dialog's modal loop may start after it shows: it is handled on the next tick.
+                if (okno == null || okno != widziane)
+                {
+                    widziane = okno;
                     return;
+                }
+                obsluzone.Add(okno);
                 timer.Stop();
                 timer.Dispose();
                 try { akcja(okno); }

@@ -34,6 +34,23 @@ namespace FENLETEC.Classes
         }
 
         /// <summary>
+        /// A number's text as the database takes it in statement text, with a dot as the decimal
+        /// sign ("12,5" gives "12.5").
+        /// </summary>
+        public static string ToStringMySql(string liczba)
+        {
+            return liczba.Replace(',', '.');
+        }
+
+        /// <summary>
+        /// A number as the database takes it in statement text.
+        /// </summary>
+        public static string ToStringMySql(double liczba)
+        {
+            return liczba.ToString(CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
         /// An amount as the prints write it ("1 234,56" or "1234.56"); no value gives 0.
         /// </summary>
         public static double ToDoubleZPL(string kwota)

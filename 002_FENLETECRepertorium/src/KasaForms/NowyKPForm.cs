@@ -8,6 +8,7 @@ using System.Drawing.Printing;
 using FENLETEC.Classes;
 using FENLETEC.Classes.DataBase;
 using FENLETEC.Controls.Shared;
+using KlientForm26 = FENLETEC.Controls.Shared.KlientForm26mini;
 
 namespace FENLETEC.Repertorium.KasaForms
 {

@@ -1,9 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using FENLETEC.Classes.GUI;
 using FENLETEC.Repertorium.Forms;
-using FENLETEC.Classes.ExtensionMethods;
 
 namespace FENLETEC.Repertorium.Widoki
 {

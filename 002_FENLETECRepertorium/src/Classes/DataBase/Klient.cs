@@ -84,6 +84,25 @@ namespace FENLETEC.Classes.DataBase
         }
 
         /// <summary>
+        /// The client as an archived party (for an invoice or a register entry), with the same data.
+        /// </summary>
+        public KlientArchiwum ToKlientArchiwum()
+        {
+            KlientArchiwum archiwum = new KlientArchiwum();
+            Przepisz(this, archiwum);
+            return archiwum;
+        }
+
+        /// <summary>
+        /// Copies all the data of one client onto another.
+        /// </summary>
+        protected static void Przepisz(Klient zrodlo, Klient cel)
+        {
+            for (int i = 0; i < Kolumny.GetLength(0); i++)
+                typeof(Klient).GetProperty(Kolumny[i, 1]).SetValue(cel, typeof(Klient).GetProperty(Kolumny[i, 1]).GetValue(zrodlo));
+        }
+
+        /// <summary>
         /// The client with this id, or null.
         /// </summary>
         public static Klient Create(int id)

@@ -17,9 +17,54 @@ namespace FENLETEC.Classes.DataBase
             Wczytaj(wiersz);
         }
 
+        public KlientArchiwum(long id, string typ, string imie, string nazwisko, string nazwa, string ulica, string numer_domu, string numer_lokalu,
+            string kod_pocztowy, string miejscowosc, string kraj, string obywatelstwo, string mail, int rodzaj, string tel, string fax, string nip,
+            string pesel, string regon, string rodzaj_dokumentu_tozsamosci, string numer_dokumentu_tozsamosci, string numer_konta,
+            string numer_rejestru_sadowego, string numer_swift, string opis, string dodatkowe_informacje, string komentarz, string walidacja)
+        {
+            IdKlienta = id;
+            Typ = typ;
+            Imie = imie;
+            Nazwisko = nazwisko;
+            Nazwa = nazwa;
+            Ulica = ulica;
+            NumerDomu = numer_domu;
+            NumerLokalu = numer_lokalu;
+            KodPocztowy = kod_pocztowy;
+            Miejscowosc = miejscowosc;
+            Kraj = kraj;
+            Obywatelstwo = obywatelstwo;
+            Mail = mail;
+            Rodzaj = rodzaj;
+            Tel = tel;
+            Fax = fax;
+            Nip = nip;
+            Pesel = pesel;
+            Regon = regon;
+            RodzajDokumentuTozsamosci = rodzaj_dokumentu_tozsamosci;
+            NumerDokumentuTozsamosci = numer_dokumentu_tozsamosci;
+            NumerKonta = numer_konta;
+            NumerRejestruSadowego = numer_rejestru_sadowego;
+            NumerSwift = numer_swift;
+            Opis = opis;
+            DodatkoweInformacje = dodatkowe_informacje;
+            Komentarz = komentarz;
+            Walidacja = walidacja;
+        }
+
         protected override string Tabela
         {
             get { return "klient_archiwum"; }
+        }
+
+        /// <summary>
+        /// The party as a client of the register, with the same data.
+        /// </summary>
+        public Klient ToKlient()
+        {
+            Klient klient = new Klient();
+            Przepisz(this, klient);
+            return klient;
         }
 
         public KlientArchiwum Kopia()

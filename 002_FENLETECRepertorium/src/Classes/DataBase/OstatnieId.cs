@@ -63,5 +63,51 @@ namespace FENLETEC.Classes.DataBase
         {
             BD.SExNonQuery("ROLLBACK");
         }
+
+        /// <summary>
+        /// Moves the invoice counter past the number just used; Save writes it.
+        /// </summary>
+        public void UpdateNumerFaktury()
+        {
+            NumerFaktury++;
+        }
+
+        /// <summary>
+        /// The number of the last invoice issued, ordinary or correcting ("17/2026", "K3/2026").
+        /// </summary>
+        public static string OstatniNumerFaktury()
+        {
+            return OstatniNumer("", "");
+        }
+
+        /// <summary>
+        /// The number of the last correcting invoice.
+        /// </summary>
+        public static string OstatniNumerFakturyKor()
+        {
+            return OstatniNumer(" WHERE numer_faktury LIKE 'K%'", "K");
+        }
+
+        /// <summary>
+        /// The number of the last ordinary invoice.
+        /// </summary>
+        public static string OstatniNumerFakturyBezKor()
+        {
+            return OstatniNumer(" WHERE numer_faktury NOT LIKE 'K%'", "");
+        }
+
+        /// <summary>
+        /// The number of the newest invoice that fits the condition. With none, the number before
+        /// the first of the series in the register year: the one before the invoice counter
+        /// ("0/2026" when it is 1), or "K0/2026" for the corrections (seria "K").
+        /// </summary>
+        private static string OstatniNumer(string warunek, string seria)
+        {
+            string numer = BD.SExQueryS("SELECT numer_faktury FROM faktura" + warunek + " ORDER BY id_faktury DESC LIMIT 1");
+            if (numer.Length > 0)
+                return numer;
+            OstatnieId licznik = CurrentData();
+            return seria + (seria.Length > 0 ? 0 : licznik.NumerFaktury - 1) + "/" + licznik.DataRepertorium.Year;
+        }
     }
 }

@@ -9,7 +9,7 @@ namespace FENLETEC.Controls.Shared
 {
     /// <summary>
     /// The client dialog: the 26 data of a new or an existing client. After OK, Klient holds the
-    /// client to save (an existing one keeps its id); it is null otherwise.
+    /// client to save (an existing one keeps its id); it is null otherwise, unless it was set.
     /// </summary>
     public class KlientForm26mini : Form
     {
@@ -25,7 +25,8 @@ namespace FENLETEC.Controls.Shared
             { "NumerKonta", "Numer konta" }, { "NumerRejestruSadowego", "Numer rejestru sądowego" }, { "NumerSwift", "SWIFT" },
             { "Opis", "Opis" }, { "DodatkoweInformacje", "Dodatkowe informacje" }, { "Komentarz", "Komentarz" } };
 
-        private readonly Klient edytowany;
+        private Klient edytowany;
+        private Klient klient;
         private readonly Dictionary<string, TextBox> pola = new Dictionary<string, TextBox>();
         private ComboBox grupaComboBox;
         private TableLayoutPanel polaPanel;
@@ -44,22 +45,39 @@ namespace FENLETEC.Controls.Shared
 
         private KlientForm26mini(Klient klient)
         {
-            edytowany = klient;
             InitializeComponent();
             foreach (RodzajKlienta rodzaj in ListaRodzajowKlientow.Create())
-            {
                 grupaComboBox.Items.Add(rodzaj);
-                if (rodzaj.IdGrupy == klient.Rodzaj)
-                    grupaComboBox.SelectedItem = rodzaj;
-            }
-            foreach (KeyValuePair<string, TextBox> pole in pola)
-                pole.Value.Text = (string)typeof(Klient).GetProperty(pole.Key).GetValue(klient);
+            Pokaz(klient);
         }
 
         /// <summary>
-        /// The client to save once the dialog closed with OK.
+        /// The client to save once the dialog closed with OK. Set before the dialog is shown, it is
+        /// the client the dialog shows and edits.
         /// </summary>
-        public Klient Klient { get; private set; }
+        public Klient Klient
+        {
+            get { return klient; }
+            set
+            {
+                klient = value;
+                if (value != null)
+                    Pokaz(value);
+            }
+        }
+
+        /// <summary>
+        /// Shows the client's data and group for editing.
+        /// </summary>
+        private void Pokaz(Klient klient)
+        {
+            edytowany = klient;
+            foreach (RodzajKlienta rodzaj in grupaComboBox.Items)
+                if (rodzaj.IdGrupy == klient.Rodzaj)
+                    grupaComboBox.SelectedItem = rodzaj;
+            foreach (KeyValuePair<string, TextBox> pole in pola)
+                pole.Value.Text = (string)typeof(Klient).GetProperty(pole.Key).GetValue(klient);
+        }
 
         private void okButton_Click(object sender, EventArgs e)
         {
@@ -67,7 +85,7 @@ namespace FENLETEC.Controls.Shared
                 typeof(Klient).GetProperty(pole.Key).SetValue(edytowany, pole.Value.Text);
             if (grupaComboBox.SelectedItem != null)
                 edytowany.Rodzaj = ((RodzajKlienta)grupaComboBox.SelectedItem).IdGrupy;
-            Klient = edytowany;
+            klient = edytowany;
             DialogResult = DialogResult.OK;
         }
 

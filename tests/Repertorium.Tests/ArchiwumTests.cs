@@ -1,0 +1,99 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using FENLETEC.Controls.ToolStripData;
+using FENLETEC.DB;
+using FENLETEC.Repertorium;
+using Xunit;
+
+namespace Repertorium.Tests
+{
+    public class ArchiwumTests
+    {
+        private const long Pierwszy = 1000000100;
+        private static readonly DateTime Dzien = new DateTime(2002, 5, 6);
+
+        private static string Tekst(string pdf)
+        {
+            Process pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
+            string tekst = pdftotext.StandardOutput.ReadToEnd();
+            pdftotext.WaitForExit();
+            return tekst;
+        }
+
+        [Fact]
+        public void DayOfTheArchiveIsShownEditedAndSavedAndPrintedByDayAndNumbers()
+        {
+            using (new Rejestr())
+            {
+                BD.SExNonQuery("INSERT INTO czynnosc (id_czynnosci, numer_repertorium, data, status, numer_aktu, tytul, strony, tresc, rodzina_oplat) VALUES " +
+                    "(@p0, '501/2002', @p2, 'ARCHIWUM', 12, 'Umowa', 'Jan Kowalski', 'Umowa sprzedaży lokalu', @p0), " +
+                    "(@p1, '502/2002', @p2, 'ARCHIWUM', 0, 'Poświadczenie', 'Ewa Nowak', 'Poświadczenie podpisu', @p1)", Pierwszy, Pierwszy + 1, Dzien);
+                BD.SExNonQuery("INSERT INTO oplata (id_czynnosci, wartosc_przedmiotu, podatek_od_czynnosci_cywilnoprawnych, wynagrodzenie_notariusza, podatek_vat) VALUES " +
+                    "(@p0, 300000, 6000, 1910, 439.30), (@p1, 0, 0, 25, 5.75)", Pierwszy, Pierwszy + 1);
+                string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF");
+                string[] byly = Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0];
+                string[] numery = null;
+                string zapisano = null, bilans = null;
+                bool podglad = false;
+                Ui.Run(() =>
+                {
+                    RepertoriumForm okno = Program.UtworzOkno();
+                    okno.Show();
+                    Ui.Przycisk(okno, "widokiToolStrip", "CzynnosciTSButton").PerformClick();
+                    TabControl zakladki = Ui.Znajdz<TabControl>(okno.AktywnyPanel, "CzynnosciTabControl");
+                    zakladki.SelectedTab = zakladki.TabPages["archiwumTabPage"];
+                    Control panel = Ui.Znajdz<RepertoriumPanel>(zakladki, "RepertoriumPanel");
+                    ((DataToolStripItem)Ui.Przycisk(panel, "archiwumToolStrip", "dataTSTextBox")).Data = Dzien;
+                    ((ToolStripSplitButton)Ui.Przycisk(panel, "archiwumToolStrip", "odswiezTSSplitButton")).PerformButtonClick();
+                    DataGridView dane = Ui.Znajdz<DataGridView>(panel, "dataPartSiatka");
+                    numery = dane.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).ToArray();
+                    bilans = Ui.Znajdz<Label>(panel, "bilansLabel").Text;
+                    dane.Rows[1].Cells[2].Value = "Ewa Nowak-Kowalska";
+                    Ui.Komunikat(t => zapisano = t);
+                    Ui.Przycisk(panel, "archiwumToolStrip", "OKTSButton").PerformClick();
+
+                    Ui.Gdy<PrintForm>(f =>
+                    {
+                        f.Day = Dzien;
+                        Ui.Dialog();
+                        Ui.Znajdz<Button>(f, "wydruk2BT").PerformClick();
+                        Ui.Znajdz<RadioButton>(f, "numeryRB").Checked = true;
+                        Ui.Znajdz<TextBox>(f, "numerOdTB").Text = "502/2002";
+                        Ui.Znajdz<TextBox>(f, "numerDoTB").Text = "502/2002";
+                        Ui.Dialog();
+                        Ui.Znajdz<Button>(f, "wydruk2BT").PerformClick();
+                        Ui.Dialog();
+                        Ui.Gdy<PrintPreviewDialog>(p => { podglad = true; p.Close(); });
+                        Ui.Znajdz<Button>(f, "podglad2BT").PerformClick();
+                        f.Close();
+                    });
+                    Ui.Przycisk(panel, "archiwumToolStrip", "drukujTSButton").PerformClick();
+                    okno.Close();
+                });
+                Assert.Equal(new[] { "501/2002", "502/2002" }, numery);
+                Assert.Contains("Bilans za dzień 2002-05-06:  SD " + 0.ToString("F2") + ",  PCC " + 6000.ToString("F2"), bilans);
+                Assert.Equal("Zapisano zmiany", zapisano);
+                Assert.Equal("Ewa Nowak-Kowalska", BD.SExQueryS("SELECT strony FROM czynnosc WHERE id_czynnosci=@p0", Pierwszy + 1));
+                Assert.True(podglad);
+                // Other programs may print at the same time: the two prints are told apart by their deeds.
+                string dzien = null, numer = null;
+                for (int i = 0; i < 150 && (dzien == null || numer == null); i++)
+                {
+                    System.Threading.Thread.Sleep(200);
+                    string[] teksty = Directory.GetFiles(folder).Except(byly).Select(Tekst).ToArray();
+                    dzien = teksty.FirstOrDefault(t => t.Contains("501/2002"));
+                    numer = teksty.FirstOrDefault(t => t.Contains("502/2002") && !t.Contains("501/2002"));
+                }
+                Assert.Contains("501/2002", dzien);
+                Assert.Contains("Ewa Nowak-Kowalska", dzien);
+                Assert.Contains(6000.ToString("F2"), dzien);
+                Assert.Contains("Str.", dzien);
+                Assert.Contains("502/2002", numer);
+                Assert.DoesNotContain("501/2002", numer);
+            }
+        }
+    }
+}
