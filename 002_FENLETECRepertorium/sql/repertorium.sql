@@ -244,12 +244,24 @@ CREATE TABLE powiazanie_czynnosc_faktura (
   KEY (id_faktury)
 ) DEFAULT CHARSET=utf8mb4;
 
+-- The old cash book: receipts (KP) and payouts (KW); id_klienta is the party in klient_archiwum.
 CREATE TABLE kp (
-  id_kp BIGINT NOT NULL PRIMARY KEY
+  id_kp BIGINT NOT NULL PRIMARY KEY,
+  data DATE NOT NULL,
+  numer_dokumentu BIGINT NOT NULL DEFAULT 0,
+  id_raportu BIGINT NOT NULL DEFAULT 0,
+  id_klienta BIGINT NOT NULL DEFAULT 0,
+  uwagi TEXT
 ) DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE kw (
-  id_kw BIGINT NOT NULL PRIMARY KEY
+  id_kw BIGINT NOT NULL PRIMARY KEY,
+  data DATE NOT NULL,
+  numer_dokumentu BIGINT NOT NULL DEFAULT 0,
+  id_klienta BIGINT NOT NULL DEFAULT 0,
+  tytul_wyplaty VARCHAR(255) NOT NULL DEFAULT '',
+  wartosc DECIMAL(15,2) NOT NULL DEFAULT 0,
+  uwagi TEXT
 ) DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE przelew (

@@ -536,9 +536,9 @@ namespace FENLETEC.Repertorium.KasaForms
 				// while the rows and listaKP are in the same order and of the same length.
 				KasaPrzyjela kp = ((KasaPrzyjela)listaKP[KPListView.SelectedIndices[0]]);
 				dialog.numerDokumentuTextbox.Text = kp.Dane.NumerDokumentu.ToString();
-				// The date is passed as text, so it goes through the picker's own parsing of
-				// DateTime.ToString output.
-				dialog.dataTimePicker.Text = kp.Dane.Data.ToString();
+				// The date is set as the value: Mono's picker reads text only in its own display
+				// format, not DateTime.ToString output.
+				dialog.dataTimePicker.Value = kp.Dane.Data;
 				dialog.imieTextbox.Text = kp.Klient.Imie;
 				dialog.nazwiskoTextbox.Text =kp.Klient.Nazwisko;
 				dialog.nazwaTextBox.Text = kp.Klient.Nazwa;
@@ -562,7 +562,7 @@ namespace FENLETEC.Repertorium.KasaForms
 				dialog = new NowyKPForm("KW");
 				KasaWydala kw = ((KasaWydala)listaKW[KWListView.SelectedIndices[0]]);
 				dialog.numerDokumentuTextbox.Text = kw.Dane.NumerDokumentu.ToString();
-				 dialog.dataTimePicker.Text = kw.Dane.Data.ToString();
+				 dialog.dataTimePicker.Value = kw.Dane.Data;
 				dialog.imieTextbox.Text = kw.Klient.Imie;
 				dialog.nazwiskoTextbox.Text =kw.Klient.Nazwisko;
 				dialog.nazwaTextBox.Text = kw.Klient.Nazwa;
@@ -586,7 +586,7 @@ namespace FENLETEC.Repertorium.KasaForms
 				dialog = new NowyKPForm("KP");
 				KasaPrzyjela kp = ((KasaPrzyjela)listaKP[KPListView.SelectedIndices[0]]);
 				dialog.numerDokumentuTextbox.Text = kp.Dane.NumerDokumentu.ToString();
-				 dialog.dataTimePicker.Text = kp.Dane.Data.ToString();
+				 dialog.dataTimePicker.Value = kp.Dane.Data;
 				dialog.imieTextbox.Text = kp.Klient.Imie;
 				dialog.nazwiskoTextbox.Text =kp.Klient.Nazwisko;
 				dialog.nazwaTextBox.Text = kp.Klient.Nazwa;
@@ -609,7 +609,7 @@ namespace FENLETEC.Repertorium.KasaForms
 				dialog = new NowyKPForm("KW");
 				KasaWydala kw = ((KasaWydala)listaKW[KWListView.SelectedIndices[0]]);
 				dialog.numerDokumentuTextbox.Text = kw.Dane.NumerDokumentu.ToString();
-				 dialog.dataTimePicker.Text = kw.Dane.Data.ToString();
+				 dialog.dataTimePicker.Value = kw.Dane.Data;
 				dialog.imieTextbox.Text = kw.Klient.Imie;
 				dialog.nazwiskoTextbox.Text =kw.Klient.Nazwisko;
 				dialog.nazwaTextBox.Text = kw.Klient.Nazwa;

@@ -338,7 +338,7 @@ namespace FENLETEC.Repertorium.KasaForms
 			this.anulujButton = new System.Windows.Forms.Button();
 			this.numerDokumentuTextbox = new System.Windows.Forms.TextBox();
 			this.printDialog = new System.Windows.Forms.PrintDialog();
-			this.printDocument = new System.Drawing.Printing.PrintDocument();
+			this.printDocument = new DokumentRastrowy();
 			this.printPreviewDialog = new System.Windows.Forms.PrintPreviewDialog();
 			this.drukujButton = new System.Windows.Forms.Button();
 			this.podgladButton = new System.Windows.Forms.Button();
@@ -851,7 +851,9 @@ namespace FENLETEC.Repertorium.KasaForms
 			rect.Y=Top;
 			rect.Width=Left+200;
 			rect.Height=lineHeigth;
-			napis="Data: "+dataTimePicker.Text;
+			// The value in the picker's long format: under Mono the picker's Text stays empty until it
+			// has a window, and KasaForm prints from a dialog that is never shown.
+			napis="Data: "+dataTimePicker.Value.ToLongDateString();
 			g.DrawString(napis, drawFontSmall,br_black,rect,format_left);
 			Top+=50;
 
@@ -1060,7 +1062,7 @@ namespace FENLETEC.Repertorium.KasaForms
 			rect.Y=Top;
 			rect.Width=Left+200;
 			rect.Height=lineHeigth;
-			napis="Data: "+dataTimePicker.Text;
+			napis="Data: "+dataTimePicker.Value.ToLongDateString();
 			g.DrawString(napis, drawFontSmall,br_black,rect,format_left);
 			Top+=50;
 

@@ -1,4 +1,5 @@
 using System.Data;
+using FENLETEC.DB;
 
 namespace FENLETEC.Classes.DataBase
 {
@@ -50,6 +51,15 @@ namespace FENLETEC.Classes.DataBase
             DodatkoweInformacje = dodatkowe_informacje;
             Komentarz = komentarz;
             Walidacja = walidacja;
+        }
+
+        /// <summary>
+        /// The party with this id, or an empty party when there is none.
+        /// </summary>
+        public static KlientArchiwum Create(long id)
+        {
+            DataTable wynik = BD.SExQueryDT("SELECT * FROM klient_archiwum WHERE id_klienta=@p0", id);
+            return wynik.Rows.Count > 0 ? new KlientArchiwum(wynik.Rows[0]) : new KlientArchiwum();
         }
 
         protected override string Tabela
