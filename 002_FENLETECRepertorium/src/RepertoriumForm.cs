@@ -40,6 +40,7 @@ namespace FENLETEC.Repertorium
             DodajWidok(RepertoriumView.Klienci, "Klienci", global::Repertorium.Properties.Resources.ikona_klienci, delegate { return new KlienciPanel(); });
             DodajWidok(RepertoriumView.KursEuro, "Kursy EURO", global::Repertorium.Properties.Resources.ikona_euro, delegate { return new KursyEuroPanel(); });
             DodajWidok(RepertoriumView.Zalaczniki, "Załączniki", global::Repertorium.Properties.Resources.ikona_zalaczniki, delegate { return new ZalacznikiPanel(); });
+            DodajWidok(RepertoriumView.Kalkulator, "Kalkulator", global::Repertorium.Properties.Resources.calcNot_ico, delegate { return new KalkulatorPanel(); });
             MainBos.OnStatusChange += MainBos_OnStatusChange;
         }
 

@@ -26,6 +26,7 @@ namespace Repertorium.Tests
             { RepertoriumView.Klienci, typeof(FENLETEC.Repertorium.Widoki.KlienciPanel) },
             { RepertoriumView.KursEuro, typeof(FENLETEC.Repertorium.Widoki.KursyEuroPanel) },
             { RepertoriumView.Zalaczniki, typeof(FENLETEC.Repertorium.Widoki.ZalacznikiPanel) },
+            { RepertoriumView.Kalkulator, typeof(FENLETEC.Repertorium.Widoki.KalkulatorPanel) },
         };
 
         [Fact]

@@ -13,7 +13,7 @@ using FENLETEC.Controls;
 using FENLETEC.Controls.Common;
 using FENLETEC.Controls.ToolStripData;
 
-using ELNEDOR.PrintLib;
+using IPL.PrintLib;
 using TELNELIAVersion = FENLETEC.Tool.Version.Version;
 #endregion
 
