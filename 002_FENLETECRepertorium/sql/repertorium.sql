@@ -179,11 +179,14 @@ CREATE TABLE uslugodawca (
   kod_pocztowy VARCHAR(10) NOT NULL DEFAULT '',
   miejscowosc VARCHAR(100) NOT NULL DEFAULT '',
   gmina VARCHAR(100) NOT NULL DEFAULT '',
-  regon VARCHAR(14) NOT NULL DEFAULT ''
+  regon VARCHAR(14) NOT NULL DEFAULT '',
+  miejscowosc_karty VARCHAR(100) NOT NULL DEFAULT ''
 ) DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE osoba_giif (
   id_uslugodawcy BIGINT NOT NULL,
+  imie VARCHAR(100) NOT NULL DEFAULT '',
+  nazwisko VARCHAR(100) NOT NULL DEFAULT '',
   KEY (id_uslugodawcy)
 ) DEFAULT CHARSET=utf8mb4;
 

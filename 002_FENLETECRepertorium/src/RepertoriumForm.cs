@@ -41,6 +41,7 @@ namespace FENLETEC.Repertorium
             DodajWidok(RepertoriumView.KursEuro, "Kursy EURO", global::Repertorium.Properties.Resources.ikona_euro, delegate { return new KursyEuroPanel(); });
             DodajWidok(RepertoriumView.Zalaczniki, "Załączniki", global::Repertorium.Properties.Resources.ikona_zalaczniki, delegate { return new ZalacznikiPanel(); });
             DodajWidok(RepertoriumView.Kalkulator, "Kalkulator", global::Repertorium.Properties.Resources.calcNot_ico, delegate { return new KalkulatorPanel(); });
+            DodajWidok(RepertoriumView.Konfiguracja, "Konfiguracja", global::Repertorium.Properties.Resources.ikona_narzedzia, delegate { return new KonfiguracjaPanel(); });
             MainBos.OnStatusChange += MainBos_OnStatusChange;
         }
 

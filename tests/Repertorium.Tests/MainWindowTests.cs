@@ -27,6 +27,7 @@ namespace Repertorium.Tests
             { RepertoriumView.KursEuro, typeof(FENLETEC.Repertorium.Widoki.KursyEuroPanel) },
             { RepertoriumView.Zalaczniki, typeof(FENLETEC.Repertorium.Widoki.ZalacznikiPanel) },
             { RepertoriumView.Kalkulator, typeof(FENLETEC.Repertorium.Widoki.KalkulatorPanel) },
+            { RepertoriumView.Konfiguracja, typeof(FENLETEC.Repertorium.Widoki.KonfiguracjaPanel) },
         };
 
         [Fact]

@@ -2,22 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using FENLETEC.Repertorium.Konfiguracja;
-using FENLETEC.Repertorium.Controllers;
-using FENLETEC.Repertorium.Klienci;
-using DataBase;
-using FENLETEC.Repertorium.Utilities;
-using FENLETEC.Repertorium.Konfiguracja.StawkiPodatku;
-using FENLETEC.Repertorium.Konfiguracja.Sekrataka;
-using Controls;
-using FENLETEC.Repertorium.Widoki.DockingWidgets;
-using FENLETEC.Repertorium.Widoki.FormattingStyles;
-using FENLETEC.Repertorium.Printing;
-using Classes;
-using FENLETEC.Repertorium.Widoki.EdytorDokumentow;
 using Repertorium;
-using AkCrypt;
-using FENLETEC.Repertorium.Wypisy;
 
 namespace FENLETEC.Repertorium.Widoki {
 	public sealed partial class KonfiguracjaPanel : WindowPanel {

@@ -3,13 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using System.IO;
-using Classes;
-using Classes.BasicData;
-using Classes.Configuration;
-using DataBase;
-using MessageBox = Controls.MessageBox;
 using FENLETEC.Classes.DataBase;
-using FENLETEC.Repertorium.Properties;
 using FENLETEC.Classes.Configuration.Repertorium;
 using FENLETEC.Classes.BasicData;
 using FENLETEC.Classes;
@@ -261,8 +255,9 @@ namespace FENLETEC.Repertorium.Widoki {
 			else if(repertorium.Zestawienia.FolderZestawienRejNETXML == Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + @"\RejNET Office")
 			    rejNetXMLFolderPulpitRejnetCheckB.Checked = true;
 			else {
-				rejNetXMLFolderWskazanyCheckB.Checked = true;
+				// The label is set first: checking the option stores the label's text as the folder.
 				folderRejNETXMLLabel.Text = repertorium.Zestawienia.FolderZestawienRejNETXML;
+				rejNetXMLFolderWskazanyCheckB.Checked = true;
 			}
 			
 			skladkaWBilansieMiesiecznymCHB.Checked = repertorium.Zestawienia.SkladkaNotarialnaWBilansieMiesiecznym;

@@ -507,10 +507,9 @@ namespace FENLETEC.Repertorium.Widoki
             if (ofd.ShowDialog(this) == DialogResult.OK)
             {
                 szablonZestSdXlsS = ofd.FileName;
-                // The label keeps everything from the last backslash, including the backslash
-                // itself; a name without one shows the full path, because LastIndexOf returns -1
-                // and Substring(-1) throws, so the chosen path must contain a backslash.
-                szablonSDLabel.Text = szablonZestSdXlsS.Substring(szablonZestSdXlsS.LastIndexOf('\\'));
+                // The label shows the name after the last backslash, as FromConfiguration does; a
+                // path without one (LastIndexOf gives -1) is shown whole (Substring(-1) threw here).
+                szablonSDLabel.Text = szablonZestSdXlsS.Substring(szablonZestSdXlsS.LastIndexOf('\\') + 1);
             }
         }
 
@@ -523,7 +522,7 @@ namespace FENLETEC.Repertorium.Widoki
             if (ofd.ShowDialog(this) == DialogResult.OK)
             {
                 szablonZestPccXlsS = ofd.FileName;
-                szablonPCCLabel.Text = szablonZestPccXlsS.Substring(szablonZestPccXlsS.LastIndexOf('\\'));
+                szablonPCCLabel.Text = szablonZestPccXlsS.Substring(szablonZestPccXlsS.LastIndexOf('\\') + 1);
             }
         }
 
@@ -536,7 +535,7 @@ namespace FENLETEC.Repertorium.Widoki
             if (ofd.ShowDialog(this) == DialogResult.OK)
             {
                 szablonZestOsXlsS = ofd.FileName;
-                szablonOSLabel.Text = szablonZestOsXlsS.Substring(szablonZestOsXlsS.LastIndexOf('\\'));
+                szablonOSLabel.Text = szablonZestOsXlsS.Substring(szablonZestOsXlsS.LastIndexOf('\\') + 1);
             }
         }
 
@@ -549,7 +548,7 @@ namespace FENLETEC.Repertorium.Widoki
             if (ofd.ShowDialog(this) == DialogResult.OK)
             {
                 szablonZestGrupSdS = ofd.FileName;
-                szablonGrupSDLabel.Text = szablonZestGrupSdS.Substring(szablonZestGrupSdS.LastIndexOf('\\'));
+                szablonGrupSDLabel.Text = szablonZestGrupSdS.Substring(szablonZestGrupSdS.LastIndexOf('\\') + 1);
             }
         }
 
@@ -562,7 +561,7 @@ namespace FENLETEC.Repertorium.Widoki
             if (ofd.ShowDialog(this) == DialogResult.OK)
             {
                 szablonZestGrupPccS = ofd.FileName;
-                szablonGrupPCCLabel.Text = szablonZestGrupPccS.Substring(szablonZestGrupPccS.LastIndexOf('\\'));
+                szablonGrupPCCLabel.Text = szablonZestGrupPccS.Substring(szablonZestGrupPccS.LastIndexOf('\\') + 1);
             }
         }
 

@@ -2,17 +2,11 @@ using System;
 using System.Windows.Forms;
 using FENLETEC.Classes.BasicData;
 using FENLETEC.Classes.DataBase;
-using FENLETEC.Classes.Sets;
-using FENLETEC.Classes.Dokument;
-using FENLETEC.Repertorium.Dokument;
 using FENLETEC.Repertorium.Forms;
 using MySql.Data.MySqlClient;
-using FENLETEC.Classes.Regiony;
-using FENLETEC.Classes.ExtensionMethods;
 using FENLETEC.Classes;
 using System.IO;
 using FENLETEC.Classes.Configuration;
-using FENLETEC.Repertorium.Preview;
 
 namespace FENLETEC.Repertorium.Widoki
 {
@@ -195,7 +189,11 @@ namespace FENLETEC.Repertorium.Widoki
         {
             EdycjaStawekPodatkuForm f = new EdycjaStawekPodatkuForm();
             f.ShowDialog(this);
+            object vat = stawkaVatFVATDefCB.SelectedValue, wynagrodzenie = stawkaWynagNotDefCB.SelectedValue;
             InitializeStawkiPodatkow();
+            // The rebound combos keep the chosen rates; they showed the first rate, which the next save stored.
+            stawkaVatFVATDefCB.SelectedValue = vat;
+            stawkaWynagNotDefCB.SelectedValue = wynagrodzenie;
         }
 
         private void uslugodawcyDGV_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)

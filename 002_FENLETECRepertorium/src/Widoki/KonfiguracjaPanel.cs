@@ -2,15 +2,9 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 
-using FENLETEC.Repertorium.Konfiguracja;
-using FENLETEC.Repertorium.DroppedModels;
 using FENLETEC.Classes.BasicData;
-using FENLETEC.Common.GUI.ExtensionMethods;
 
 using FENLETEC.Controls.Shared;
-using FENLETEC.SqlTableBase;
-using FENLETEC.Controls.Dialogs;
-using FENLETEC.Controls.DBComponents;
 
 namespace FENLETEC.Repertorium.Widoki
 {

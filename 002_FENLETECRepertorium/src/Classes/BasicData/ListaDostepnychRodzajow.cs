@@ -23,6 +23,16 @@ namespace FENLETEC.Classes.BasicData
         }
 
         /// <summary>
+        /// The kinds in force on the day that do not make an entry a notarial deed.
+        /// </summary>
+        public static ListaDostepnychRodzajow CreateNieAktowe(DateTime dzien)
+        {
+            ListaDostepnychRodzajow lista = new ListaDostepnychRodzajow();
+            lista.AddRange(Create(dzien).FindAll(r => !CzyAktowy(r.Numer)));
+            return lista;
+        }
+
+        /// <summary>
         /// Whether a main kind of this statistics number makes the entry a notarial deed: the
         /// kinds of the first section (1xx) are deeds.
         /// </summary>

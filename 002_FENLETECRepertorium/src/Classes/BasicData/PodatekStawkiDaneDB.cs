@@ -16,6 +16,11 @@ namespace FENLETEC.Classes.BasicData
             Dane = new PodatekStawkiDane();
         }
 
+        public PodatekStawkiDaneDB(PodatekStawkiDane dane)
+        {
+            Dane = dane;
+        }
+
         internal PodatekStawkiDaneDB(DataRow wiersz)
         {
             Dane = new PodatekStawkiDane();

@@ -33,6 +33,11 @@ namespace FENLETEC.Classes.Configuration
         /// </summary>
         public static string AdresKursowNBP { get { return Wartosc("AdresKursowNBP"); } set { wartosci["AdresKursowNBP"] = value; } }
         public static string BezOplatyUs { get { return Wartosc("BezOplatyUs"); } set { wartosci["BezOplatyUs"] = value; } }
+        /// <summary>
+        /// The folder of the older document editor, and "1" when its database is not imported.
+        /// </summary>
+        public static string OldEdytorPath { get { return Wartosc("OldEdytorPath"); } set { wartosci["OldEdytorPath"] = value; } }
+        public static string NoOldBDImport { get { return Wartosc("NoOldBDImport"); } set { wartosci["NoOldBDImport"] = value; } }
 
         private static string Wartosc(string nazwa)
         {

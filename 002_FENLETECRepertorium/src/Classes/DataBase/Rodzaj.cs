@@ -30,6 +30,20 @@ namespace FENLETEC.Classes.DataBase
         }
 
         /// <summary>
+        /// A kind given by its data; the last value, which no column holds, is not kept.
+        /// </summary>
+        public Rodzaj(long id, int numer, string nazwa, StatusRodzaju.Typ status, bool czyNadrzedny, DateTime aktywnaOd, DateTime aktywnaDo, int inne)
+        {
+            IdRodzaju = id;
+            Numer = numer;
+            Nazwa = nazwa;
+            Status = status;
+            CzyNadrzedny = czyNadrzedny;
+            AktywnaOd = aktywnaOd;
+            AktywnaDo = aktywnaDo;
+        }
+
+        /// <summary>
         /// The kind with this id, or null when there is none.
         /// </summary>
         public static Rodzaj Create(long id)

@@ -25,6 +25,19 @@ namespace FENLETEC.Classes.DataBase
         public string Gmina { get; set; }
         public string Regon { get; set; }
         public string NumerKonta { get; set; }
+        /// <summary>
+        /// The town written on transaction cards as the place of the transaction.
+        /// </summary>
+        public string MiejscowoscKarty { get; set; }
+
+        /// <summary>
+        /// The columns of the table and the properties that hold them.
+        /// </summary>
+        private static readonly string[,] Kolumny = {
+            { "id_uslugodawcy", "IdUslugodawcy" }, { "imie", "Imie" }, { "nazwisko", "Nazwisko" }, { "nazwa", "Nazwa" }, { "adres", "Adres" },
+            { "NIP", "NIP" }, { "telefon", "Telefon" }, { "email", "Email" }, { "ulica", "Ulica" }, { "numer_lokalu", "NumerLokalu" },
+            { "kod_pocztowy", "KodPocztowy" }, { "miejscowosc", "Miejscowosc" }, { "gmina", "Gmina" }, { "regon", "Regon" },
+            { "numer_konta", "NumerKonta" }, { "miejscowosc_karty", "MiejscowoscKarty" } };
 
         public string NazwaId
         {
@@ -33,7 +46,7 @@ namespace FENLETEC.Classes.DataBase
 
         public Uslugodawca()
         {
-            Imie = Nazwisko = Nazwa = Adres = NIP = Telefon = Email = Ulica = NumerLokalu = KodPocztowy = Miejscowosc = Gmina = Regon = NumerKonta = "";
+            Imie = Nazwisko = Nazwa = Adres = NIP = Telefon = Email = Ulica = NumerLokalu = KodPocztowy = Miejscowosc = Gmina = Regon = NumerKonta = MiejscowoscKarty = "";
         }
 
         /// <summary>
@@ -50,26 +63,30 @@ namespace FENLETEC.Classes.DataBase
         public static Uslugodawca Create(long id)
         {
             DataTable wynik = BD.SExQueryDT("SELECT * FROM uslugodawca WHERE id_uslugodawcy=@p0", id);
-            if (wynik.Rows.Count == 0)
-                return new Uslugodawca();
-            DataRow wiersz = wynik.Rows[0];
             Uslugodawca uslugodawca = new Uslugodawca();
-            uslugodawca.IdUslugodawcy = Convert.ToInt64(wiersz["id_uslugodawcy"]);
-            uslugodawca.Imie = wiersz["imie"].ToString();
-            uslugodawca.Nazwisko = wiersz["nazwisko"].ToString();
-            uslugodawca.Nazwa = wiersz["nazwa"].ToString();
-            uslugodawca.Adres = wiersz["adres"].ToString();
-            uslugodawca.NIP = wiersz["NIP"].ToString();
-            uslugodawca.Telefon = wiersz["telefon"].ToString();
-            uslugodawca.Email = wiersz["email"].ToString();
-            uslugodawca.Ulica = wiersz["ulica"].ToString();
-            uslugodawca.NumerLokalu = wiersz["numer_lokalu"].ToString();
-            uslugodawca.KodPocztowy = wiersz["kod_pocztowy"].ToString();
-            uslugodawca.Miejscowosc = wiersz["miejscowosc"].ToString();
-            uslugodawca.Gmina = wiersz["gmina"].ToString();
-            uslugodawca.Regon = wiersz["regon"].ToString();
-            uslugodawca.NumerKonta = wiersz["numer_konta"].ToString();
+            for (int i = 0; i < Kolumny.GetLength(0) && wynik.Rows.Count > 0; i++)
+            {
+                System.Reflection.PropertyInfo wlasciwosc = typeof(Uslugodawca).GetProperty(Kolumny[i, 1]);
+                wlasciwosc.SetValue(uslugodawca, Convert.ChangeType(wynik.Rows[0][Kolumny[i, 0]].ToString(), wlasciwosc.PropertyType));
+            }
             return uslugodawca;
+        }
+
+        /// <summary>
+        /// The statement that stores the person; a new one gets the next free id.
+        /// </summary>
+        public string Save()
+        {
+            if (IdUslugodawcy == 0)
+                IdUslugodawcy = Convert.ToInt64(BD.SExQueryS("SELECT IFNULL(MAX(id_uslugodawcy), 0) + 1 FROM uslugodawca"));
+            string[] kolumny = new string[Kolumny.GetLength(0)];
+            object[] wartosci = new object[kolumny.Length];
+            for (int i = 0; i < kolumny.Length; i++)
+            {
+                kolumny[i] = Kolumny[i, 0];
+                wartosci[i] = typeof(Uslugodawca).GetProperty(Kolumny[i, 1]).GetValue(this);
+            }
+            return "REPLACE INTO uslugodawca (" + string.Join(", ", kolumny) + ") VALUES (" + string.Join(", ", BD.Zmienne(wartosci)) + ")";
         }
     }
 }

@@ -19,6 +19,14 @@ namespace FENLETEC.Classes.Configuration.Repertorium
         public bool PodpisPoII { get; set; }
         public bool PodpisPod { get; set; }
         public string DaneOsobyDoFaktury { get; set; }
+        public bool GrupujWypisyNaFakturze { get; set; }
+        public bool OryginalKopia { get; set; }
+        public bool SprawdzSume { get; set; }
+        public bool DrukujIINaOsobnejStronie { get; set; }
+        public bool NumerujStrony { get; set; }
+        public bool DataCzynnosciWPozycji { get; set; }
+        public bool CzytajWypisy { get; set; }
+        public bool AutozapisPrzyWydruku { get; set; }
 
         public Faktura()
         {

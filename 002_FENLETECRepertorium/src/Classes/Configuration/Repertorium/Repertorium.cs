@@ -31,6 +31,22 @@ namespace FENLETEC.Classes.Configuration.Repertorium
         /// </summary>
         public bool DrukZeroWRep { get; set; }
         public NumeracjaStronType NumeracjaStron { get; set; }
+        public bool PrzelaczWidok { get; set; }
+        public bool WstawZero { get; set; }
+        public bool NumerujParagrafyTELNELIA2003 { get; set; }
+        /// <summary>
+        /// Pending entries older than CzyscOczekujaceDni days are cleared.
+        /// </summary>
+        public bool CzyscOczekujace { get; set; }
+        public int CzyscOczekujaceDni { get; set; }
+        public bool SortujDodawanieCzynnosci { get; set; }
+        public string AktyDoZaznaczenia { get; set; }
+        public bool NotariuszWDodCzy { get; set; }
+        public bool ZastepcaNotWDodCzy { get; set; }
+        /// <summary>
+        /// The phrases by which a person's description is split into its data.
+        /// </summary>
+        public OpisParser AutoOpis { get; set; }
         public Marginesy MarginesyRepA { get; set; }
         public Marginesy MarginesyRepB { get; set; }
 
@@ -43,6 +59,9 @@ namespace FENLETEC.Classes.Configuration.Repertorium
             StronaRepertoriumA = 1;
             MarginesyRepA = new Marginesy();
             MarginesyRepB = new Marginesy();
+            CzyscOczekujaceDni = 30;
+            AktyDoZaznaczenia = "";
+            AutoOpis = new OpisParser();
         }
     }
 }

@@ -6,6 +6,9 @@ namespace FENLETEC.Classes.Configuration.Repertorium
     public class Wypisy
     {
         public double Oplata { get; set; }
+        public bool Grupuj { get; set; }
+        public bool PokazLiczbeStron { get; set; }
+        public bool CzytajZAktu { get; set; }
         public string PotwierdzenieKlient { get; set; }
         public string PotwierdzenieKsiegi { get; set; }
         public string PotwierdzenieGeodezja { get; set; }
