@@ -15,14 +15,6 @@ namespace Repertorium.Tests
         private const long Pierwszy = 1000000100;
         private static readonly DateTime Dzien = new DateTime(2002, 5, 6);
 
-        private static string Tekst(string pdf)
-        {
-            Process pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
-            string tekst = pdftotext.StandardOutput.ReadToEnd();
-            pdftotext.WaitForExit();
-            return tekst;
-        }
-
         [Fact]
         public void DayOfTheArchiveIsShownEditedAndSavedAndPrintedByDayAndNumbers()
         {
@@ -33,8 +25,7 @@ namespace Repertorium.Tests
                     "(@p1, '502/2002', @p2, 'ARCHIWUM', 0, 'Poświadczenie', 'Ewa Nowak', 'Poświadczenie podpisu', @p1)", Pierwszy, Pierwszy + 1, Dzien);
                 BD.SExNonQuery("INSERT INTO oplata (id_czynnosci, wartosc_przedmiotu, podatek_od_czynnosci_cywilnoprawnych, wynagrodzenie_notariusza, podatek_vat) VALUES " +
                     "(@p0, 300000, 6000, 1910, 439.30), (@p1, 0, 0, 25, 5.75)", Pierwszy, Pierwszy + 1);
-                string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF");
-                string[] byly = Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0];
+                string[] byly = Wydruki.Teraz();
                 string[] numery = null;
                 string zapisano = null, bilans = null;
                 bool podglad = false;
@@ -78,15 +69,8 @@ namespace Repertorium.Tests
                 Assert.Equal("Zapisano zmiany", zapisano);
                 Assert.Equal("Ewa Nowak-Kowalska", BD.SExQueryS("SELECT strony FROM czynnosc WHERE id_czynnosci=@p0", Pierwszy + 1));
                 Assert.True(podglad);
-                // Other programs may print at the same time: the two prints are told apart by their deeds.
-                string dzien = null, numer = null;
-                for (int i = 0; i < 150 && (dzien == null || numer == null); i++)
-                {
-                    System.Threading.Thread.Sleep(200);
-                    string[] teksty = Directory.GetFiles(folder).Except(byly).Select(Tekst).ToArray();
-                    dzien = teksty.FirstOrDefault(t => t.Contains("501/2002"));
-                    numer = teksty.FirstOrDefault(t => t.Contains("502/2002") && !t.Contains("501/2002"));
-                }
+                string dzien = Wydruki.Tekst(Wydruki.Nowy(byly, pdf => Wydruki.Tekst(pdf).Contains("501/2002")));
+                string numer = Wydruki.Tekst(Wydruki.Nowy(byly, pdf => Wydruki.Tekst(pdf).Contains("502/2002") && !Wydruki.Tekst(pdf).Contains("501/2002")));
                 Assert.Contains("501/2002", dzien);
                 Assert.Contains("Ewa Nowak-Kowalska", dzien);
                 Assert.Contains(6000.ToString("F2"), dzien);

@@ -200,8 +200,7 @@ namespace Repertorium.Tests
         [Fact]
         public void PrintedInvoiceComesOutAsOriginalAndCopyAndIsSaved()
         {
-            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF");
-            string[] byly = Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0];
+            string[] byly = Wydruki.Teraz();
             string numer = null;
             string[] sumy = null;
             using (Dane dane = new Dane())
@@ -222,18 +221,7 @@ namespace Repertorium.Tests
                 Assert.Equal(new[] { "1500.00", "345.00", "1845.00", "2045.00" }, sumy);
                 Assert.Equal("2", BD.SExQueryS("SELECT COUNT(*) FROM powiazanie_czynnosc_faktura WHERE id_faktury=@p0", Faktura(numer)["id_faktury"]));
             }
-            string pdf = null;
-            for (int i = 0; i < 100 && pdf == null; i++)
-            {
-                System.Threading.Thread.Sleep(200);
-                pdf = Directory.Exists(folder) ? Directory.GetFiles(folder).Except(byly).FirstOrDefault() : null;
-            }
-            Assert.NotNull(pdf);
-            System.Threading.Thread.Sleep(500);
-            Process pdfinfo = Process.Start(new ProcessStartInfo("pdfinfo", "\"" + pdf + "\"") { RedirectStandardOutput = true, UseShellExecute = false });
-            string opis = pdfinfo.StandardOutput.ReadToEnd();
-            pdfinfo.WaitForExit();
-            Assert.Matches(@"Pages:\s+2\n", opis);
+            Assert.NotNull(Wydruki.Nowy(byly, pdf => Wydruki.Strony(pdf) == 2));
         }
 
         [Fact]

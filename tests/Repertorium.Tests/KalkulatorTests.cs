@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using FENLETEC.Classes.Configuration;
 using FENLETEC.Controls;
@@ -15,19 +16,10 @@ namespace Repertorium.Tests
     {
         private static readonly string[] Sumy = { "notarialnaSumaPTB", "wypisySumaPTB", "kwSumaPTB", "nettoSumaPTB", "vatSumaPTB", "bruttoSumaPTB", "pccSumaPTB", "sdSumaPTB", "sadowaSumaPTB", "skarbowaSumaPTB", "doZaplatySumaPTB" };
 
-        private static string Tekst(string pdf)
-        {
-            Process p = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
-            string tekst = p.StandardOutput.ReadToEnd();
-            p.WaitForExit();
-            return tekst;
-        }
-
         [Fact]
         public void FeesOfTwoSubjectValuesFollowTheInputsAndArePrintedAndPreviewed()
         {
-            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF");
-            string[] byly = Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0];
+            string[] byly = Wydruki.Teraz();
             double[] sprzedaz = null, darowizna = null;
             bool podglad = false;
             Ui.Run(() =>
@@ -71,14 +63,8 @@ namespace Repertorium.Tests
             // SD: 3 500 000 - 36 120 free = 3 463 880, 822.20 + 7 % of 3 443 324 = 241 854.88.
             Assert.Equal(new[] { 7500, 180, 200, 7880, 1812.40, 9692.40, 0, 241855, 200, 17, 251764.40 }, darowizna);
             Assert.True(podglad);
-            string[] strony = null;
-            for (int i = 0; i < 150 && (strony == null || strony.Length < 2); i++)
-            {
-                System.Threading.Thread.Sleep(200);
-                strony = Directory.GetFiles(folder).Except(byly).Select(Tekst).Where(t => t.Contains("OPŁAT NOTARIALNYCH")).ToArray();
-            }
-            Assert.Contains(strony, t => t.Contains("1970.00") && t.Contains("6000.00") && t.Contains("9084.00"));
-            Assert.Contains(strony, t => t.Contains("7500.00") && t.Contains("241855.00") && t.Contains("251764.40"));
+            Assert.NotNull(Wydruki.Nowy(byly, pdf => Regex.IsMatch(Wydruki.Tekst(pdf), "1970.00(.|\n)*6000.00(.|\n)*9084.00")));
+            Assert.NotNull(Wydruki.Nowy(byly, pdf => Regex.IsMatch(Wydruki.Tekst(pdf), "7500.00(.|\n)*241855.00(.|\n)*251764.40")));
         }
 
         [Theory]

@@ -22,8 +22,7 @@ namespace Repertorium.Tests
         {
             FENLETEC.Classes.Configuration.RepertoriumConfiguration.Load();
             BD.Polacz();
-            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF");
-            string[] byly = Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0];
+            string[] byly = Wydruki.Teraz();
             string[] kp = null, kw = null;
             try
             {
@@ -56,15 +55,7 @@ namespace Repertorium.Tests
             Assert.Equal(new[] { "Kasowy", "5", Id.ToString() }, kp.Skip(2));
             Assert.Equal(new[] { "Kasowy", "Zwrot zaliczki", "150" }, kw.Skip(2));
             // The voucher prints as a picture (DokumentRastrowy): one page with both copies.
-            string pdf = null;
-            for (int i = 0; i < 100 && pdf == null; i++)
-            {
-                System.Threading.Thread.Sleep(200);
-                pdf = Directory.GetFiles(folder).Except(byly).FirstOrDefault();
-            }
-            System.Threading.Thread.Sleep(500);
-            Process pdfinfo = Process.Start(new ProcessStartInfo("pdfinfo", "\"" + pdf + "\"") { RedirectStandardOutput = true, UseShellExecute = false });
-            Assert.Matches(@"Pages:\s+1\n", pdfinfo.StandardOutput.ReadToEnd());
+            Assert.NotNull(Wydruki.Nowy(byly, pdf => Wydruki.Strony(pdf) == 1));
         }
     }
 }

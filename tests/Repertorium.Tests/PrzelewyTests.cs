@@ -111,8 +111,7 @@ namespace Repertorium.Tests
         {
             FENLETEC.Classes.Configuration.RepertoriumConfiguration.Load();
             BD.Polacz();
-            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF");
-            string[] byly = Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0];
+            string[] byly = Wydruki.Teraz();
             string slownie = null;
             bool wypelniony = false;
             Ui.Run(() =>
@@ -133,17 +132,7 @@ namespace Repertorium.Tests
             });
             Assert.Equal("sto dwadzieścia trzy złote 45/100", slownie);
             Assert.True(wypelniony);
-            string pdf = null;
-            for (int i = 0; i < 100 && pdf == null; i++)
-            {
-                System.Threading.Thread.Sleep(200);
-                pdf = Directory.Exists(folder) ? Directory.GetFiles(folder).Except(byly).FirstOrDefault() : null;
-            }
-            Assert.NotNull(pdf);
-            Process pdfinfo = Process.Start(new ProcessStartInfo("pdfinfo", "\"" + pdf + "\"") { RedirectStandardOutput = true, UseShellExecute = false });
-            string opis = pdfinfo.StandardOutput.ReadToEnd();
-            pdfinfo.WaitForExit();
-            Assert.Matches(@"Pages:\s+1\n", opis);
+            Assert.NotNull(Wydruki.Nowy(byly, pdf => Wydruki.Strony(pdf) == 1));
         }
     }
 }

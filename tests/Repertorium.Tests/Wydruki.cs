@@ -1,0 +1,56 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+
+namespace Repertorium.Tests
+{
+    /// <summary>
+    /// The PDF files the printer stand-in writes to ~/PDF. Other programs may print at the same
+    /// time, so a test finds its print by what the file holds.
+    /// </summary>
+    internal static class Wydruki
+    {
+        private static readonly string Folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF");
+
+        public static string[] Teraz()
+        {
+            return Directory.Exists(Folder) ? Directory.GetFiles(Folder) : new string[0];
+        }
+
+        private static string Wynik(string program, string pdf, string opcje = "")
+        {
+            Process proces = Process.Start(new ProcessStartInfo(program, opcje + "\"" + pdf + "\"" + (program == "pdftotext" ? " -" : "")) { RedirectStandardOutput = true, UseShellExecute = false });
+            string wynik = proces.StandardOutput.ReadToEnd();
+            proces.WaitForExit();
+            return wynik;
+        }
+
+        public static string Tekst(string pdf)
+        {
+            return Wynik("pdftotext", pdf, "-layout ");
+        }
+
+        public static int Strony(string pdf)
+        {
+            Match strony = Regex.Match(Wynik("pdfinfo", pdf), @"Pages:\s+(\d+)");
+            return strony.Success ? int.Parse(strony.Groups[1].Value) : 0;
+        }
+
+        /// <summary>
+        /// The first PDF written since byly that fits, waited for up to 30 s; null when none came.
+        /// </summary>
+        public static string Nowy(string[] byly, Func<string, bool> pasuje)
+        {
+            for (int i = 0; i < 150; i++)
+            {
+                System.Threading.Thread.Sleep(200);
+                string pdf = Teraz().Except(byly).FirstOrDefault(pasuje);
+                if (pdf != null)
+                    return pdf;
+            }
+            return null;
+        }
+    }
+}
