@@ -5,7 +5,7 @@
 
 CREATE TABLE czynnosc (
   id_czynnosci BIGINT NOT NULL PRIMARY KEY,
-  numer_repertorium VARCHAR(20) NOT NULL DEFAULT '',
+  numer_repertorium VARCHAR(25) NOT NULL DEFAULT '',
   data DATE,
   status VARCHAR(30) NOT NULL DEFAULT '',
   numer_aktu INT NOT NULL DEFAULT 0,
@@ -180,13 +180,22 @@ CREATE TABLE uslugodawca (
   miejscowosc VARCHAR(100) NOT NULL DEFAULT '',
   gmina VARCHAR(100) NOT NULL DEFAULT '',
   regon VARCHAR(14) NOT NULL DEFAULT '',
-  miejscowosc_karty VARCHAR(100) NOT NULL DEFAULT ''
+  numer_jednostki VARCHAR(8) NOT NULL DEFAULT '',
+  miejscowosc_karty VARCHAR(100) NOT NULL DEFAULT '',
+  jednostka_karty CHAR(3) NOT NULL DEFAULT 'PLN',
+  sciezka_zapisu VARCHAR(255) NOT NULL DEFAULT '',
+  oznaczenie_io VARCHAR(10) NOT NULL DEFAULT '',
+  giif_public_key_dir VARCHAR(255) NOT NULL DEFAULT '',
+  private_key_serial VARCHAR(64) NOT NULL DEFAULT '',
+  mail_zwrotny VARCHAR(100) NOT NULL DEFAULT '',
+  przedrostek_numeru_dokumentu VARCHAR(12) NOT NULL DEFAULT ''
 ) DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE osoba_giif (
   id_uslugodawcy BIGINT NOT NULL,
   imie VARCHAR(100) NOT NULL DEFAULT '',
   nazwisko VARCHAR(100) NOT NULL DEFAULT '',
+  stanowisko VARCHAR(100) NOT NULL DEFAULT '',
   KEY (id_uslugodawcy)
 ) DEFAULT CHARSET=utf8mb4;
 
@@ -297,6 +306,15 @@ CREATE TABLE karta_transakcji (
   transmisja VARCHAR(255) NOT NULL DEFAULT '',
   wydruk CHAR(1) NOT NULL DEFAULT '',
   typ_xml VARCHAR(20) NOT NULL DEFAULT '',
+  sposob_wydania_dyspozycji TINYINT NOT NULL DEFAULT 0,
+  numer_dokumentu_transakcji VARCHAR(12) NOT NULL DEFAULT '',
+  data_realizacji_transakcji DATE,
+  miejsce_transakcji VARCHAR(100) NOT NULL DEFAULT '',
+  kwota_po_zamianie DECIMAL(15,2) NOT NULL DEFAULT 0,
+  jednostka_po_zamianie CHAR(3) NOT NULL DEFAULT '',
+  numer_jednostki_organizacyjnej VARCHAR(8) NOT NULL DEFAULT '',
+  numer_rachunku_zrodlowego VARCHAR(34) NOT NULL DEFAULT '',
+  numer_rachunku_docelowego VARCHAR(34) NOT NULL DEFAULT '',
   KEY (id_czynnosci)
 ) DEFAULT CHARSET=utf8mb4;
 
@@ -305,6 +323,25 @@ CREATE TABLE powiazanie_kt_ka (
   id_klienta BIGINT NOT NULL,
   rodzaj_podmiotu CHAR(1) NOT NULL DEFAULT '0',
   KEY (id_karty)
+) DEFAULT CHARSET=utf8mb4;
+
+-- A notary's card counters: the next registration and file number of a day, and the next
+-- sheet number (the highest of the notary's rows).
+CREATE TABLE dane_karty_notariusza (
+  id_uslugodawcy BIGINT NOT NULL,
+  data DATE NOT NULL,
+  numer_rejestracji BIGINT NOT NULL DEFAULT 1,
+  numer_pliku INT NOT NULL DEFAULT 1,
+  numer_karty INT NOT NULL DEFAULT 1,
+  PRIMARY KEY (id_uslugodawcy, data)
+) DEFAULT CHARSET=utf8mb4;
+
+-- The GIIF files written and their state (TypPlikuGiiF).
+CREATE TABLE giif_plik (
+  plik VARCHAR(255) NOT NULL PRIMARY KEY,
+  typ VARCHAR(20) NOT NULL DEFAULT '',
+  data_podpisania DATETIME NULL,
+  data_wyslania DATETIME NULL
 ) DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE kurs_euro (
@@ -331,7 +368,8 @@ CREATE TABLE ostatnie_id (
   numer_faktury BIGINT NOT NULL,
   data_repertorium DATE NOT NULL,
   id_czynnosci BIGINT NOT NULL,
-  id_klienta BIGINT NOT NULL
+  id_klienta BIGINT NOT NULL,
+  id_karty BIGINT NOT NULL DEFAULT 1
 ) DEFAULT CHARSET=utf8mb4;
 
-INSERT INTO ostatnie_id VALUES (1, 1, 1, CURDATE(), 1, 1);
+INSERT INTO ostatnie_id VALUES (1, 1, 1, CURDATE(), 1, 1, 1);

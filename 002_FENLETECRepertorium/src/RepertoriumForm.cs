@@ -42,6 +42,7 @@ namespace FENLETEC.Repertorium
             DodajWidok(RepertoriumView.Zalaczniki, "Załączniki", global::Repertorium.Properties.Resources.ikona_zalaczniki, delegate { return new ZalacznikiPanel(); });
             DodajWidok(RepertoriumView.Kalkulator, "Kalkulator", global::Repertorium.Properties.Resources.calcNot_ico, delegate { return new KalkulatorPanel(); });
             DodajWidok(RepertoriumView.Konfiguracja, "Konfiguracja", global::Repertorium.Properties.Resources.ikona_narzedzia, delegate { return new KonfiguracjaPanel(); });
+            DodajWidok(RepertoriumView.GIIF, "GIIF", global::Repertorium.Properties.Resources.ikona_giif, delegate { return new GIIFPanel(); });
             MainBos.OnStatusChange += MainBos_OnStatusChange;
         }
 

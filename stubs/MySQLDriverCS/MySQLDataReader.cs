@@ -61,5 +61,12 @@ namespace MySQLDriverCS
         {
             return dane;
         }
+
+        /// <summary>
+        /// The result was read at once; nothing is left open.
+        /// </summary>
+        public void Close()
+        {
+        }
     }
 }

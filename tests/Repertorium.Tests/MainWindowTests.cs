@@ -28,6 +28,7 @@ namespace Repertorium.Tests
             { RepertoriumView.Zalaczniki, typeof(FENLETEC.Repertorium.Widoki.ZalacznikiPanel) },
             { RepertoriumView.Kalkulator, typeof(FENLETEC.Repertorium.Widoki.KalkulatorPanel) },
             { RepertoriumView.Konfiguracja, typeof(FENLETEC.Repertorium.Widoki.KonfiguracjaPanel) },
+            { RepertoriumView.GIIF, typeof(FENLETEC.Repertorium.Widoki.GIIFPanel) },
         };
 
         [Fact]
@@ -40,6 +41,8 @@ namespace Repertorium.Tests
                 ToolStrip widoki = (ToolStrip)okno.Controls["widokiToolStrip"];
                 Assert.Equal(Widoki.Keys.Select(w => w + "TSButton").OrderBy(n => n),
                              widoki.Items.Cast<ToolStripItem>().Select(i => i.Name).OrderBy(n => n));
+                // The GIIF view says so when the office has no notary.
+                Ui.Komunikat(t => { });
                 foreach (KeyValuePair<RepertoriumView, Type> widok in Widoki)
                 {
                     widoki.Items[widok.Key + "TSButton"].PerformClick();

@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Text;
 
 namespace FENLETEC.Classes
 {
@@ -14,6 +16,23 @@ namespace FENLETEC.Classes
         private static readonly string[] Setki = { "", "sto", "dwieście", "trzysta", "czterysta", "pięćset", "sześćset", "siedemset", "osiemset", "dziewięćset" };
         private static readonly string[][] Rzedy = { new[] { "", "", "" }, new[] { "tysiąc", "tysiące", "tysięcy" },
             new[] { "milion", "miliony", "milionów" }, new[] { "miliard", "miliardy", "miliardów" } };
+
+        /// <summary>
+        /// The text without the characters ISO-8859-2 has no code for.
+        /// </summary>
+        public static string RemNonIsoChars(string tekst)
+        {
+            Encoding iso = Encoding.GetEncoding("ISO-8859-2");
+            return new string(tekst.Where(z => iso.GetString(iso.GetBytes(new[] { z })) == z.ToString()).ToArray());
+        }
+
+        /// <summary>
+        /// The digits of the text.
+        /// </summary>
+        public static string RemNonNumberChars(string tekst)
+        {
+            return new string(tekst.Where(char.IsDigit).ToArray());
+        }
 
         /// <summary>
         /// The form of a counted word: 1, 2-4 (but not 12-14), or any other number.

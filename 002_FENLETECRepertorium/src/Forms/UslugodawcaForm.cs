@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using FENLETEC.Classes.BasicData;
 using FENLETEC.Classes.DataBase;
 
 namespace FENLETEC.Repertorium.Forms

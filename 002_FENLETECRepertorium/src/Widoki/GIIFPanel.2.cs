@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
-using FENLETEC.Classes.Akcje;
 using FENLETEC.Classes.BasicData;
 using FENLETEC.Classes.DataBase;
 using FENLETEC.DataBase;
-using FENLETEC.Repertorium.DaneNotariusza;
 using FENLETEC.Repertorium.GIIF;
-using FENLETEC.Repertorium.GIIF.Zaznacz;
 
 namespace FENLETEC.Repertorium.Widoki
 {

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using FENLETEC.Classes;
 using FENLETEC.Classes.BasicData;
-using FENLETEC.WindowObjects;
 using FENLETEC.DataBase;
 using FENLETEC.Classes.DataBase;
 

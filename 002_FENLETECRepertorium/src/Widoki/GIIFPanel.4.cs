@@ -4,15 +4,9 @@ using System.IO;
 using System.Text;
 using System.Xml;
 using FENLETEC.DataBase;
-using FENLETEC.Script;
-using FENLETEC.Debug;
 using FENLETEC.Classes;
 using FENLETEC.Classes.BasicData;
-using FENLETEC.Classes.Collections;
-using FENLETEC.Common;
 using FENLETEC.Classes.DataBase;
-using FENLETEC.Widgets;
-using FENLETEC.Classes.Validation;
 
 
 

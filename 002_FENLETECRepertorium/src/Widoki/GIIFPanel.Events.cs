@@ -325,7 +325,7 @@ namespace FENLETEC.Repertorium.Widoki
 
         /// <summary>
         /// This signs only the checked entries that are still unsigned and whose source file
-        /// exists. The entry's status is not changed or saved here.
+        /// exists, and stores them as signed.
         /// </summary>
         private void pospisziSzyfrujTSButton_Click(object sender, EventArgs e)
         {
@@ -350,6 +350,9 @@ namespace FENLETEC.Repertorium.Widoki
                                 return;
                             }
                             podpis.PodpiszIszyfrojGiiF(ld.Plik, ld.PlikPodpisany);
+                            ld.Typ = TypPlikuGiiF.Podpisany;
+                            ld.DataPodpisania = DateTime.Now;
+                            new GiifPlikiDaneDB { Dane = ld }.Save();
                             System.Windows.Forms.MessageBox.Show("Podpisano i zaczyfrowano plik " + ld.PlikPodpisany);
                         }
                     }
@@ -453,12 +456,12 @@ namespace FENLETEC.Repertorium.Widoki
                             FENLETEC.Classes.Internet.Mail.Send(email, new string[]{"giif@giif.mofnet.gov.pl", email},
                                 "Notaris - pliki GIIF", "Plik w załączniku", ld.PlikPodpisany);
 
-                            // After a successful send the record is saved with the signed status
-                            // and the current time as its signing date.
+                            // After a successful send the record is saved with the sent status
+                            // and the current time as its sending date.
                             GiifPlikiDaneDB zmienPlikGiif = new GiifPlikiDaneDB();
                             zmienPlikGiif.Dane = ld;
-                            zmienPlikGiif.Dane.DataPodpisania = DateTime.Now;
-                            zmienPlikGiif.Dane.Typ = TypPlikuGiiF.Podpisany;
+                            zmienPlikGiif.Dane.DataWyslania = DateTime.Now;
+                            zmienPlikGiif.Dane.Typ = TypPlikuGiiF.WyslanyDoGiif;
                             zmienPlikGiif.Save();
                         }
                         catch { MessageBox.Show("Problem z wysłaniem pliku."); }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using FENLETEC.DB;
 
 namespace FENLETEC.Classes.BasicData
@@ -72,6 +73,14 @@ namespace FENLETEC.Classes.BasicData
         public static List<SumyNazwy> SumySDNieprzypisane(DateTime od, DateTime @do)
         {
             return Sumy("podatek_od_spadkow_i_darowizn", "id_klienta_do_sd", od, @do, "urzędu nieprzypisanego");
+        }
+
+        /// <summary>
+        /// The total value of the objects of an entry's fee groups.
+        /// </summary>
+        public static double SumaWartosciPrzedmiotow(this List<Oplata> oplaty)
+        {
+            return oplaty.Sum(o => o.WartoscPrzedmiotu);
         }
 
         public static List<SumyNazwy> SumyOSZpodzialemNaSady(DateTime od, DateTime @do)

@@ -18,7 +18,7 @@ namespace FENLETEC.Classes.BasicData
             ListaOsobGIIF lista = new ListaOsobGIIF();
             lista.idUslugodawcy = idUslugodawcy;
             foreach (DataRow wiersz in BD.SExQueryDT("SELECT * FROM osoba_giif WHERE id_uslugodawcy=@p0", idUslugodawcy).Rows)
-                lista.Add(new OsobaGIIF { IdUslugodawcy = idUslugodawcy, Imie = wiersz["imie"].ToString(), Nazwisko = wiersz["nazwisko"].ToString() });
+                lista.Add(new OsobaGIIF { IdUslugodawcy = idUslugodawcy, Imie = wiersz["imie"].ToString(), Nazwisko = wiersz["nazwisko"].ToString(), Stanowisko = wiersz["stanowisko"].ToString() });
             return lista;
         }
 
@@ -29,7 +29,7 @@ namespace FENLETEC.Classes.BasicData
         {
             Queries zapytania = new Queries("DELETE FROM osoba_giif WHERE id_uslugodawcy=" + BD.Zmienne(idUslugodawcy)[0]);
             foreach (OsobaGIIF osoba in this)
-                zapytania.Add("INSERT INTO osoba_giif (id_uslugodawcy, imie, nazwisko) VALUES (" + string.Join(", ", BD.Zmienne(osoba.IdUslugodawcy, osoba.Imie, osoba.Nazwisko)) + ")");
+                zapytania.Add("INSERT INTO osoba_giif (id_uslugodawcy, imie, nazwisko, stanowisko) VALUES (" + string.Join(", ", BD.Zmienne(osoba.IdUslugodawcy, osoba.Imie, osoba.Nazwisko, osoba.Stanowisko)) + ")");
             return zapytania;
         }
     }

@@ -7,7 +7,18 @@ namespace FENLETEC.Classes.BasicData
     /// </summary>
     public class NumerRepertorium
     {
+        /// <summary>
+        /// How the number is written: as entered, or its digits only (the GIIF card numbers).
+        /// </summary>
+        public enum TypNumeruRepertorium
+        {
+            Standardowy,
+            Uproszczony
+        }
+
         private readonly string calyNumer;
+
+        public TypNumeruRepertorium Typ { get; set; }
 
         public NumerRepertorium(long numer, int rok, int podnumer, string dopisek)
         {
@@ -51,7 +62,7 @@ namespace FENLETEC.Classes.BasicData
 
         public override string ToString()
         {
-            return calyNumer;
+            return Typ == TypNumeruRepertorium.Uproszczony ? Utils.RemNonNumberChars(calyNumer) : calyNumer;
         }
     }
 }

@@ -38,6 +38,10 @@ namespace FENLETEC.Classes.Configuration
         /// </summary>
         public static string OldEdytorPath { get { return Wartosc("OldEdytorPath"); } set { wartosci["OldEdytorPath"] = value; } }
         public static string NoOldBDImport { get { return Wartosc("NoOldBDImport"); } set { wartosci["NoOldBDImport"] = value; } }
+        /// <summary>
+        /// The SMTP server mail is sent through, "host" or "host:port".
+        /// </summary>
+        public static string SerwerPoczty { get { return Wartosc("SerwerPoczty"); } set { wartosci["SerwerPoczty"] = value; } }
 
         private static string Wartosc(string nazwa)
         {

@@ -77,6 +77,11 @@ namespace FENLETEC.Classes.DataBase
             return klient;
         }
 
+        // The names the GIIF cards use.
+        public string NIP { get { return Nip; } }
+        public string RodzajDokumentuTożsamości { get { return RodzajDokumentuTozsamosci; } }
+        public string NumerDokumentuTożsamości { get { return NumerDokumentuTozsamosci; } }
+
         public KlientArchiwum Kopia()
         {
             return (KlientArchiwum)MemberwiseClone();

@@ -6,7 +6,7 @@ namespace FENLETEC.Classes.DataBase
 {
     /// <summary>
     /// The register's counters, one row of the table ostatnie_id: the register day, the next
-    /// register, deed and invoice numbers, and the next ids of entries and archived parties. Load opens a transaction on the shared connection and
+    /// register, deed and invoice numbers, and the next ids of entries, archived parties and GIIF cards. Load opens a transaction on the shared connection and
     /// holds the row; Save writes it and commits what was done since; Abort rolls back what was
     /// not saved.
     /// </summary>
@@ -18,6 +18,7 @@ namespace FENLETEC.Classes.DataBase
         public DateTime DataRepertorium { get; set; }
         public long IdCzynnosci { get; set; }
         public long IdKlienta { get; set; }
+        public long IdKarty { get; set; }
 
         public OstatnieId() : this(true)
         {
@@ -44,6 +45,7 @@ namespace FENLETEC.Classes.DataBase
             DataRepertorium = Convertions.DateMToR(wiersz["data_repertorium"].ToString());
             IdCzynnosci = Convert.ToInt64(wiersz["id_czynnosci"]);
             IdKlienta = Convert.ToInt64(wiersz["id_klienta"]);
+            IdKarty = Convert.ToInt64(wiersz["id_karty"]);
         }
 
         public void Load()
@@ -55,7 +57,7 @@ namespace FENLETEC.Classes.DataBase
         public void Save()
         {
             BD.SExNonQuery("UPDATE ostatnie_id SET numer_repertorium=@p0, numer_aktu=@p1, numer_faktury=@p2, data_repertorium=@p3, " +
-                "id_czynnosci=@p4, id_klienta=@p5", NumerRepertorium, NumerAktu, NumerFaktury, DataRepertorium.Date, IdCzynnosci, IdKlienta);
+                "id_czynnosci=@p4, id_klienta=@p5, id_karty=@p6", NumerRepertorium, NumerAktu, NumerFaktury, DataRepertorium.Date, IdCzynnosci, IdKlienta, IdKarty);
             BD.SExNonQuery("COMMIT");
         }
 

@@ -25,10 +25,18 @@ namespace FENLETEC.Classes.DataBase
         public string Gmina { get; set; }
         public string Regon { get; set; }
         public string NumerKonta { get; set; }
-        /// <summary>
-        /// The town written on transaction cards as the place of the transaction.
-        /// </summary>
+        // GIIF cards: the unit number, place and currency put on new cards, the folder of the
+        // XML files and the mark in their names, the GIIF public key folder, the serial of the
+        // signing certificate, the address mail is sent from and the document number prefix.
+        public string NumerJednostki { get; set; }
         public string MiejscowoscKarty { get; set; }
+        public string JednostkaKarty { get; set; }
+        public string SciezkaZapisu { get; set; }
+        public string OznaczenieIO { get; set; }
+        public string GiifPulicKeyDir { get; set; }
+        public string PrivateKeySerial { get; set; }
+        public string MailZwrotny { get; set; }
+        public string PrzedrostekNumeruDokumentu { get; set; }
 
         /// <summary>
         /// The columns of the table and the properties that hold them.
@@ -37,7 +45,10 @@ namespace FENLETEC.Classes.DataBase
             { "id_uslugodawcy", "IdUslugodawcy" }, { "imie", "Imie" }, { "nazwisko", "Nazwisko" }, { "nazwa", "Nazwa" }, { "adres", "Adres" },
             { "NIP", "NIP" }, { "telefon", "Telefon" }, { "email", "Email" }, { "ulica", "Ulica" }, { "numer_lokalu", "NumerLokalu" },
             { "kod_pocztowy", "KodPocztowy" }, { "miejscowosc", "Miejscowosc" }, { "gmina", "Gmina" }, { "regon", "Regon" },
-            { "numer_konta", "NumerKonta" }, { "miejscowosc_karty", "MiejscowoscKarty" } };
+            { "numer_konta", "NumerKonta" }, { "miejscowosc_karty", "MiejscowoscKarty" },
+            { "numer_jednostki", "NumerJednostki" }, { "jednostka_karty", "JednostkaKarty" }, { "sciezka_zapisu", "SciezkaZapisu" },
+            { "oznaczenie_io", "OznaczenieIO" }, { "giif_public_key_dir", "GiifPulicKeyDir" }, { "private_key_serial", "PrivateKeySerial" },
+            { "mail_zwrotny", "MailZwrotny" }, { "przedrostek_numeru_dokumentu", "PrzedrostekNumeruDokumentu" } };
 
         public string NazwaId
         {
@@ -46,7 +57,8 @@ namespace FENLETEC.Classes.DataBase
 
         public Uslugodawca()
         {
-            Imie = Nazwisko = Nazwa = Adres = NIP = Telefon = Email = Ulica = NumerLokalu = KodPocztowy = Miejscowosc = Gmina = Regon = NumerKonta = MiejscowoscKarty = "";
+            Imie = Nazwisko = Nazwa = Adres = NIP = Telefon = Email = Ulica = NumerLokalu = KodPocztowy = Miejscowosc = Gmina = Regon = NumerKonta = NumerJednostki = MiejscowoscKarty = JednostkaKarty =
+                SciezkaZapisu = OznaczenieIO = GiifPulicKeyDir = PrivateKeySerial = MailZwrotny = PrzedrostekNumeruDokumentu = "";
         }
 
         /// <summary>

@@ -24,5 +24,10 @@ namespace FENLETEC.Classes.Configuration.Repertorium
         public int SprawdzDni { get; set; }
         public bool ImportDanych { get; set; }
         public bool NoweKodyDoUwag { get; set; }
+        public KartaTransakcji()
+        {
+            PrzeliczajWartoscPrzedmiotu = true;
+            WartoscPrzedmiotu = 15000;
+        }
     }
 }
