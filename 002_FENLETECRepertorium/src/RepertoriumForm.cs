@@ -43,6 +43,7 @@ namespace FENLETEC.Repertorium
             DodajWidok(RepertoriumView.Kalkulator, "Kalkulator", global::Repertorium.Properties.Resources.calcNot_ico, delegate { return new KalkulatorPanel(); });
             DodajWidok(RepertoriumView.Konfiguracja, "Konfiguracja", global::Repertorium.Properties.Resources.ikona_narzedzia, delegate { return new KonfiguracjaPanel(); });
             DodajWidok(RepertoriumView.GIIF, "GIIF", global::Repertorium.Properties.Resources.ikona_giif, delegate { return new GIIFPanel(); });
+            DodajWidok(RepertoriumView.Zestawienia, "Zestawienia", global::Repertorium.Properties.Resources.ikona_zestawienia, delegate { return new ZestawieniaPanel(FENLETEC.Classes.BalanceSheetType.SD2); });
             MainBos.OnStatusChange += MainBos_OnStatusChange;
         }
 

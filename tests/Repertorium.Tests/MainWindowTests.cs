@@ -29,6 +29,7 @@ namespace Repertorium.Tests
             { RepertoriumView.Kalkulator, typeof(FENLETEC.Repertorium.Widoki.KalkulatorPanel) },
             { RepertoriumView.Konfiguracja, typeof(FENLETEC.Repertorium.Widoki.KonfiguracjaPanel) },
             { RepertoriumView.GIIF, typeof(FENLETEC.Repertorium.Widoki.GIIFPanel) },
+            { RepertoriumView.Zestawienia, typeof(FENLETEC.Repertorium.Widoki.ZestawieniaPanel) },
         };
 
         [Fact]

@@ -7,6 +7,7 @@ namespace FENLETEC.Repertorium.BalanceSheet
     using System.Data;
     using System.Drawing.Printing;
     using System.Windows.Forms;
+    using DayBalance = DayMonthYearBalance;
 
     /// <summary>
     /// A one-page printable daily balance holding one row of summed taxes, fees and notary pay for

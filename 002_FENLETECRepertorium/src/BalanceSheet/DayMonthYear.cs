@@ -41,6 +41,14 @@ namespace FENLETEC.Repertorium.BalanceSheet
 
 		#region FUNKCJE STATYCZNE
 
+        /// <summary>
+        /// The rows of the day's deeds (the DAY rows).
+        /// </summary>
+        public static Contents GetDayContents(DateTime date, long idNotariusza, long idZastepcy, long idReferenta)
+        {
+            return GetDayMonthYearContents(date, BalanceSheetType.DAY, idNotariusza, idZastepcy, idReferenta);
+        }
+
         public static Contents GetDayMonthYearContents(DateTime date, BalanceSheetType type, long idNotariusza, long idZastepcy, long idReferenta)
 		{
 			Contents contents = new Contents();

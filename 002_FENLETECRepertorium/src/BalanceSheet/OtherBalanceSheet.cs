@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using FENLETEC.Classes;
+using RepertoriumOperationData = FENLETEC.Classes.Operation;
 
 namespace FENLETEC.Repertorium.BalanceSheet
 {

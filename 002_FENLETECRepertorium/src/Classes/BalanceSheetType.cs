@@ -2,7 +2,7 @@ namespace FENLETEC.Classes
 {
     /// <summary>
     /// The kinds of statements and prints. The balance kinds have several names in the callers
-    /// (the panel, the sheets and the row builders); each group of names is one value.
+    /// (the panel, its report tabs, the sheets and the row builders); each group of names is one value.
     /// </summary>
     public enum BalanceSheetType
     {
@@ -15,11 +15,6 @@ namespace FENLETEC.Classes
         OS,
         ODKW,
         MsNot,
-        MSNOT24,
-        SD2,
-        PCC2,
-        SD2IPPC2,
-        UrzadGminy,
         BalansDzienny,
         BalansMiesieczny,
         BalansRoczny,
@@ -37,6 +32,13 @@ namespace FENLETEC.Classes
         Year = BalansRoczny,
         /// <summary>One row per month of the year.</summary>
         MONTH = BalansRoczny,
-        OtherBalanceSheet = InnyBalans
+        OtherBalanceSheet = InnyBalans,
+
+        // The report tabs of the summaries panel.
+        SD2 = SD,
+        PCC2 = PCC,
+        SD2IPPC2 = SD_PCC,
+        UrzadGminy = Gmina,
+        MSNOT24 = MsNot
     }
 }

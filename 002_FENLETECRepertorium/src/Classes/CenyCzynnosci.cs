@@ -27,6 +27,8 @@ namespace FENLETEC.Classes
         public string PodatekOdSpadkowIDarowiznSum() { return Suma(o => o.PodatekOdSpadkowIDarowizn); }
         public string PodatekOdCzynnosciCywilnoprawnychSum() { return Suma(o => o.PodatekOdCzynnosciCywilnoprawnych); }
         public string OplataSadowaSum() { return Suma(o => o.OplataSadowa); }
+        public string OplataSkarbowaSum() { return Suma(o => o.OplataSkarbowa); }
+        public string OplataZaDrukKsiegiWieczystejSum() { return Suma(o => o.OplataZaDrukKW); }
         public string WynagrodzenieNotariuszaSum() { return Suma(o => o.WynagrodzenieNotariusza); }
         public string PodatekVatSum() { return Suma(o => o.PodatekVAT); }
 

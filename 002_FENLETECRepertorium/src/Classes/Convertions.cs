@@ -51,6 +51,15 @@ namespace FENLETEC.Classes
         }
 
         /// <summary>
+        /// A number in the given format with '.' as the decimal point (for files read by other
+        /// systems).
+        /// </summary>
+        public static string ToStringSystem(double liczba, string format)
+        {
+            return liczba.ToString(format, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
         /// An amount as the prints write it ("1 234,56" or "1234.56"); no value gives 0.
         /// </summary>
         public static double ToDoubleZPL(string kwota)

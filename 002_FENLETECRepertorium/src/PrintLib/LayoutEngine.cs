@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace IPL.PrintLib
@@ -31,8 +32,9 @@ namespace IPL.PrintLib
         }
 
         /// <summary>
-        /// Widths of the children of a container of the given width. In a row the
-        /// AutoSize children share what the others leave; in a column they take the full width.
+        /// Widths of the children of a container of the given width. In a row the Percent
+        /// children take their share of what the Absolute ones leave, and the AutoSize children
+        /// share the rest; in a column Percent is of the full width and AutoSize takes it all.
         /// </summary>
         public static float[] ChildWidths(PrintSquare square, float width, bool row)
         {
@@ -40,12 +42,13 @@ namespace IPL.PrintLib
             var widths = new float[children.Count];
             float used = 0;
             int autoCount = 0;
+            float rest = width - (row ? children.Where(c => c.WidthSizeType == SizeType.Absolute).Sum(c => c.Width) : 0);
             for (int i = 0; i < children.Count; i++)
             {
                 if (children[i].WidthSizeType == SizeType.Absolute)
                     widths[i] = children[i].Width;
                 else if (children[i].WidthSizeType == SizeType.Percent)
-                    widths[i] = width * children[i].PercentWidth / 100f;
+                    widths[i] = Math.Max(0, rest) * children[i].PercentWidth / 100f;
                 else
                 {
                     autoCount++;

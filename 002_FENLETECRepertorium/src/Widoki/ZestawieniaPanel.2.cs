@@ -1,6 +1,6 @@
 using System;
 using System.Collections;
-using ELNEDOR.PrintLib;
+using IPL.PrintLib;
 using System.Windows.Forms;
 using FENLETEC.Controls;
 using FENLETEC.Classes;
@@ -8,6 +8,7 @@ using FENLETEC.Classes.DataBase;
 using FENLETEC.Classes.BasicData;
 using FENLETEC.Repertorium.Wydruki;
 using FENLETEC.Repertorium.BalanceSheet;
+using DayContents = FENLETEC.Repertorium.BalanceSheet.DayMonthYearContents;
 
 namespace FENLETEC.Repertorium.Widoki
 {

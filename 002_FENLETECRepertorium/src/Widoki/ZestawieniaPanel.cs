@@ -8,12 +8,7 @@ using FENLETEC.Classes.Configuration;
 using FENLETEC.Classes.DataBase;
 using FENLETEC.Classes.BasicData;
 using FENLETEC.Controls;
-using FENLETEC.Repertorium.GetElements;
 using FENLETEC.Repertorium.BalanceSheet;
-using FENLETEC.Repertorium.BalanceSheet.Other;
-using FENLETEC.Repertorium.Reports;
-using FENLETEC.Repertorium.Statistics;
-using FENLETEC.NCard.BalanceSheet;   
 
 namespace FENLETEC.Repertorium.Widoki
 {

@@ -7,13 +7,13 @@ using System.Linq;
 using System.Windows.Forms;
 using FENLETEC.Classes;
 using FENLETEC.DB;
-using ELNEDOR.PrintLib;
+using IPL.PrintLib;
 using Text = System.Drawing.Text;
 using TELNELIAVersion = FENLETEC.Tool.Version.Version;
 
 namespace FENLETEC.Repertorium.Wydruki
 {
-	public class MSNot24PDoc : ELNEDOR.PrintLib.PrintDoc
+	public class MSNot24PDoc : IPL.PrintLib.PrintDoc
 	{
 	    #region Variables
 
@@ -107,7 +107,7 @@ namespace FENLETEC.Repertorium.Wydruki
 	        // The list of types comes from the start date of the period. Types listed for that
 	        // date but absent from the query get a zero row, so every section shows its full set
 	        // of lines.
-	        BasicData.ListaDostepnychRodzajow all_rodzaje = BasicData.ListaDostepnychRodzajow.Create(DataOd, false);
+	        Classes.BasicData.ListaDostepnychRodzajow all_rodzaje = Classes.BasicData.ListaDostepnychRodzajow.Create(DataOd, false);
 	        foreach (int i in Enumerable.Range(0, all_rodzaje.Count))
 	        {
 	            Classes.DataBase.Rodzaj rod = all_rodzaje[i];

@@ -793,7 +793,7 @@ namespace FENLETEC.Repertorium.Wydruki
             psCol5NagPS.TextFormat = stringFormatCol5NagPS;
             // The fifth column is sized by percent in the headings, the number row and the data
             // rows alike, so all three stay aligned.
-            psCol5NagPS.percentWidth = 50F;
+            psCol5NagPS.PercentWidth = 50F;
             psCol5NagPS.WidthSizeType = SizeType.Percent;
 
             psCol6NagPS.ChildrenArrange = ChildrenArrangeType.Vertional;
@@ -996,7 +996,7 @@ namespace FENLETEC.Repertorium.Wydruki
             stringFormatNrC5.LineAlignment = StringAlignment.Center;
             stringFormatNrC5.Trimming = StringTrimming.Character;
             psNrC5.TextFormat = stringFormatNrC5;
-            psNrC5.percentWidth = 50F;
+            psNrC5.PercentWidth = 50F;
             psNrC5.WidthSizeType = SizeType.Percent;
 
             psNrC6.ChildrenArrange = ChildrenArrangeType.Vertional;
@@ -1235,7 +1235,7 @@ namespace FENLETEC.Repertorium.Wydruki
             stringFormatCol5PS.LineAlignment = StringAlignment.Near;
             stringFormatCol5PS.Trimming = StringTrimming.Character;
             psCol5PS.TextFormat = stringFormatCol5PS;
-            psCol5PS.percentWidth = 50F;
+            psCol5PS.PercentWidth = 50F;
             psCol5PS.WidthSizeType = SizeType.Percent;
 
             psCol7PS.ChildrenArrange = ChildrenArrangeType.Vertional;

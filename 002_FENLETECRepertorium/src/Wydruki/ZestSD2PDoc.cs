@@ -2,11 +2,10 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using ELNEDOR.PrintLib;
+using IPL.PrintLib;
 using FENLETEC.DB;
 using FENLETEC.Classes;
 using FENLETEC.Classes.Configuration;
-using FENLETEC.Classes.Constants;
 using FENLETEC.Classes.DataBase;
 using TELNELIAVersion = FENLETEC.Tool.Version.Version;
 

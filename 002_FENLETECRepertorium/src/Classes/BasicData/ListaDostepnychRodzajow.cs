@@ -33,6 +33,14 @@ namespace FENLETEC.Classes.BasicData
         }
 
         /// <summary>
+        /// The kinds in force on the day; only those that are no deeds when nieaktowe is set.
+        /// </summary>
+        public static ListaDostepnychRodzajow Create(DateTime dzien, bool nieaktowe)
+        {
+            return nieaktowe ? CreateNieAktowe(dzien) : Create(dzien);
+        }
+
+        /// <summary>
         /// Whether a main kind of this statistics number makes the entry a notarial deed: the
         /// kinds of the first section (1xx) are deeds.
         /// </summary>

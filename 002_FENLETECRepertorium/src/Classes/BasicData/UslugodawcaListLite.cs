@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Windows.Forms;
 using FENLETEC.DB;
 
 namespace FENLETEC.Classes.BasicData
@@ -22,6 +23,19 @@ namespace FENLETEC.Classes.BasicData
                 dane.Nazwa = (dane.Imie + " " + dane.Nazwisko).Trim();
                 Add(dane);
             }
+        }
+
+        /// <summary>
+        /// Fills a picker with the people, each its own copy; the first one chosen when asked.
+        /// </summary>
+        public void Populate(ComboBox lista, bool wybierzPierwszy)
+        {
+            lista.Items.Clear();
+            lista.DisplayMember = DisplayMemberString();
+            foreach (UslugodawcaDaneLite dane in this)
+                lista.Items.Add(dane.Clone());
+            if (wybierzPierwszy && lista.Items.Count > 0)
+                lista.SelectedIndex = 0;
         }
 
         public string ValueMemberString()

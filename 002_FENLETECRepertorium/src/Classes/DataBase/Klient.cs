@@ -59,6 +59,16 @@ namespace FENLETEC.Classes.DataBase
         }
 
         /// <summary>
+        /// A client with all the columns given, in the table's order.
+        /// </summary>
+        public Klient(long id, params object[] kolumny) : this()
+        {
+            IdKlienta = id;
+            for (int i = 0; i < kolumny.Length; i++)
+                GetType().GetProperty(Kolumny[i + 1, 1]).SetValue(this, kolumny[i]);
+        }
+
+        /// <summary>
         /// The table the client is kept in.
         /// </summary>
         protected virtual string Tabela
@@ -105,7 +115,7 @@ namespace FENLETEC.Classes.DataBase
         /// <summary>
         /// The client with this id, or null.
         /// </summary>
-        public static Klient Create(int id)
+        public static Klient Create(long id)
         {
             DataTable wynik = BD.SExQueryDT("SELECT * FROM klient WHERE id_klienta=@p0", id);
             if (wynik.Rows.Count == 0)

@@ -49,6 +49,25 @@ namespace FENLETEC.Classes.DataBase
             { "numer_jednostki", "NumerJednostki" }, { "jednostka_karty", "JednostkaKarty" }, { "sciezka_zapisu", "SciezkaZapisu" },
             { "oznaczenie_io", "OznaczenieIO" }, { "giif_public_key_dir", "GiifPulicKeyDir" }, { "private_key_serial", "PrivateKeySerial" },
             { "mail_zwrotny", "MailZwrotny" }, { "przedrostek_numeru_dokumentu", "PrzedrostekNumeruDokumentu" } };
+        // The notary's personal data and the office's address parts that the tax declarations
+        // fill in; the table does not hold them yet, so they stay empty.
+        public string NumerDomu { get; set; }
+        public string Wojewodztwo { get; set; }
+        public string Powiat { get; set; }
+        public string poczta { get; set; }
+        public string WojewodztwoZamieszkania { get; set; }
+        public string PowiatZamieszkania { get; set; }
+        public string GminaZamieszkania { get; set; }
+        public string UlicaZamieszkania { get; set; }
+        public string NrDomuZamieszkania { get; set; }
+        public string NrLokaluZamieszkania { get; set; }
+        public string MiejscowoscZamieszkania { get; set; }
+        public string KodPocztowyZamieszkania { get; set; }
+        public string PocztaZamieszkania { get; set; }
+        public string peselNotariusza { get; set; }
+        public string imieOjcaNotariusza { get; set; }
+        public string imieMatkiNotariusza { get; set; }
+        public DateTime dataUrodzeniaNotariusza { get; set; }
 
         public string NazwaId
         {
@@ -58,7 +77,9 @@ namespace FENLETEC.Classes.DataBase
         public Uslugodawca()
         {
             Imie = Nazwisko = Nazwa = Adres = NIP = Telefon = Email = Ulica = NumerLokalu = KodPocztowy = Miejscowosc = Gmina = Regon = NumerKonta = NumerJednostki = MiejscowoscKarty = JednostkaKarty =
-                SciezkaZapisu = OznaczenieIO = GiifPulicKeyDir = PrivateKeySerial = MailZwrotny = PrzedrostekNumeruDokumentu = "";
+                SciezkaZapisu = OznaczenieIO = GiifPulicKeyDir = PrivateKeySerial = MailZwrotny = PrzedrostekNumeruDokumentu =
+                NumerDomu = Wojewodztwo = Powiat = poczta = WojewodztwoZamieszkania = PowiatZamieszkania = GminaZamieszkania = UlicaZamieszkania = NrDomuZamieszkania =
+                NrLokaluZamieszkania = MiejscowoscZamieszkania = KodPocztowyZamieszkania = PocztaZamieszkania = peselNotariusza = imieOjcaNotariusza = imieMatkiNotariusza = "";
         }
 
         /// <summary>

@@ -1,0 +1,127 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using FENLETEC.Classes.BasicData;
+using FENLETEC.Classes.Configuration;
+using FENLETEC.DB;
+using FENLETEC.Repertorium;
+using Xunit;
+
+namespace Repertorium.Tests
+{
+    public class ZestawieniaTests
+    {
+        private const long Id = 1000011001, Notariusz = 900101;
+        private static readonly DateTime Marzec = new DateTime(1998, 3, 15);
+
+        /// <summary>
+        /// A month of deeds with SD, PCC and court fees (and one SD deed of the next month), the
+        /// office's notary, a tax office, a commune and a court.
+        /// </summary>
+        private sealed class Dane : IDisposable
+        {
+            public Dane()
+            {
+                RepertoriumConfiguration.Load();
+                Dispose();
+                BD.SExNonQuery("INSERT INTO uslugodawca (id_uslugodawcy, imie, nazwisko) VALUES (@p0, 'Jan', 'Zestawowy')", Notariusz);
+                BD.SExNonQuery("INSERT INTO klient (id_klienta, nazwa, rodzaj) VALUES (@p0, 'Urząd Skarbowy Zestawowo', 4), (@p1, 'Gmina Zestawowo', 5), (@p2, 'Sąd Rejonowy Zestawowo', 3)",
+                    Notariusz, Notariusz + 1, Notariusz + 2);
+                BD.SExNonQuery("INSERT INTO czynnosc (id_czynnosci, numer_repertorium, data, status, tytul, strony, tresc, id_uslugodawcy) VALUES " +
+                    "(@p0, '11/1998', '1998-03-05', 'ARCHIWUM', 'Umowa darowizny', 'Jan Kowalski', 'Darowizna lokalu', @p4), " +
+                    "(@p1, '12/1998', '1998-03-12', 'ARCHIWUM', 'Umowa sprzedaży', 'Ewa Nowak', 'Sprzedaż działki', @p4), " +
+                    "(@p2, '13/1998', '1998-03-20', 'ARCHIWUM', 'Umowa darowizny', 'Adam Lis', 'Darowizna domu', @p4), " +
+                    "(@p3, '14/1998', '1998-04-02', 'ARCHIWUM', 'Umowa darowizny', 'Olga Kwiat', 'Darowizna działki', @p4)", Id, Id + 1, Id + 2, Id + 3, Notariusz);
+                BD.SExNonQuery("INSERT INTO oplata (id_czynnosci, wartosc_przedmiotu, podatek_od_spadkow_i_darowizn, grupa_podatkowa, id_klienta_do_sd, do_zestawienia_sd, " +
+                    "podatek_od_czynnosci_cywilnoprawnych, stawka_podatku, id_klienta_do_pcc, do_zestawienia_pcc, oplata_sadowa, id_klienta_do_os, do_zestawienia_os) VALUES " +
+                    "(@p0, 200000, 5000, 'I', @p4, 'Y', 0, 0, 0, 'N', 200, @p5, 'Y'), (@p1, 300000, 0, '0', 0, 'N', 6000, 2, @p4, 'Y', 300, @p5, 'Y'), " +
+                    "(@p2, 100000, 1234.50, 'II', @p4, 'Y', 1000, 1, @p4, 'Y', 0, 0, 'N'), (@p3, 50000, 999, 'I', @p4, 'Y', 0, 0, 0, 'N', 0, 0, 'N')",
+                    Id, Id + 1, Id + 2, Id + 3, Notariusz + 1, Notariusz + 2);
+                BD.SExNonQuery("INSERT INTO powiazanie_czynnosc_rodzaj (id_czynnosci, id_rodzaju, czy_nadrzedny) VALUES (@p0, 2, 1), (@p1, 1, 1), (@p2, 2, 1)", Id, Id + 1, Id + 2);
+            }
+
+            public void Dispose()
+            {
+                BD.Polacz();
+                foreach (string tabela in new[] { "oplata", "powiazanie_czynnosc_rodzaj", "czynnosc" })
+                    BD.SExNonQuery("DELETE FROM " + tabela + " WHERE id_czynnosci BETWEEN @p0 AND @p1", Id, Id + 3);
+                BD.SExNonQuery("DELETE FROM klient WHERE id_klienta BETWEEN @p0 AND @p1", Notariusz, Notariusz + 2);
+                BD.SExNonQuery("DELETE FROM uslugodawca WHERE id_uslugodawcy=@p0", Notariusz);
+            }
+        }
+
+        private static void Wybierz(ComboBox lista, Func<object, bool> warunek)
+        {
+            lista.SelectedItem = lista.Items.Cast<object>().First(warunek);
+        }
+
+        private static void WybierzNotariusza(Control panel, string lista)
+        {
+            Wybierz(Ui.Znajdz<ComboBox>(panel, lista), u => ((UslugodawcaDaneLite)u).IdUslugodawcy == Notariusz);
+        }
+
+        /// <summary>
+        /// From the main window: the report's tab, its choices, then print and preview; gives the
+        /// printed text (the PDF that holds znak).
+        /// </summary>
+        private static string Drukuj(string zakladka, Action<Control> ustaw, string przyciski, string znak)
+        {
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF");
+            string[] byly = Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0];
+            bool podglad = false;
+            using (new Dane())
+            {
+                Ui.Run(() =>
+                {
+                    RepertoriumForm okno = Program.UtworzOkno();
+                    okno.Show();
+                    Ui.Przycisk(okno, "widokiToolStrip", "ZestawieniaTSButton").PerformClick();
+                    Control panel = okno.AktywnyPanel;
+                    TabControl zakladki = Ui.Znajdz<TabControl>(panel, "ZestawieniaListaTab");
+                    zakladki.SelectedTab = zakladki.TabPages[zakladka];
+                    ustaw(panel);
+                    Ui.Dialog();
+                    Ui.Znajdz<Button>(panel, przyciski + "WydrukBT").PerformClick();
+                    Ui.Dialog();
+                    Ui.Gdy<PrintPreviewDialog>(p => { podglad = true; p.Close(); });
+                    Ui.Znajdz<Button>(panel, przyciski + "PodgladBT").PerformClick();
+                    okno.Close();
+                });
+            }
+            Assert.True(podglad);
+            for (int i = 0; i < 150; i++)
+            {
+                System.Threading.Thread.Sleep(200);
+                string tekst = Directory.GetFiles(folder).Except(byly).Select(Tekst).FirstOrDefault(t => t.Contains(znak));
+                if (tekst != null)
+                    return tekst;
+            }
+            throw new Exception("Nothing printed with " + znak);
+        }
+
+        private static string Tekst(string pdf)
+        {
+            Process pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
+            string tekst = pdftotext.StandardOutput.ReadToEnd();
+            pdftotext.WaitForExit();
+            return tekst;
+        }
+
+        [Fact]
+        public void SdRegisterOfTheMonthForTheCommuneIsPrintedAndPreviewed()
+        {
+            string tekst = Drukuj("SD2", panel =>
+            {
+                WybierzNotariusza(panel, "sdNotariuszCB");
+                Ui.Znajdz<DateTimePicker>(panel, "sdMiesiacDTP").Value = Marzec;
+                Wybierz(Ui.Znajdz<ComboBox>(panel, "sdGminaCB"), g => g.ToString() == "Gmina Zestawowo");
+            }, "sdZest", "Dla Gmina Zestawowo");
+            Assert.Contains("11/1998", tekst);
+            Assert.Contains("13/1998", tekst);
+            Assert.DoesNotContain("14/1998", tekst);
+            Assert.Contains(6234.5.ToString("F"), tekst);
+        }
+    }
+}
