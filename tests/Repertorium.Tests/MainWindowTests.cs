@@ -35,6 +35,8 @@ namespace Repertorium.Tests
         [Fact]
         public void StartShowsMainWindowWhoseViewsOpenTheirPanelsAndWorkerStatus()
         {
+            // A notary of the office: without one the Zestawienia view says so in a message box.
+            using (new Rejestr())
             Ui.Run(() =>
             {
                 RepertoriumForm okno = Program.UtworzOkno();

@@ -123,5 +123,66 @@ namespace Repertorium.Tests
             Assert.DoesNotContain("14/1998", tekst);
             Assert.Contains(6234.5.ToString("F"), tekst);
         }
+        [Fact]
+        public void PccRegisterOfTheMonthIsPrintedAndPreviewed()
+        {
+            string tekst = Drukuj("PCC2", panel =>
+            {
+                WybierzNotariusza(panel, "pccNotariuszCB");
+                Ui.Znajdz<DateTimePicker>(panel, "pccMiesiacDTP").Value = Marzec;
+            }, "pccZest", "Rejestr podatku od czynności cywilnoprawnych");
+            Assert.Contains("12/1998", tekst);
+            Assert.Contains("13/1998", tekst);
+            Assert.DoesNotContain("11/1998", tekst);
+            Assert.Contains(7000.ToString("F"), tekst);
+        }
+
+        [Fact]
+        public void CourtFeeRegisterOfTheMonthForTheCourtIsPrintedAndPreviewed()
+        {
+            string tekst = Drukuj("OS", panel =>
+            {
+                WybierzNotariusza(panel, "osNotariuszCB");
+                Ui.Znajdz<DateTimePicker>(panel, "osMiesiacDTP").Value = Marzec;
+                Wybierz(Ui.Znajdz<ComboBox>(panel, "osSadCB"), g => g.ToString() == "Sąd Rejonowy Zestawowo");
+            }, "os", "Dla Sąd Rejonowy Zestawowo");
+            Assert.Contains("11/1998", tekst);
+            Assert.Contains("12/1998", tekst);
+            Assert.DoesNotContain("13/1998", tekst);
+            Assert.Contains(500.ToString("F"), tekst);
+        }
+
+        [Fact]
+        public void MsNot24OfTheHalfYearIsPrintedAndPreviewed()
+        {
+            string tekst = Drukuj("MSNOT24", panel =>
+            {
+                WybierzNotariusza(panel, "msNotNotariuszCB");
+                Ui.Znajdz<DateTimePicker>(panel, "msNotZakresOdDTP").Value = Marzec;
+                Ui.Znajdz<Button>(panel, "msNotPolroczeLeftBT").PerformClick();
+            }, "msNot", "zestawienie MsNot24 od 1998-01-01 do 1998-06-30");
+            Assert.Matches(@"Umowy sprzedaży\s+102\s+1\b", tekst);
+            Assert.Matches(@"Umowy darowizny\s+105\s+2\b", tekst);
+        }
+
+        [Fact]
+        public void DeclarationWithNoTaxOfficeChosenIsRefused()
+        {
+            string tekst = null;
+            using (new Dane())
+            {
+                Ui.Run(() =>
+                {
+                    RepertoriumForm okno = Program.UtworzOkno();
+                    okno.Show();
+                    Ui.Przycisk(okno, "widokiToolStrip", "ZestawieniaTSButton").PerformClick();
+                    Ui.Znajdz<ComboBox>(okno.AktywnyPanel, "sdUSkarbCB").SelectedIndex = -1;
+                    Ui.Komunikat(t => tekst = t);
+                    Ui.Znajdz<Button>(okno.AktywnyPanel, "sdDeklaracjaWydrukBT").PerformClick();
+                    okno.Close();
+                });
+            }
+            Assert.Equal("Nie wybrano urzędu skarbowego !", tekst);
+        }
     }
 }

@@ -1074,7 +1074,7 @@ namespace FENLETEC.Repertorium.Wydruki
             psNrColTabeliPS.TextFormat = stringFormatNrColTabeliPS;
 
             psNrColTabeliPS.WidthSizeType = SizeType.AutoSize;
-            psNaglowekPS.ChildrenArrange = ChildrenArrangeType.Horizontal;
+            psNaglowekPS.ChildrenArrange = ChildrenArrangeType.Vertical;
             psNaglowekPS.Font =
                 new Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
             psNaglowekPS.FontKolor = Color.Black;
@@ -1530,7 +1530,7 @@ namespace FENLETEC.Repertorium.Wydruki
             psInfoPS.TextFormat = stringFormatInfoPS;
 
             psInfoPS.WidthSizeType = SizeType.AutoSize;
-            psStopkaPS.ChildrenArrange = ChildrenArrangeType.Horizontal;
+            psStopkaPS.ChildrenArrange = ChildrenArrangeType.Vertical;
             psStopkaPS.Font =
                 new Font("Arial", 7F);
             psStopkaPS.FontKolor = Color.Black;
