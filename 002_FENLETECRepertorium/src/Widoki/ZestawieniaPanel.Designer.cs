@@ -776,6 +776,7 @@ namespace FENLETEC.Repertorium.Widoki
             this.msNotDzienDTP.Size = new Size(110, 20);
             this.msNotDzienDTP.CustomFormat = "yyyy-MM-dd";
             this.msNotDzienDTP.Format = DateTimePickerFormat.Custom;
+            this.msNotDzienDTP.Enabled = false;
             // 
             // msNotZakresRB
             // 
