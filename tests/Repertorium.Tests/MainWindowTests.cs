@@ -44,8 +44,6 @@ namespace Repertorium.Tests
                 ToolStrip widoki = (ToolStrip)okno.Controls["widokiToolStrip"];
                 Assert.Equal(Widoki.Keys.Select(w => w + "TSButton").OrderBy(n => n),
                              widoki.Items.Cast<ToolStripItem>().Select(i => i.Name).OrderBy(n => n));
-                // The GIIF view says so when the office has no notary.
-                Ui.Komunikat(t => { });
                 foreach (KeyValuePair<RepertoriumView, Type> widok in Widoki)
                 {
                     widoki.Items[widok.Key + "TSButton"].PerformClick();
