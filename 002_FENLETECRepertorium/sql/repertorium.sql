@@ -115,7 +115,7 @@ INSERT INTO rodzaj VALUES
   (3, 'Testamenty', 112, '1', '1990-01-01', '9999-12-31'),
   (56, 'Protesty weksli', 301, '1', '1990-01-01', '9999-12-31'),
   (57, 'Poświadczenia', 201, '1', '1990-01-01', '9999-12-31'),
-  (58, 'Wypisy, odpisy i wyciągi', 401, '1', '1990-01-01', '9999-12-31');
+  (58, 'Czynności wyjazdowe', 401, '1', '1990-01-01', '9999-12-31');
 
 -- Parties and office
 

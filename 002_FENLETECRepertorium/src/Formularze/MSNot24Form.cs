@@ -14,6 +14,8 @@ namespace FENLETEC.Repertorium.Formularze
         public MSNot24Form()
         {
             Label przygotowanie = new Label(), wypelnienie = new Label();
+            przygotowanieNUD.Name = "przygotowanieNUD";
+            wypelnienieNUD.Name = "wypelnienieNUD";
             przygotowanie.Text = "Przygotowanie danych (minuty)";
             przygotowanie.SetBounds(10, 13, 220, 20);
             przygotowanieNUD.SetBounds(240, 10, 80, 20);

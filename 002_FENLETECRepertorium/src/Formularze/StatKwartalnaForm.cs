@@ -1,32 +1,39 @@
-using System.Drawing;
-using System.Windows.Forms;
+using System.Linq;
 using FENLETEC.Repertorium.Plugins.RejNETWeb;
 
 namespace FENLETEC.Repertorium.Formularze
 {
     /// <summary>
-    /// Confirms writing the statistics of the period to the RejNET file.
+    /// The quarter's figures month by month, as read from the register, to be checked and
+    /// completed (costs, deductions, contributions paid) before the file is written; income and
+    /// the contribution due are worked out from them.
     /// </summary>
-    public class StatKwartalnaForm : Form
+    public class StatKwartalnaForm : StatystykaForm
     {
-        public XMLRejStatKwartalna Statystyka { get; set; }
+        private XMLRejStatKwartalna statystyka;
+
+        public XMLRejStatKwartalna Statystyka
+        {
+            get { return statystyka; }
+            set
+            {
+                statystyka = value;
+                Pokaz(value.Statystyka.ToArray(), Enumerable.Range(0, 3).Select(i => value.DataOd.AddMonths(i).ToString("yyyy-MM")).ToArray(),
+                    new[] { "Dochod", "NaleznaSkladka" },
+                    "PrzychodNetto", "Przychód netto", "KosztyUzyskaniaPrzychodu", "Koszty uzyskania przychodu", "Dochod", "Dochód",
+                    "LiczbaAktow", "Liczba aktów", "LiczbaAktowWyjazdowych", "Liczba aktów wyjazdowych", "NaleznaSkladka", "Należna składka",
+                    "Odliczenia", "Odliczenia", "WplaconaSkladka", "Wpłacona składka");
+            }
+        }
 
         public StatKwartalnaForm()
         {
-            Button ok = new Button(), anuluj = new Button();
-            ok.Text = "Zapisz";
-            ok.DialogResult = DialogResult.OK;
-            ok.SetBounds(60, 15, 80, 24);
-            anuluj.Text = "Anuluj";
-            anuluj.DialogResult = DialogResult.Cancel;
-            anuluj.SetBounds(150, 15, 80, 24);
-            Controls.AddRange(new Control[] { ok, anuluj });
-            AcceptButton = ok;
-            CancelButton = anuluj;
-            ClientSize = new Size(240, 55);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
             Text = "Statystyka kwartalna";
+        }
+
+        protected override void Przelicz()
+        {
+            statystyka.Statystyka.Przelicz();
         }
     }
 }

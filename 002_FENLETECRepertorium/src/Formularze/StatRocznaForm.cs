@@ -1,31 +1,33 @@
-using System.Drawing;
-using System.Windows.Forms;
 using FENLETEC.Repertorium.Plugins.RejNETWeb;
 
 namespace FENLETEC.Repertorium.Formularze
 {
     /// <summary>
-    /// Confirms writing the statistics of the period to the RejNET file.
+    /// The year's figures, the collected amounts as read from the register, to be checked and
+    /// completed (amounts paid in, charitable gifts) before the file is written.
     /// </summary>
-    public class StatRocznaForm : Form
+    public class StatRocznaForm : StatystykaForm
     {
-        public XMLRejStatRoczna Statystyka { get; set; }
+        private XMLRejStatRoczna statystyka;
+
+        public XMLRejStatRoczna Statystyka
+        {
+            get { return statystyka; }
+            set
+            {
+                statystyka = value;
+                Pokaz(new object[] { value.Statystyka }, new[] { value.DataOd.Year.ToString() }, new string[0],
+                    "POdDarowiznyPobrany", "Podatek od spadków i darowizn pobrany", "POdDarowiznyWplacony", "Podatek od spadków i darowizn wpłacony",
+                    "PCCPobrany", "Podatek od czynności cywilnoprawnych pobrany", "PCCWplacony", "Podatek od czynności cywilnoprawnych wpłacony",
+                    "VATPobrany", "Podatek VAT pobrany", "VATWplacony", "Podatek VAT wpłacony",
+                    "OplataSadowaPobrana", "Opłata sądowa pobrana", "OplataSadowaWplacona", "Opłata sądowa wpłacona",
+                    "DarowiznaNaZeleCharytatywne", "Darowizny na cele charytatywne", "OstatniNrRepA", "Ostatni numer repertorium A",
+                    "LiczbaProtestowWeksli", "Liczba protestów weksli");
+            }
+        }
 
         public StatRocznaForm()
         {
-            Button ok = new Button(), anuluj = new Button();
-            ok.Text = "Zapisz";
-            ok.DialogResult = DialogResult.OK;
-            ok.SetBounds(60, 15, 80, 24);
-            anuluj.Text = "Anuluj";
-            anuluj.DialogResult = DialogResult.Cancel;
-            anuluj.SetBounds(150, 15, 80, 24);
-            Controls.AddRange(new Control[] { ok, anuluj });
-            AcceptButton = ok;
-            CancelButton = anuluj;
-            ClientSize = new Size(240, 55);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
             Text = "Dane statystyczne roczne";
         }
     }

@@ -196,8 +196,8 @@ namespace FENLETEC.Repertorium.Widoki
             // before any dialog when it is empty or fails validation.
             if (Notariusz.NIP.Length < 1 || !Walidacja.SprawdzNIP(Notariusz.NIP))
             {
-                MessageBox.Show("Uwaga !!!", "Nie wprowadzono numeru NIP dla użytkownika " +
-                    Notariusz.NazwaId);
+                MessageBox.Show("Nie wprowadzono numeru NIP dla użytkownika " +
+                    Notariusz.NazwaId, "Uwaga !!!");
                 return;
             }
 
@@ -332,8 +332,8 @@ namespace FENLETEC.Repertorium.Widoki
             Uslugodawca Notariusz = Uslugodawca.Create(RepertoriumConfiguration2.Repertorium.Faktura.IdUslugodawcy);
             if (Notariusz.NIP.Length < 1 || !Walidacja.SprawdzNIP(Notariusz.NIP))
             {
-                MessageBox.Show("Uwaga !!!", "Nie wprowadzono numeru NIP dla użytkownika " +
-                    Notariusz.NazwaId);
+                MessageBox.Show("Nie wprowadzono numeru NIP dla użytkownika " +
+                    Notariusz.NazwaId, "Uwaga !!!");
                 return;
             }
 
@@ -403,8 +403,8 @@ namespace FENLETEC.Repertorium.Widoki
             Uslugodawca Notariusz = Uslugodawca.Create(RepertoriumConfiguration2.Repertorium.Faktura.IdUslugodawcy);
             if (Notariusz.NIP.Length < 1 || !Walidacja.SprawdzNIP(Notariusz.NIP))
             {
-                MessageBox.Show("Uwaga !!!", "Nie wprowadzono numeru NIP dla użytkownika " +
-                    Notariusz.NazwaId);
+                MessageBox.Show("Nie wprowadzono numeru NIP dla użytkownika " +
+                    Notariusz.NazwaId, "Uwaga !!!");
                 return;
             }
 
