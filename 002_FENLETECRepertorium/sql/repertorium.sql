@@ -188,7 +188,8 @@ CREATE TABLE uslugodawca (
   giif_public_key_dir VARCHAR(255) NOT NULL DEFAULT '',
   private_key_serial VARCHAR(64) NOT NULL DEFAULT '',
   mail_zwrotny VARCHAR(100) NOT NULL DEFAULT '',
-  przedrostek_numeru_dokumentu VARCHAR(12) NOT NULL DEFAULT ''
+  przedrostek_numeru_dokumentu VARCHAR(12) NOT NULL DEFAULT '',
+  sciezka_aplikacji VARCHAR(255) NOT NULL DEFAULT ''
 ) DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE osoba_giif (

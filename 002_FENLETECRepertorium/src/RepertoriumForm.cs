@@ -44,6 +44,8 @@ namespace FENLETEC.Repertorium
             DodajWidok(RepertoriumView.Konfiguracja, "Konfiguracja", global::Repertorium.Properties.Resources.ikona_narzedzia, delegate { return new KonfiguracjaPanel(); });
             DodajWidok(RepertoriumView.GIIF, "GIIF", global::Repertorium.Properties.Resources.ikona_giif, delegate { return new GIIFPanel(); });
             DodajWidok(RepertoriumView.Zestawienia, "Zestawienia", global::Repertorium.Properties.Resources.ikona_zestawienia, delegate { return new ZestawieniaPanel(FENLETEC.Classes.BalanceSheetType.SD2); });
+            DodajWidok(RepertoriumView.LORRORIXGiiF, "LORRORIX GiiF", global::Repertorium.Properties.Resources.ikona_giif, delegate { return new Plugins.LORRORIX.Widoki.LORRORIXGiifPanel(); });
+            DodajWidok(RepertoriumView.LORRORIXKlienci, "LORRORIX klienci", global::Repertorium.Properties.Resources.ikona_klienci, delegate { return new Plugins.LORRORIX.Widoki.LORRORIXKlienciPanel(); });
             MainBos.OnStatusChange += MainBos_OnStatusChange;
         }
 

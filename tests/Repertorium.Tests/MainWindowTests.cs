@@ -30,6 +30,8 @@ namespace Repertorium.Tests
             { RepertoriumView.Konfiguracja, typeof(FENLETEC.Repertorium.Widoki.KonfiguracjaPanel) },
             { RepertoriumView.GIIF, typeof(FENLETEC.Repertorium.Widoki.GIIFPanel) },
             { RepertoriumView.Zestawienia, typeof(FENLETEC.Repertorium.Widoki.ZestawieniaPanel) },
+            { RepertoriumView.LORRORIXGiiF, typeof(FENLETEC.Repertorium.Plugins.LORRORIX.Widoki.LORRORIXGiifPanel) },
+            { RepertoriumView.LORRORIXKlienci, typeof(FENLETEC.Repertorium.Plugins.LORRORIX.Widoki.LORRORIXKlienciPanel) },
         };
 
         [Fact]

@@ -79,12 +79,14 @@ namespace Repertorium.Tests
 
         /// <summary>
         /// Confirms the next print dialog with OK, or the next file dialog with its Save or Open
-        /// button, which takes the file name set by the program.
+        /// button, which takes the file name set by the program, or plik when given.
         /// </summary>
-        public static void Dialog()
+        public static void Dialog(string plik = null)
         {
             Gdy<Form>(okno =>
             {
+                if (plik != null)
+                    okno.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = plik;
                 Button zapisz = okno.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save" || b.Text == "Open");
                 if (zapisz != null)
                     zapisz.PerformClick();

@@ -35,6 +35,15 @@ namespace FENLETEC.Classes
         }
 
         /// <summary>
+        /// The n-th number (run of digits) in the text, counted from 1; 0 when there is none.
+        /// </summary>
+        public static int GetNumber(string tekst, int n)
+        {
+            System.Text.RegularExpressions.MatchCollection liczby = System.Text.RegularExpressions.Regex.Matches(tekst, @"\d+");
+            return n > 0 && n <= liczby.Count ? Convert.ToInt32(liczby[n - 1].Value) : 0;
+        }
+
+        /// <summary>
         /// The form of a counted word: 1, 2-4 (but not 12-14), or any other number.
         /// </summary>
         private static string Odmiana(long liczba, string[] formy)

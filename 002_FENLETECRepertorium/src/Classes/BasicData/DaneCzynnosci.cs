@@ -28,6 +28,17 @@ namespace FENLETEC.Classes.BasicData
         public string Strony = "";
         public string PotwierdzenieOdbioru = "";
 
+        /// <summary>
+        /// The statements that store the entry alone (no fees, kinds or parties) under its id and
+        /// number, as an entry made for a GIIF card; a new and a stored entry alike (nowa).
+        /// </summary>
+        public string Save(bool nowa)
+        {
+            Czynnosc czynnosc = new Czynnosc();
+            czynnosc.Dane = this;
+            return czynnosc.Save(new FENLETEC.Classes.DataBase.OstatnieId(false));
+        }
+
         public DaneCzynnosci Kopia()
         {
             return (DaneCzynnosci)MemberwiseClone();

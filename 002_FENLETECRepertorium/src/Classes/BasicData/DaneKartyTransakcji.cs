@@ -41,6 +41,12 @@ namespace FENLETEC.Classes.BasicData
         /// </summary>
         public string NIP = "";
         public TypPlikuGiiF StanPliku;
+        /// <summary>
+        /// The LORRORIX clients a card was made for (the one on whose behalf the order is given,
+        /// or the one giving it); not stored.
+        /// </summary>
+        public long IdPodmiotuWImieniu;
+        public long IdPodmiotuWydajacego;
         public bool Zablokowana;
 
         /// <summary>

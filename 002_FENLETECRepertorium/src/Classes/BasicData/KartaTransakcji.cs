@@ -66,7 +66,8 @@ namespace FENLETEC.Classes.BasicData
                 Czynnosc.Dane.IdUslugodawcy = Czynnosc.Uslugodawca.IdUslugodawcy;
                 polecenia.Add(Czynnosc.Save(lastId));
             }
-            if (Dane.IdKarty == 0)
+            // A new card has id 0 or the counter's next id, which it then takes.
+            if (Dane.IdKarty == 0 || Dane.IdKarty == lastId.IdKarty)
                 Dane.IdKarty = lastId.IdKarty++;
             polecenia.Add(Dane.Zapisz());
             polecenia.Add("DELETE FROM powiazanie_kt_ka WHERE id_karty=" + BD.Zmienne(Dane.IdKarty)[0]);

@@ -84,13 +84,31 @@ namespace FENLETEC.Classes.DataBase
             get { return Nazwa.Length > 0 ? Nazwa : (Imie + " " + Nazwisko).Trim(); }
         }
 
+        /// <summary>
+        /// The columns of the client's table and the properties that hold them.
+        /// </summary>
+        protected virtual string[,] KolumnyTabeli
+        {
+            get { return Kolumny; }
+        }
+
         internal void Wczytaj(DataRow wiersz)
         {
-            for (int i = 0; i < Kolumny.GetLength(0); i++)
-            {
-                System.Reflection.PropertyInfo wlasciwosc = GetType().GetProperty(Kolumny[i, 1]);
-                wlasciwosc.SetValue(this, Convert.ChangeType(wiersz[Kolumny[i, 0]].ToString(), wlasciwosc.PropertyType));
-            }
+            for (int i = 0; i < KolumnyTabeli.GetLength(0); i++)
+                Ustaw(KolumnyTabeli[i, 0], wiersz[KolumnyTabeli[i, 0]].ToString());
+        }
+
+        /// <summary>
+        /// Sets the property of the table's column from its text; another name sets nothing.
+        /// </summary>
+        internal void Ustaw(string kolumna, string wartosc)
+        {
+            for (int i = 0; i < KolumnyTabeli.GetLength(0); i++)
+                if (KolumnyTabeli[i, 0] == kolumna)
+                {
+                    System.Reflection.PropertyInfo wlasciwosc = GetType().GetProperty(KolumnyTabeli[i, 1]);
+                    wlasciwosc.SetValue(this, Convert.ChangeType(wartosc, wlasciwosc.PropertyType));
+                }
         }
 
         /// <summary>
@@ -147,13 +165,13 @@ namespace FENLETEC.Classes.DataBase
         {
             if (IdKlienta == 0)
                 IdKlienta = lastId.IdKlienta++;
-            int ile = Kolumny.GetLength(0);
+            int ile = KolumnyTabeli.GetLength(0);
             string[] kolumny = new string[ile], przypisania = new string[ile - 1];
             object[] wartosci = new object[ile];
             for (int i = 0; i < ile; i++)
             {
-                kolumny[i] = Kolumny[i, 0];
-                wartosci[i] = GetType().GetProperty(Kolumny[i, 1]).GetValue(this);
+                kolumny[i] = KolumnyTabeli[i, 0];
+                wartosci[i] = GetType().GetProperty(KolumnyTabeli[i, 1]).GetValue(this);
                 if (i > 0)
                     przypisania[i - 1] = kolumny[i] + "=VALUES(" + kolumny[i] + ")";
             }

@@ -75,6 +75,18 @@ namespace FENLETEC.Classes.DataBase
                 BD.SExNonQuery("INSERT IGNORE INTO kurs_euro (data, wartosc) VALUES (@p0, NULL)", dzien);
         }
 
+        /// <summary>
+        /// The rate of the currency in PLN on the day, or on the last day before it that has one;
+        /// 0 when there is none. Only EUR rates are kept: another currency throws.
+        /// </summary>
+        public static decimal Kurs(DateTime dzien, string waluta)
+        {
+            if (waluta != "EUR")
+                throw new ArgumentException("Brak kursów waluty " + waluta);
+            string kurs = BD.SExQueryS("SELECT wartosc FROM kurs_euro WHERE data<=@p0 AND wartosc IS NOT NULL ORDER BY data DESC LIMIT 1", dzien.Date);
+            return kurs.Length > 0 ? decimal.Parse(kurs, System.Globalization.CultureInfo.InvariantCulture) : 0;
+        }
+
         public static void UsunWszystko()
         {
             BD.SExNonQuery("DELETE FROM kurs_euro");

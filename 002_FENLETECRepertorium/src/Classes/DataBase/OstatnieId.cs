@@ -67,6 +67,14 @@ namespace FENLETEC.Classes.DataBase
         }
 
         /// <summary>
+        /// Moves the entry id counter past the id just used; Save writes it.
+        /// </summary>
+        public void UpdateIdCzynnosci()
+        {
+            IdCzynnosci++;
+        }
+
+        /// <summary>
         /// Moves the invoice counter past the number just used; Save writes it.
         /// </summary>
         public void UpdateNumerFaktury()

@@ -37,6 +37,10 @@ namespace FENLETEC.Classes.DataBase
         public string PrivateKeySerial { get; set; }
         public string MailZwrotny { get; set; }
         public string PrzedrostekNumeruDokumentu { get; set; }
+        /// <summary>
+        /// The program that signs and encrypts the GIIF files.
+        /// </summary>
+        public string SciezkaAplikacji { get; set; }
 
         /// <summary>
         /// The columns of the table and the properties that hold them.
@@ -48,7 +52,8 @@ namespace FENLETEC.Classes.DataBase
             { "numer_konta", "NumerKonta" }, { "miejscowosc_karty", "MiejscowoscKarty" },
             { "numer_jednostki", "NumerJednostki" }, { "jednostka_karty", "JednostkaKarty" }, { "sciezka_zapisu", "SciezkaZapisu" },
             { "oznaczenie_io", "OznaczenieIO" }, { "giif_public_key_dir", "GiifPulicKeyDir" }, { "private_key_serial", "PrivateKeySerial" },
-            { "mail_zwrotny", "MailZwrotny" }, { "przedrostek_numeru_dokumentu", "PrzedrostekNumeruDokumentu" } };
+            { "mail_zwrotny", "MailZwrotny" }, { "przedrostek_numeru_dokumentu", "PrzedrostekNumeruDokumentu" },
+            { "sciezka_aplikacji", "SciezkaAplikacji" } };
         // The notary's personal data and the office's address parts that the tax declarations
         // fill in; the table does not hold them yet, so they stay empty.
         public string NumerDomu { get; set; }
@@ -77,7 +82,7 @@ namespace FENLETEC.Classes.DataBase
         public Uslugodawca()
         {
             Imie = Nazwisko = Nazwa = Adres = NIP = Telefon = Email = Ulica = NumerLokalu = KodPocztowy = Miejscowosc = Gmina = Regon = NumerKonta = NumerJednostki = MiejscowoscKarty = JednostkaKarty =
-                SciezkaZapisu = OznaczenieIO = GiifPulicKeyDir = PrivateKeySerial = MailZwrotny = PrzedrostekNumeruDokumentu =
+                SciezkaZapisu = OznaczenieIO = GiifPulicKeyDir = PrivateKeySerial = MailZwrotny = PrzedrostekNumeruDokumentu = SciezkaAplikacji =
                 NumerDomu = Wojewodztwo = Powiat = poczta = WojewodztwoZamieszkania = PowiatZamieszkania = GminaZamieszkania = UlicaZamieszkania = NrDomuZamieszkania =
                 NrLokaluZamieszkania = MiejscowoscZamieszkania = KodPocztowyZamieszkania = PocztaZamieszkania = peselNotariusza = imieOjcaNotariusza = imieMatkiNotariusza = "";
         }

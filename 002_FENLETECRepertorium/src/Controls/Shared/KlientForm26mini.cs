@@ -25,6 +25,7 @@ namespace FENLETEC.Controls.Shared
             { "NumerKonta", "Numer konta" }, { "NumerRejestruSadowego", "Numer rejestru sądowego" }, { "NumerSwift", "SWIFT" },
             { "Opis", "Opis" }, { "DodatkoweInformacje", "Dodatkowe informacje" }, { "Komentarz", "Komentarz" } };
 
+        private readonly string[,] polaKlienta;
         private Klient edytowany;
         private Klient klient;
         private readonly Dictionary<string, TextBox> pola = new Dictionary<string, TextBox>();
@@ -43,8 +44,16 @@ namespace FENLETEC.Controls.Shared
         {
         }
 
-        private KlientForm26mini(Klient klient)
+        private KlientForm26mini(Klient klient) : this(klient, Pola)
         {
+        }
+
+        /// <summary>
+        /// The dialog for a client of another kind, with the properties it edits and their captions.
+        /// </summary>
+        protected KlientForm26mini(Klient klient, string[,] pola)
+        {
+            polaKlienta = pola;
             InitializeComponent();
             foreach (RodzajKlienta rodzaj in ListaRodzajowKlientow.Create())
                 grupaComboBox.Items.Add(rodzaj);
@@ -76,13 +85,16 @@ namespace FENLETEC.Controls.Shared
                 if (rodzaj.IdGrupy == klient.Rodzaj)
                     grupaComboBox.SelectedItem = rodzaj;
             foreach (KeyValuePair<string, TextBox> pole in pola)
-                pole.Value.Text = (string)typeof(Klient).GetProperty(pole.Key).GetValue(klient);
+                pole.Value.Text = Convert.ToString(klient.GetType().GetProperty(pole.Key).GetValue(klient));
         }
 
         private void okButton_Click(object sender, EventArgs e)
         {
             foreach (KeyValuePair<string, TextBox> pole in pola)
-                typeof(Klient).GetProperty(pole.Key).SetValue(edytowany, pole.Value.Text);
+            {
+                System.Reflection.PropertyInfo wlasciwosc = edytowany.GetType().GetProperty(pole.Key);
+                wlasciwosc.SetValue(edytowany, Convert.ChangeType(pole.Value.Text, wlasciwosc.PropertyType));
+            }
             if (grupaComboBox.SelectedItem != null)
                 edytowany.Rodzaj = ((RodzajKlienta)grupaComboBox.SelectedItem).IdGrupy;
             klient = edytowany;
@@ -113,13 +125,13 @@ namespace FENLETEC.Controls.Shared
             this.polaPanel.Location = new Point(8, 8);
             this.polaPanel.Name = "polaPanel";
             this.polaPanel.Size = new Size(520, 560);
-            for (int i = 0; i < Pola.GetLength(0); i++)
+            for (int i = 0; i < polaKlienta.GetLength(0); i++)
             {
                 TextBox pole = new TextBox();
-                pole.Name = Pola[i, 0] + "TextBox";
+                pole.Name = polaKlienta[i, 0] + "TextBox";
                 pole.Size = new Size(300, 20);
-                pola[Pola[i, 0]] = pole;
-                Wiersz(Pola[i, 1], pole);
+                pola[polaKlienta[i, 0]] = pole;
+                Wiersz(polaKlienta[i, 1], pole);
             }
             // 
             // grupaComboBox

@@ -1,8 +1,6 @@
 namespace FENLETEC.Repertorium.Plugins.LORRORIX
 {
     using FENLETEC.Classes.Configuration;
-    using FENLETEC.Plugins.Controls;
-    using FENLETEC.Plugins.EntityClasses;
     using FENLETEC.Plugins.GiiFXML;
     using Net.Sgoliver.NRtfTree.Core;
     using System;

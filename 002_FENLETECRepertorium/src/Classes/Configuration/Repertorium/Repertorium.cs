@@ -9,6 +9,7 @@ namespace FENLETEC.Classes.Configuration.Repertorium
         public Zestawienia Zestawienia { get; set; }
         public Faktura Faktura { get; set; }
         public KartaTransakcji KartaTransakcji { get; set; }
+        public Plugins Plugins { get; set; }
         public long IdDomyslnegoUslugodawcy { get; set; }
         public long IdStawkiPodatkuOplatyNotarialnej { get; set; }
         public bool DodajNapisTelneliaNotarialny { get; set; }
@@ -56,6 +57,7 @@ namespace FENLETEC.Classes.Configuration.Repertorium
             Zestawienia = new Zestawienia();
             Faktura = new Faktura();
             KartaTransakcji = new KartaTransakcji();
+            Plugins = new Plugins();
             StronaRepertoriumA = 1;
             MarginesyRepA = new Marginesy();
             MarginesyRepB = new Marginesy();

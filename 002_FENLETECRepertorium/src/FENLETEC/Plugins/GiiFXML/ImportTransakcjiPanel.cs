@@ -10,8 +10,6 @@ using FENLETEC.Classes;
 using FENLETEC.Classes.DataBase;
 using FENLETEC.Classes.BasicData;
 using FENLETEC.Classes.Configuration;
-using FENLETEC.Classes.ExportImport;
-using FENLETEC.Classes.ExportImport.Tables;
 
 using FENLETEC.DB;
 
@@ -518,9 +516,9 @@ continue;
                             List<trasakcjaS> tr = new List<trasakcjaS>();
                             for (int x = 0; x < transakcje.Count; x++)
                             {
-                                // In a linked group, members whose Przeznaczenie is exactly Giif
-                                // are left out. Only Raport-flagged members get cards.
-                                if (transakcje[x].Przeznaczenie != TypTransakcji.Giif)
+                                // The group's members are the rows linked by powiazZAutomatu, all
+                                // of them exactly Giif (the test was inverted and left them out).
+                                if (transakcje[x].Przeznaczenie == TypTransakcji.Giif)
                                 {
                                     if (transakcje[x].Stan == TransakcjaState.Powiazana)
                                     {
