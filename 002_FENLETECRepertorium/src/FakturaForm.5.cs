@@ -211,17 +211,25 @@ namespace FENLETEC.Repertorium
         }
 
         /// <summary>
+        /// The net, VAT and gross totals of the lines.
+        /// </summary>
+        private static void Sumuj(ListaUslugWPlatnosci uslugi, out double netto, out double podatek, out double brutto)
+        {
+            netto = podatek = brutto = 0;
+            foreach (UslugaWPlatnosci usluga in uslugi)
+            {
+                netto += usluga.Netto;
+                podatek += usluga.KwotaVat;
+                brutto += usluga.Brutto;
+            }
+        }
+
+        /// <summary>
         /// The totals of the lines (part I), then the totals with part II.
         /// </summary>
         private void przeliczOplaty()
         {
-            rNetto = rPodatek = rBrutto = 0;
-            foreach (UslugaWPlatnosci usluga in listaUslug)
-            {
-                rNetto += usluga.Netto;
-                rPodatek += usluga.KwotaVat;
-                rBrutto += usluga.Brutto;
-            }
+            Sumuj(listaUslug, out rNetto, out rPodatek, out rBrutto);
             r_netto.Text = rNetto.ToString("F2");
             r_podatek.Text = rPodatek.ToString("F2");
             r_brutto.Text = rBrutto.ToString("F2");
@@ -280,13 +288,8 @@ namespace FENLETEC.Repertorium
             fakturaKorygowana = korygowana;
             listaUslugKorygowanej = ListaUslugWPlatnosci.Create(korygowana.IdFaktury);
             dataGrid2.DataSource = listaUslugKorygowanej;
-            double netto = 0, podatek = 0, brutto = 0;
-            foreach (UslugaWPlatnosci usluga in listaUslugKorygowanej)
-            {
-                netto += usluga.Netto;
-                podatek += usluga.KwotaVat;
-                brutto += usluga.Brutto;
-            }
+            double netto, podatek, brutto;
+            Sumuj(listaUslugKorygowanej, out netto, out podatek, out brutto);
             r_nettoKorygowanej.Text = netto.ToString("F2");
             r_podatekKorygowanej.Text = podatek.ToString("F2");
             r_bruttoKorygowanej.Text = brutto.ToString("F2");

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using FENLETEC.Classes;
+using FENLETEC.DB;
 
 namespace FENLETEC.Controls.Repertorium
 {
@@ -48,6 +50,33 @@ namespace FENLETEC.Controls.Repertorium
             for (int i = 0; i < wiersze.Count; i++)
                 siatka.Rows[siatka.Rows.Add(wiersze[i])].Tag = znaczniki[i];
             wczytywanie = false;
+        }
+
+        /// <summary>
+        /// Shows a row for each entry, of the values wiersz takes from it.
+        /// </summary>
+        protected void PokazWpisy(RepertoriumGroups grupy, Func<Operation, object[]> wiersz)
+        {
+            List<object[]> wiersze = new List<object[]>();
+            List<object> wpisy = new List<object>();
+            foreach (OperationGroupData grupa in grupy)
+                foreach (Operation wpis in grupa.Operations)
+                {
+                    wiersze.Add(wiersz(wpis));
+                    wpisy.Add(wpis);
+                }
+            Pokaz(wiersze, wpisy);
+        }
+
+        /// <summary>
+        /// Stores the columns 2 and 3 of the changed entry rows into the two columns of the deed.
+        /// </summary>
+        protected void ZapiszWpisy(string kolumna2, string kolumna3)
+        {
+            foreach (DataGridViewRow wiersz in zmienione)
+                BD.SExNonQuery("UPDATE czynnosc SET " + kolumna2 + "=@p1, " + kolumna3 + "=@p2 WHERE id_czynnosci=@p0",
+                    ((Operation)wiersz.Tag).Data.IdCzynnosci, Tekst(wiersz, 2), Tekst(wiersz, 3));
+            zmienione.Clear();
         }
 
         private void siatka_CellValueChanged(object sender, DataGridViewCellEventArgs e)

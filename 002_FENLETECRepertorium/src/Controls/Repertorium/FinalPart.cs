@@ -1,6 +1,4 @@
-using System.Collections.Generic;
 using FENLETEC.Classes;
-using FENLETEC.DB;
 
 namespace FENLETEC.Controls.Repertorium
 {
@@ -19,15 +17,7 @@ namespace FENLETEC.Controls.Repertorium
 
         public void Pokaz(RepertoriumGroups grupy)
         {
-            List<object[]> wiersze = new List<object[]>();
-            List<object> wpisy = new List<object>();
-            foreach (OperationGroupData grupa in grupy)
-                foreach (Operation wpis in grupa.Operations)
-                {
-                    wiersze.Add(new object[] { wpis.Data.NumerRepertorium, wpis.Data.DaneFaktury, wpis.Data.PotwierdzenieOdbioru, wpis.Data.Uwagi });
-                    wpisy.Add(wpis);
-                }
-            Pokaz(wiersze, wpisy);
+            PokazWpisy(grupy, wpis => new object[] { wpis.Data.NumerRepertorium, wpis.Data.DaneFaktury, wpis.Data.PotwierdzenieOdbioru, wpis.Data.Uwagi });
         }
 
         protected override void Edytowano()
@@ -37,10 +27,7 @@ namespace FENLETEC.Controls.Repertorium
 
         public override void Zapisz()
         {
-            foreach (System.Windows.Forms.DataGridViewRow wiersz in zmienione)
-                BD.SExNonQuery("UPDATE czynnosc SET potwierdzenie_odbioru=@p1, uwagi=@p2 WHERE id_czynnosci=@p0",
-                    ((Operation)wiersz.Tag).Data.IdCzynnosci, Tekst(wiersz, 2), Tekst(wiersz, 3));
-            zmienione.Clear();
+            ZapiszWpisy("potwierdzenie_odbioru", "uwagi");
         }
     }
 }
