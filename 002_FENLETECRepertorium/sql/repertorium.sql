@@ -189,7 +189,24 @@ CREATE TABLE uslugodawca (
   private_key_serial VARCHAR(64) NOT NULL DEFAULT '',
   mail_zwrotny VARCHAR(100) NOT NULL DEFAULT '',
   przedrostek_numeru_dokumentu VARCHAR(12) NOT NULL DEFAULT '',
-  sciezka_aplikacji VARCHAR(255) NOT NULL DEFAULT ''
+  sciezka_aplikacji VARCHAR(255) NOT NULL DEFAULT '',
+  numer_domu VARCHAR(10) NOT NULL DEFAULT '',
+  wojewodztwo VARCHAR(100) NOT NULL DEFAULT '',
+  powiat VARCHAR(100) NOT NULL DEFAULT '',
+  poczta VARCHAR(100) NOT NULL DEFAULT '',
+  wojewodztwo_zamieszkania VARCHAR(100) NOT NULL DEFAULT '',
+  powiat_zamieszkania VARCHAR(100) NOT NULL DEFAULT '',
+  gmina_zamieszkania VARCHAR(100) NOT NULL DEFAULT '',
+  ulica_zamieszkania VARCHAR(100) NOT NULL DEFAULT '',
+  numer_domu_zamieszkania VARCHAR(10) NOT NULL DEFAULT '',
+  numer_lokalu_zamieszkania VARCHAR(10) NOT NULL DEFAULT '',
+  miejscowosc_zamieszkania VARCHAR(100) NOT NULL DEFAULT '',
+  kod_pocztowy_zamieszkania VARCHAR(10) NOT NULL DEFAULT '',
+  poczta_zamieszkania VARCHAR(100) NOT NULL DEFAULT '',
+  pesel VARCHAR(11) NOT NULL DEFAULT '',
+  imie_ojca VARCHAR(100) NOT NULL DEFAULT '',
+  imie_matki VARCHAR(100) NOT NULL DEFAULT '',
+  data_urodzenia DATE NOT NULL DEFAULT '1900-01-01'
 ) DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE osoba_giif (

@@ -52,7 +52,7 @@ namespace FENLETEC.Repertorium
 
 		private void Initialize()
 		{
-			print = new PrintDocument();
+			print = new DokumentRastrowy();
             preview = new PrintPreviewDialog();
 
 			printInitialized = false;
@@ -245,6 +245,9 @@ namespace FENLETEC.Repertorium
 			{
 				InitializePrint();
 				printInitialized = true;
+				// Mono's preview leaves its own controller on the document; without this a print
+				// after a preview went to no printer.
+				print.PrintController = new StandardPrintController();
 				print.Print();
 			}
 		}

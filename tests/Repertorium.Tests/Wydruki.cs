@@ -32,6 +32,14 @@ namespace Repertorium.Tests
             return Wynik("pdftotext", pdf, "-layout ");
         }
 
+        /// <summary>
+        /// The pictures of the PDF, as pdfimages lists them (width and height in pixels).
+        /// </summary>
+        public static string Obrazy(string pdf)
+        {
+            return Wynik("pdfimages", pdf, "-list ");
+        }
+
         public static int Strony(string pdf)
         {
             Match strony = Regex.Match(Wynik("pdfinfo", pdf), @"Pages:\s+(\d+)");

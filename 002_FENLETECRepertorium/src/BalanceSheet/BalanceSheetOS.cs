@@ -4,6 +4,7 @@ using System.Drawing;
 using FENLETEC.Classes;
 using FENLETEC.Classes.DataBase;
 using FENLETEC.DB;
+using RepertoriumOperationData = FENLETEC.Classes.Operation;
 using System.Data;
 using System.Drawing.Printing;
 

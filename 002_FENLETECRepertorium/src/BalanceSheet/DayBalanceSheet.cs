@@ -13,7 +13,7 @@ namespace FENLETEC.Repertorium.BalanceSheet
     /// A one-page printable daily balance holding one row of summed taxes, fees and notary pay for
     /// one date.
     /// </summary>
-    public sealed class DayBalanceSheet : BalanceSheet
+    public sealed class DayBalanceSheet : FENLETEC.Classes.BalanceSheet
     {
         /// <summary>
         /// Without ids, every provider, deputy and clerk is included.

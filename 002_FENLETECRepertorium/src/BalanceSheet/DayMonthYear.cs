@@ -217,7 +217,8 @@ namespace FENLETEC.Repertorium.BalanceSheet
 								minMax[0].ToString()+" - "+minMax[1].ToString(),
 								ref contents,
 								dateTmp,
-								type
+								type,
+								idNotariusza, idZastepcy, idReferenta
 								))
 								lp++;
 						}
@@ -234,7 +235,8 @@ namespace FENLETEC.Repertorium.BalanceSheet
         /// was added. Only operations with status DZISIEJSZY or ARCHIWUM count. Any other type adds
         /// no date filter and sums every such operation.
         /// </summary>
-        public static bool AddContent(string lp, string date, string opis, ref Contents contents, DateTime time, BalanceSheetType type)
+        public static bool AddContent(string lp, string date, string opis, ref Contents contents, DateTime time, BalanceSheetType type,
+            long idNotariusza = 0, long idZastepcy = 0, long idReferenta = 0)
 		{
 
 			// skarbowa and ksiegi are selected but not used in the row.
@@ -254,10 +256,15 @@ namespace FENLETEC.Repertorium.BalanceSheet
 				sql += " AND Czynnosc.data='"+Convertions.DateRToM(time)+"'";
 			else if (type == BalanceSheetType.MONTH)
 				sql += " AND YEAR(Czynnosc.data)='"+time.Year.ToString()+"' AND MONTH(Czynnosc.data)='"+time.Month.ToString()+"'";
+			// The people chosen, as the sheet's total row takes them (the month rows summed every
+			// notary while the total did not).
+			if (idNotariusza > 0) sql += " AND Czynnosc.id_uslugodawcy = @p0";
+			if (idZastepcy > 0) sql += " AND Czynnosc.id_zast_not = @p1";
+			if (idReferenta > 0) sql += " AND Czynnosc.id_ref_czy = @p2";
 			
 			try
 			{
-				System.Data.DataTable contents_tmp = DB.BD.SExQueryDT(sql);
+				System.Data.DataTable contents_tmp = DB.BD.SExQueryDT(sql, idNotariusza, idZastepcy, idReferenta);
 				// An aggregate query with no GROUP BY returns a row even when nothing matches,
 				// with NULL sums, so the parse below sees empty text then.
 				if(contents_tmp.Rows.Count>0)

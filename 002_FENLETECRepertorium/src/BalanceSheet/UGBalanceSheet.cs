@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Data;
 
 using FENLETEC.DB;
+using RepertoriumOperationData = FENLETEC.Classes.Operation;
 
 namespace FENLETEC.Repertorium.BalanceSheet
 {    
@@ -191,7 +192,7 @@ namespace FENLETEC.Repertorium.BalanceSheet
             this.strings[6] = new FENLETEC.Classes.StringContentData(uwagi, FENLETEC.Classes.GraphicObjects.TopLeft);
         }
 
-        public UGContents(string lp, FENLETEC.Classes.RepertoriumOperationData operation)
+        public UGContents(string lp, RepertoriumOperationData operation)
         {
             this.strings[0] = new FENLETEC.Classes.StringContentData(lp, FENLETEC.Classes.GraphicObjects.TopCenter);
             this.strings[1] = new FENLETEC.Classes.StringContentData(operation.Data.DataCzynnosci.ToString("dd-MM-yyyy"), FENLETEC.Classes.GraphicObjects.TopCenter);

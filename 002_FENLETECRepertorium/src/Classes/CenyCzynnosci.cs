@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using FENLETEC.Classes.BasicData;
 
 namespace FENLETEC.Classes
@@ -31,6 +32,22 @@ namespace FENLETEC.Classes
         public string OplataZaDrukKsiegiWieczystejSum() { return Suma(o => o.OplataZaDrukKW); }
         public string WynagrodzenieNotariuszaSum() { return Suma(o => o.WynagrodzenieNotariusza); }
         public string PodatekVatSum() { return Suma(o => o.PodatekVAT); }
+
+        /// <summary>
+        /// The value of each fee group, a line each (the registers' columns).
+        /// </summary>
+        private string Kazda(Func<Oplata, object> wartosc)
+        {
+            return string.Join("\n", oplaty.Select(wartosc).Select(w => w is double ? ((double)w).ToString("F2") : w.ToString()));
+        }
+
+        public string WartoscPrzedmiotu() { return Kazda(o => o.WartoscPrzedmiotu); }
+        public string GrupaPodatkowa() { return Kazda(o => o.GrupaPodatkowa); }
+        public string PodatekOdSpadkowIDarowizn() { return Kazda(o => o.PodatekOdSpadkowIDarowizn); }
+        public string StawkaPodatku() { return Kazda(o => o.StawkaPodatku); }
+        public string PodatekOdCzynnosciCywilnoprawnych() { return Kazda(o => o.PodatekOdCzynnosciCywilnoprawnych); }
+        public string OplataSkarbowa() { return Kazda(o => o.OplataSkarbowa); }
+        public string OplataSadowa() { return Kazda(o => o.OplataSadowa); }
 
         /// <summary>
         /// The notary's fee with its VAT.

@@ -24,6 +24,9 @@ namespace FENLETEC.Repertorium.Formularze
         {
             drukowanyDokument.PrintPage += delegate(object sender, PrintPageEventArgs e)
             {
+                // The forms place their values by fractions of ClipBounds: the page, as on a
+                // printer (Mono's page and preview surfaces are not clipped).
+                e.Graphics.SetClip(e.PageBounds);
                 if (bitmapa != null)
                     e.Graphics.DrawImage(bitmapa, e.Graphics.VisibleClipBounds);
                 WpiszDane(e.Graphics);

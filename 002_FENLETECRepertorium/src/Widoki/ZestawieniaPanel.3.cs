@@ -85,6 +85,8 @@ namespace FENLETEC.Repertorium.Widoki
             deklaracjaSD.kwotaPodatku = Repertorium.Wydruki.ZestSD2PDoc.GetSDSum(sdMiesiacDTP.Value, ((UslugodawcaDaneLite)sdNotariuszCB.SelectedItem).IdUslugodawcy
                 , ((NameObjectMap<Klient>)sdGminaCB.SelectedItem).Object.IdKlienta
                 ).ToString("F");
+            // The form prints KwotaPodatku (0 on Cancel below, where the computed sum should stay).
+            deklaracjaSD.KwotaPodatku = deklaracjaSD.kwotaPodatku;
 
             // Repeats the name assignment after the tax sum has been computed, so these fields
             // hold the notary's values when the warning and the dialog read them.
@@ -211,12 +213,13 @@ namespace FENLETEC.Repertorium.Widoki
                 { // zestawienie zbiorcze dla wszystkich gmin
 
                     // Starts at index 2 to skip the first two entries, which are not real
-                    // municipalities. Each call receives the previous call's returned path as its
-                    // folder argument, and only the last result reaches the message below.
+                    // municipalities. Each call writes into the folder of the settings (it was
+                    // given the previous call's file path), and only the last result reaches the
+                    // message below.
                     for (int i = 2; i < sdGminaCB.Items.Count; i++)
                         xlsDir = Repertorium.BalanceSheet.SDXlsBalance.ToFile(
                         xlsTemplate,
-                        xlsDir,
+                        Classes.Configuration.RepertoriumConfiguration2.Repertorium.Zestawienia.FolderPlikowXls,
                         sdMiesiacDTP.Value
                         , ((UslugodawcaDaneLite)sdNotariuszCB.SelectedItem).IdUslugodawcy
                         , ((NameObjectMap<Klient>)sdGminaCB.Items[i]).Object.IdKlienta
@@ -600,7 +603,7 @@ namespace FENLETEC.Repertorium.Widoki
                     for (int i = 2; i < pccGminaCB.Items.Count; i++)
                         xlsDir = Repertorium.BalanceSheet.PCCXlsBalance.ToFile(
                         xlsTemplate,
-                        xlsDir,
+                        Classes.Configuration.RepertoriumConfiguration2.Repertorium.Zestawienia.FolderPlikowXls,
                         pccMiesiacDTP.Value
                         , ((UslugodawcaDaneLite)pccNotariuszCB.SelectedItem).IdUslugodawcy
                         , ((NameObjectMap<Klient>)pccGminaCB.Items[i]).Object.IdKlienta

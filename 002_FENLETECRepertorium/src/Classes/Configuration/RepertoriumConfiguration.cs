@@ -42,6 +42,10 @@ namespace FENLETEC.Classes.Configuration
         /// The SMTP server mail is sent through, "host" or "host:port".
         /// </summary>
         public static string SerwerPoczty { get { return Wartosc("SerwerPoczty"); } set { wartosci["SerwerPoczty"] = value; } }
+        /// <summary>
+        /// "1": the registers' fifth column is the deed's title ("Tytuł").
+        /// </summary>
+        public static string TytulWZestawieniach { get { return Wartosc("TytulWZestawieniach"); } set { wartosci["TytulWZestawieniach"] = value; } }
 
         private static string Wartosc(string nazwa)
         {

@@ -53,9 +53,15 @@ namespace FENLETEC.Classes.DataBase
             { "numer_jednostki", "NumerJednostki" }, { "jednostka_karty", "JednostkaKarty" }, { "sciezka_zapisu", "SciezkaZapisu" },
             { "oznaczenie_io", "OznaczenieIO" }, { "giif_public_key_dir", "GiifPulicKeyDir" }, { "private_key_serial", "PrivateKeySerial" },
             { "mail_zwrotny", "MailZwrotny" }, { "przedrostek_numeru_dokumentu", "PrzedrostekNumeruDokumentu" },
-            { "sciezka_aplikacji", "SciezkaAplikacji" } };
+            { "sciezka_aplikacji", "SciezkaAplikacji" },
+            { "numer_domu", "NumerDomu" }, { "wojewodztwo", "Wojewodztwo" }, { "powiat", "Powiat" }, { "poczta", "poczta" },
+            { "wojewodztwo_zamieszkania", "WojewodztwoZamieszkania" }, { "powiat_zamieszkania", "PowiatZamieszkania" },
+            { "gmina_zamieszkania", "GminaZamieszkania" }, { "ulica_zamieszkania", "UlicaZamieszkania" }, { "numer_domu_zamieszkania", "NrDomuZamieszkania" },
+            { "numer_lokalu_zamieszkania", "NrLokaluZamieszkania" }, { "miejscowosc_zamieszkania", "MiejscowoscZamieszkania" },
+            { "kod_pocztowy_zamieszkania", "KodPocztowyZamieszkania" }, { "poczta_zamieszkania", "PocztaZamieszkania" }, { "pesel", "peselNotariusza" },
+            { "imie_ojca", "imieOjcaNotariusza" }, { "imie_matki", "imieMatkiNotariusza" }, { "data_urodzenia", "dataUrodzeniaNotariusza" } };
         // The notary's personal data and the office's address parts that the tax declarations
-        // fill in; the table does not hold them yet, so they stay empty.
+        // fill in.
         public string NumerDomu { get; set; }
         public string Wojewodztwo { get; set; }
         public string Powiat { get; set; }

@@ -54,9 +54,9 @@ namespace FENLETEC.Classes.Configuration.Repertorium
 
         public Zestawienia()
         {
-            FolderPlikowXls = "";
-            FolderZestawienRejNETXML = SzablonZestSdXls = SzablonZestPccXls = SzablonZestOsXls = SzablonZestGrupSd = SzablonZestGrupPcc = "";
+            FolderPlikowXls = FolderZestawienRejNETXML = "";
             SzablonSkorowidz = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "szablony_wydruku", "notaris-skorowidz.rtf");
+            UstawDomyslneSzablony(false);
         }
 
         /// <summary>
@@ -65,13 +65,21 @@ namespace FENLETEC.Classes.Configuration.Repertorium
         /// </summary>
         public void WczytajDomyslneSzablonyWydrukuDoPliku(bool tylkoBrakujace)
         {
+            UstawDomyslneSzablony(tylkoBrakujace);
+            RepertoriumConfiguration2.WriteConfiguration(true);
+        }
+
+        /// <summary>
+        /// The summaries' templates shipped with the program (with tylkoBrakujace only those not set).
+        /// </summary>
+        private void UstawDomyslneSzablony(bool tylkoBrakujace)
+        {
             string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "szablony_wydruku") + Path.DirectorySeparatorChar;
             if (!tylkoBrakujace || SzablonZestSdXls.Length == 0) SzablonZestSdXls = folder + "notaris-zest-SD.rtf";
             if (!tylkoBrakujace || SzablonZestPccXls.Length == 0) SzablonZestPccXls = folder + "notaris-zest-PCC.rtf";
             if (!tylkoBrakujace || SzablonZestOsXls.Length == 0) SzablonZestOsXls = folder + "notaris-zest-OS.rtf";
             if (!tylkoBrakujace || SzablonZestGrupSd.Length == 0) SzablonZestGrupSd = folder + "notaris-zest-grupowe-SD.rtf";
             if (!tylkoBrakujace || SzablonZestGrupPcc.Length == 0) SzablonZestGrupPcc = folder + "notaris-zest-grupowe-PCC.rtf";
-            RepertoriumConfiguration2.WriteConfiguration(true);
         }
     }
 }
