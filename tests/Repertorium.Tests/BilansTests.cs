@@ -34,9 +34,11 @@ namespace Repertorium.Tests
             {
                 RepertoriumConfiguration.Load();
                 Dispose();
-                BD.SExNonQuery("INSERT INTO uslugodawca VALUES (@p0, 'Maria', 'Bilansowa', 'Kancelaria Bilansowa', '', '123-456-78-90', '', '', '', 'Rynkowa', '2', " +
-                    "'00-950', 'Warszawa', 'Warszawa', '', '', '', 'PLN', '', '', '', '', '', '', '5', 'mazowieckie', 'warszawski', 'Warszawa', 'mazowieckie', " +
-                    "'otwocki', 'Karczew', 'Leśna', '7', '3', 'Otwock', '05-400', 'Otwock', '65041212345', 'Piotr', 'Anna', '1965-04-12')", Notariusz);
+                BD.SExNonQuery("INSERT INTO uslugodawca (id_uslugodawcy, imie, nazwisko, nazwa, NIP, ulica, numer_lokalu, kod_pocztowy, miejscowosc, gmina, numer_domu, " +
+                    "wojewodztwo, powiat, poczta, wojewodztwo_zamieszkania, powiat_zamieszkania, gmina_zamieszkania, ulica_zamieszkania, numer_domu_zamieszkania, " +
+                    "numer_lokalu_zamieszkania, miejscowosc_zamieszkania, kod_pocztowy_zamieszkania, poczta_zamieszkania, pesel, imie_ojca, imie_matki, data_urodzenia) " +
+                    "VALUES (@p0, 'Maria', 'Bilansowa', 'Kancelaria Bilansowa', '123-456-78-90', 'Rynkowa', '2', '00-950', 'Warszawa', 'Warszawa', '5', 'mazowieckie', " +
+                    "'warszawski', 'Warszawa', 'mazowieckie', 'otwocki', 'Karczew', 'Leśna', '7', '3', 'Otwock', '05-400', 'Otwock', '65041212345', 'Piotr', 'Anna', '1965-04-12')", Notariusz);
                 BD.SExNonQuery("INSERT INTO klient (id_klienta, nazwa, rodzaj) VALUES (@p0, 'Urząd Skarbowy Bilansowo', 4), (@p1, 'Gmina Bilansowo', 5), (@p2, 'Sąd Bilansowo', 3)",
                     Notariusz, Notariusz + 1, Notariusz + 2);
                 BD.SExNonQuery("INSERT INTO czynnosc (id_czynnosci, numer_repertorium, data, status, tytul, strony, tresc, id_uslugodawcy, uwagi, potwierdzenie_odbioru) VALUES " +
