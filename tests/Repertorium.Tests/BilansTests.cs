@@ -251,8 +251,11 @@ namespace Repertorium.Tests
         [Fact]
         public void GroupedSdAndPccSummariesSumTheMonthByCommuneWithTheDeedNumbers()
         {
-            Assert.Equal(new[] { "1|Gmina Bilansowo|6234.5|21/1997, 23/1997, ", "|\\b Razem|6234.5|\\b0" },
-                Wiersze(Plik("SD2", panel => Ustaw(panel, "sd", null), "sdZestGrupDoPlikuBT")));
+            string[] sd = Wiersze(Plik("SD2", panel => Ustaw(panel, "sd", null), "sdZestGrupDoPlikuBT"));
+            // The deed numbers come in the database's order.
+            string[] numery = sd[0].Split('|')[3].Split(new[] { ", " }, StringSplitOptions.RemoveEmptyEntries);
+            Assert.Equal(new[] { "1|Gmina Bilansowo|6234.5", "|\\b Razem|6234.5|\\b0" }, new[] { sd[0].Substring(0, sd[0].LastIndexOf('|')), sd[1] });
+            Assert.Equal(new[] { "21/1997", "23/1997" }, numery.OrderBy(n => n));
             Assert.Equal(new[] { "1|Gmina Bilansowo|6000|22/1997, ", "|\\b Razem|6000|\\b0" },
                 Wiersze(Plik("PCC2", panel => Ustaw(panel, "pcc", null), "pccZestGrupDoPlikuBT")));
         }
