@@ -15,10 +15,12 @@ namespace Repertorium.Tests
     {
         private static Exception blad;
         private static readonly HashSet<Form> obsluzone = new HashSet<Form>();
+        private static readonly List<Func<Form, bool>> oczekujace = new List<Func<Form, bool>>();
 
         public static void Run(Action test)
         {
             blad = null;
+            oczekujace.Clear();
             Thread watek = new Thread(() =>
             {
                 try { test(); }
@@ -34,17 +36,22 @@ namespace Repertorium.Tests
         }
 
         /// <summary>
-        /// Runs akcja once on the first shown form of type T that fits warunek. An error in it is
-        /// kept for Run and closes the form.
+        /// Runs akcja once on the first shown form of type T that fits warunek; of the calls that
+        /// fit the same form, the first made gets it. An error in it is kept for Run and closes
+        /// the form.
         /// </summary>
         public static void Gdy<T>(Action<T> akcja, Func<T, bool> warunek = null) where T : Form
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 50;
             Form widziane = null;
+            Func<Form, bool> pasuje = f => f is T && f.Visible && !obsluzone.Contains(f) && (warunek == null || warunek((T)f));
+            oczekujace.Add(pasuje);
             timer.Tick += delegate
             {
-                T okno = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible && !obsluzone.Contains(f) && (warunek == null || warunek(f)));
+                T okno = (T)Application.OpenForms.Cast<Form>().LastOrDefault(pasuje);
+                if (okno != null && oczekujace.TakeWhile(p => p != pasuje).Any(p => p(okno)))
+                    okno = null;
                 // A dialog's modal loop may start after it shows: it is handled on the next tick.
                 if (okno == null || okno != widziane)
                 {
@@ -52,6 +59,7 @@ namespace Repertorium.Tests
                     return;
                 }
                 obsluzone.Add(okno);
+                oczekujace.Remove(pasuje);
                 timer.Stop();
                 timer.Dispose();
                 try { akcja(okno); }
