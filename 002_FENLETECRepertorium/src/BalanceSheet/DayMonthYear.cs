@@ -41,14 +41,6 @@ namespace FENLETEC.Repertorium.BalanceSheet
 
 		#region FUNKCJE STATYCZNE
 
-        /// <summary>
-        /// The rows of the day's deeds (the DAY rows).
-        /// </summary>
-        public static Contents GetDayContents(DateTime date, long idNotariusza, long idZastepcy, long idReferenta)
-        {
-            return GetDayMonthYearContents(date, BalanceSheetType.DAY, idNotariusza, idZastepcy, idReferenta);
-        }
-
         public static Contents GetDayMonthYearContents(DateTime date, BalanceSheetType type, long idNotariusza, long idZastepcy, long idReferenta)
 		{
 			Contents contents = new Contents();
@@ -217,8 +209,7 @@ namespace FENLETEC.Repertorium.BalanceSheet
 								minMax[0].ToString()+" - "+minMax[1].ToString(),
 								ref contents,
 								dateTmp,
-								type,
-								idNotariusza, idZastepcy, idReferenta
+								type, idNotariusza, idZastepcy, idReferenta
 								))
 								lp++;
 						}
@@ -235,8 +226,7 @@ namespace FENLETEC.Repertorium.BalanceSheet
         /// was added. Only operations with status DZISIEJSZY or ARCHIWUM count. Any other type adds
         /// no date filter and sums every such operation.
         /// </summary>
-        public static bool AddContent(string lp, string date, string opis, ref Contents contents, DateTime time, BalanceSheetType type,
-            long idNotariusza = 0, long idZastepcy = 0, long idReferenta = 0)
+        public static bool AddContent(string lp, string date, string opis, ref Contents contents, DateTime time, BalanceSheetType type, long idNotariusza, long idZastepcy, long idReferenta)
 		{
 
 			// skarbowa and ksiegi are selected but not used in the row.

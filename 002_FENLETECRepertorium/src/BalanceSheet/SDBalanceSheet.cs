@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 
-using FENLETEC.DB;
+using DB = FENLETEC.DB.BD;
 
 namespace FENLETEC.Repertorium.BalanceSheet
 {    
@@ -115,7 +115,7 @@ namespace FENLETEC.Repertorium.BalanceSheet
 
                 DataTable dane;
 
-                dane = BD.SExQueryDT(query);
+                dane = DB.SExQueryDT(query);
 
                 if (dane.Rows.Count > 0)
                 {

@@ -2,8 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 
-using FENLETEC.DB;
-using RepertoriumOperationData = FENLETEC.Classes.Operation;
+using DB = FENLETEC.DB.BD;
 
 namespace FENLETEC.Repertorium.BalanceSheet
 {    
@@ -109,7 +108,7 @@ namespace FENLETEC.Repertorium.BalanceSheet
 
                 // SUM always returns one row. It is NULL when nothing matches, which UGBalance
                 // shows as an empty cell.
-                DataTable dane = BD.SExQueryDT(query);
+                DataTable dane = DB.BD.SExQueryDT(query);
 
                 if (dane.Rows.Count > 0)
                 {
@@ -192,7 +191,7 @@ namespace FENLETEC.Repertorium.BalanceSheet
             this.strings[6] = new FENLETEC.Classes.StringContentData(uwagi, FENLETEC.Classes.GraphicObjects.TopLeft);
         }
 
-        public UGContents(string lp, RepertoriumOperationData operation)
+        public UGContents(string lp, FENLETEC.Classes.Operation operation)
         {
             this.strings[0] = new FENLETEC.Classes.StringContentData(lp, FENLETEC.Classes.GraphicObjects.TopCenter);
             this.strings[1] = new FENLETEC.Classes.StringContentData(operation.Data.DataCzynnosci.ToString("dd-MM-yyyy"), FENLETEC.Classes.GraphicObjects.TopCenter);

@@ -8,7 +8,6 @@ using FENLETEC.Classes.DataBase;
 using FENLETEC.Classes.BasicData;
 using FENLETEC.Repertorium.Wydruki;
 using FENLETEC.Repertorium.BalanceSheet;
-using DayContents = FENLETEC.Repertorium.BalanceSheet.DayMonthYearContents;
 
 namespace FENLETEC.Repertorium.Widoki
 {
@@ -462,7 +461,7 @@ namespace FENLETEC.Repertorium.Widoki
 					case BalanceSheetType.DayBalanceSheet:
                         // Each balance sheet branch replaces contents with a newly fetched object.
                         // This needs a selection in the notary, deputy and clerk combos.
-                        contents = DayContents.GetDayContents(bilansDTP.Value, ((UslugodawcaDaneLite)bilansNotariuszCB.SelectedItem).IdUslugodawcy,
+                        contents = DayMonthYearContents.GetDayMonthYearContents(bilansDTP.Value, BalanceSheetType.DayBalanceSheet, ((UslugodawcaDaneLite)bilansNotariuszCB.SelectedItem).IdUslugodawcy,
                             ((UslugodawcaDaneLite)bilansZastepcaCB.SelectedItem).IdUslugodawcy, ((UslugodawcaDaneLite)bilansReferentCB.SelectedItem).IdUslugodawcy);
 						break;
 					case BalanceSheetType.MonthBalanceSheet:

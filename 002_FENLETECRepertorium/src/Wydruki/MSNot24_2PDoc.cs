@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using IPL.PrintLib;
 
 using FENLETEC.DB;
-using TELNELIAVersion = FENLETEC.Tool.Version.Version;
 
 namespace FENLETEC.Repertorium.Wydruki
 {

@@ -6,7 +6,6 @@ using System.Drawing.Printing;
 using FENLETEC.Classes;
 using FENLETEC.Classes.Configuration;
 using FENLETEC.Classes.BasicData;
-using TELNELIAVersion = FENLETEC.Tool.Version.Version;
 
 namespace FENLETEC.Repertorium.Wydruki {
     /// <summary>
