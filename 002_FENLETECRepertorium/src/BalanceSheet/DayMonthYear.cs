@@ -246,8 +246,7 @@ namespace FENLETEC.Repertorium.BalanceSheet
 				sql += " AND Czynnosc.data='"+Convertions.DateRToM(time)+"'";
 			else if (type == BalanceSheetType.MONTH)
 				sql += " AND YEAR(Czynnosc.data)='"+time.Year.ToString()+"' AND MONTH(Czynnosc.data)='"+time.Month.ToString()+"'";
-			// The people chosen, as the sheet's total row takes them (the month rows summed every
-			// notary while the total did not).
+			// The people chosen, as the sheet's total row takes them.
 			if (idNotariusza > 0) sql += " AND Czynnosc.id_uslugodawcy = @p0";
 			if (idZastepcy > 0) sql += " AND Czynnosc.id_zast_not = @p1";
 			if (idReferenta > 0) sql += " AND Czynnosc.id_ref_czy = @p2";
