@@ -4,7 +4,6 @@ using System.Drawing;
 using FENLETEC.Classes;
 using FENLETEC.Classes.DataBase;
 using FENLETEC.DB;
-using RepertoriumOperationData = FENLETEC.Classes.Operation;
 using System.Data;
 using System.Drawing.Printing;
 

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using FENLETEC.Classes;
 using FENLETEC.DB;
-using RepertoriumOperationData = FENLETEC.Classes.Operation;
 using System.Data;
 using System.Drawing.Printing;
 

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using FENLETEC.Classes;
-using RepertoriumOperationData = FENLETEC.Classes.Operation;
 
 namespace FENLETEC.Repertorium.BalanceSheet
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using FENLETEC.Classes;
-using RepertoriumOperationData = FENLETEC.Classes.Operation;
 
 namespace FENLETEC.Repertorium.BalanceSheet
 {

@@ -191,7 +191,7 @@ namespace FENLETEC.Repertorium.BalanceSheet
             this.strings[6] = new FENLETEC.Classes.StringContentData(uwagi, FENLETEC.Classes.GraphicObjects.TopLeft);
         }
 
-        public UGContents(string lp, FENLETEC.Classes.Operation operation)
+        public UGContents(string lp, FENLETEC.Classes.RepertoriumOperationData operation)
         {
             this.strings[0] = new FENLETEC.Classes.StringContentData(lp, FENLETEC.Classes.GraphicObjects.TopCenter);
             this.strings[1] = new FENLETEC.Classes.StringContentData(operation.Data.DataCzynnosci.ToString("dd-MM-yyyy"), FENLETEC.Classes.GraphicObjects.TopCenter);

@@ -22,16 +22,16 @@ namespace FENLETEC.Classes
         /// </summary>
         private readonly int[] nastepny = new int[2];
 
-        public List<Operation> Operations { get; private set; }
+        public List<RepertoriumOperationData> Operations { get; private set; }
 
-        public Operation this[int index]
+        public RepertoriumOperationData this[int index]
         {
             get { return Operations[index]; }
         }
 
         public OperationGroupData()
         {
-            Operations = new List<Operation>();
+            Operations = new List<RepertoriumOperationData>();
         }
 
         public override void ClearPrinted()
@@ -85,7 +85,7 @@ namespace FENLETEC.Classes
         {
             wiersze = new List<StringContent>();
             ContentsData uklad = new ContentsData(widths, oddPage);
-            foreach (Operation operation in Operations)
+            foreach (RepertoriumOperationData operation in Operations)
             {
                 StringContent wiersz = new Wiersz(Komorki(operation));
                 wiersz.SetContentsData(uklad);
@@ -96,7 +96,7 @@ namespace FENLETEC.Classes
         /// <summary>
         /// The entry's cells in the order of the register's columns 1 to 18.
         /// </summary>
-        private static StringContentData[] Komorki(Operation operation)
+        private static StringContentData[] Komorki(RepertoriumOperationData operation)
         {
             OperationData d = operation.Data;
             double wartosc = 0, spadek = 0, cywilny = 0, sadowa = 0, wynagrodzenie = 0, vat = 0, wplaty = 0;

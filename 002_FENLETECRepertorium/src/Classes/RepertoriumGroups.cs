@@ -28,7 +28,7 @@ namespace FENLETEC.Classes
         {
             RepertoriumGroups grupy = new RepertoriumGroups();
             Dictionary<long, OperationGroupData> rodziny = new Dictionary<long, OperationGroupData>();
-            foreach (Operation wpis in wpisy)
+            foreach (RepertoriumOperationData wpis in wpisy)
             {
                 long rodzina = wpis.Data.RodzinaOplat != 0 ? wpis.Data.RodzinaOplat : -wpis.Data.IdCzynnosci;
                 OperationGroupData grupa;

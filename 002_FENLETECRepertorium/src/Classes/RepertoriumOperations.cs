@@ -10,7 +10,7 @@ namespace FENLETEC.Classes
     /// The registered entries (today's and archived) of a period in register order, with their
     /// fee groups.
     /// </summary>
-    public class RepertoriumOperations : List<Operation>
+    public class RepertoriumOperations : List<RepertoriumOperationData>
     {
         /// <summary>
         /// The key that orders register numbers "N/yyyy" (or "N-k/yyyy"): the year, then N
@@ -42,11 +42,11 @@ namespace FENLETEC.Classes
         private static RepertoriumOperations Wczytaj(string warunek, params object[] wartosci)
         {
             RepertoriumOperations wpisy = new RepertoriumOperations();
-            Dictionary<long, Operation> poId = new Dictionary<long, Operation>();
+            Dictionary<long, RepertoriumOperationData> poId = new Dictionary<long, RepertoriumOperationData>();
             foreach (DataRow wiersz in BD.SExQueryDT("SELECT * FROM czynnosc WHERE " + Zarejestrowane + " AND " + warunek +
                 " ORDER BY data, " + KluczNumeru, wartosci).Rows)
             {
-                Operation wpis = new Operation();
+                RepertoriumOperationData wpis = new RepertoriumOperationData();
                 wpis.Data.IdCzynnosci = Convert.ToInt64(wiersz["id_czynnosci"]);
                 wpis.Data.NumerRepertorium = wiersz["numer_repertorium"].ToString();
                 wpis.Data.NumerAktu = Convert.ToInt64(wiersz["numer_aktu"]);

@@ -47,13 +47,13 @@ namespace FENLETEC.Controls
         /// <summary>
         /// The entry chosen to take over, or null.
         /// </summary>
-        public Operation selectedOperation
+        public RepertoriumOperationData selectedOperation
         {
             get
             {
                 if (!aktywne || czynnosciListView.SelectedItems.Count == 0)
                     return null;
-                Operation operacja = new Operation();
+                RepertoriumOperationData operacja = new RepertoriumOperationData();
                 operacja.Data.IdCzynnosci = (long)czynnosciListView.SelectedItems[0].Tag;
                 return operacja;
             }

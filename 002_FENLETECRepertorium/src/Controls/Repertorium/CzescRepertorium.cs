@@ -55,12 +55,12 @@ namespace FENLETEC.Controls.Repertorium
         /// <summary>
         /// Shows a row for each entry, of the values wiersz takes from it.
         /// </summary>
-        protected void PokazWpisy(RepertoriumGroups grupy, Func<Operation, object[]> wiersz)
+        protected void PokazWpisy(RepertoriumGroups grupy, Func<RepertoriumOperationData, object[]> wiersz)
         {
             List<object[]> wiersze = new List<object[]>();
             List<object> wpisy = new List<object>();
             foreach (OperationGroupData grupa in grupy)
-                foreach (Operation wpis in grupa.Operations)
+                foreach (RepertoriumOperationData wpis in grupa.Operations)
                 {
                     wiersze.Add(wiersz(wpis));
                     wpisy.Add(wpis);
@@ -75,7 +75,7 @@ namespace FENLETEC.Controls.Repertorium
         {
             foreach (DataGridViewRow wiersz in zmienione)
                 BD.SExNonQuery("UPDATE czynnosc SET " + kolumna2 + "=@p1, " + kolumna3 + "=@p2 WHERE id_czynnosci=@p0",
-                    ((Operation)wiersz.Tag).Data.IdCzynnosci, Tekst(wiersz, 2), Tekst(wiersz, 3));
+                    ((RepertoriumOperationData)wiersz.Tag).Data.IdCzynnosci, Tekst(wiersz, 2), Tekst(wiersz, 3));
             zmienione.Clear();
         }
 

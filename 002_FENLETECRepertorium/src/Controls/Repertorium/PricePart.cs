@@ -28,7 +28,7 @@ namespace FENLETEC.Controls.Repertorium
             List<object[]> wiersze = new List<object[]>();
             List<object> oplaty = new List<object>();
             foreach (OperationGroupData grupa in grupy)
-                foreach (Operation wpis in grupa.Operations)
+                foreach (RepertoriumOperationData wpis in grupa.Operations)
                     foreach (Oplata oplata in wpis.Oplaty)
                     {
                         wiersze.Add(new object[] { wpis.Data.NumerRepertorium, oplata.WartoscPrzedmiotu.ToString("F2"), oplata.GrupaPodatkowa,

@@ -6,7 +6,7 @@ namespace FENLETEC.Classes
     /// <summary>
     /// A register entry as a list or a print names it: its data and its fee groups.
     /// </summary>
-    public class Operation
+    public class RepertoriumOperationData
     {
         public OperationData Data = new OperationData();
         public List<Oplata> Oplaty = new List<Oplata>();
