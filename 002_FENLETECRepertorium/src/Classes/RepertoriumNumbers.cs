@@ -21,8 +21,8 @@ namespace FENLETEC.Classes
             RepertoriumNumbers numery = new RepertoriumNumbers();
             foreach (string kierunek in new string[] { "ASC", "DESC" })
             {
-                string numer = BD.SExQueryS("SELECT numer_repertorium FROM czynnosc WHERE (status='DZISIEJSZY' OR status='ARCHIWUM') " +
-                    "AND data>=@p0 AND data<=@p1 ORDER BY " + RepertoriumOperations.KluczNumeru + " " + kierunek + " LIMIT 1", od, @do);
+                string numer = BD.SExQueryS("SELECT numer_repertorium FROM czynnosc WHERE " + RepertoriumOperations.Zarejestrowane +
+                    " AND data>=@p0 AND data<=@p1 ORDER BY " + RepertoriumOperations.KluczNumeru + " " + kierunek + " LIMIT 1", od, @do);
                 if (numer.Length > 0)
                     numery.Add(new NumerRepertorium(numer));
             }

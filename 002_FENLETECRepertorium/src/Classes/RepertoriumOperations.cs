@@ -18,7 +18,7 @@ namespace FENLETEC.Classes
         /// </summary>
         internal const string KluczNumeru = "CONCAT(SUBSTRING_INDEX(numer_repertorium,'/',-1), LPAD(SUBSTRING_INDEX(SUBSTRING_INDEX(numer_repertorium,'/',1),'-',1),15,'0'))";
 
-        private const string Zarejestrowane = "(status='DZISIEJSZY' OR status='ARCHIWUM')";
+        internal const string Zarejestrowane = "(status='DZISIEJSZY' OR status='ARCHIWUM')";
 
         /// <summary>
         /// The entries of the days od to do made by the notary, with the deputy and with the

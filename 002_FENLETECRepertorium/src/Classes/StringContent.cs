@@ -25,10 +25,6 @@ namespace FENLETEC.Classes
         /// </summary>
         private readonly int[] wydrukowane = new int[2];
 
-        public StringContent()
-        {
-        }
-
         public override void ClearPrinted()
         {
             wydrukowane[0] = wydrukowane[1] = 0;

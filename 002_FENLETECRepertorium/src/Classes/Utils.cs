@@ -77,32 +77,18 @@ namespace FENLETEC.Classes
         }
 
         /// <summary>
-        /// An amount in words: the złote in words and the grosze as NN/100, e.g. 123.45 is
-        /// "sto dwadzieścia trzy 45/100".
+        /// An amount in words: the złote in words, the currency and the grosze as NN/100, e.g.
+        /// 123.45 is "sto dwadzieścia trzy złote 45/100". Every caller passes only zWaluta set; the
+        /// other switches are not implemented.
         /// </summary>
-        /// <param name="wielkaLitera">begin with a capital letter</param>
-        /// <param name="bezGroszy">leave out the grosze</param>
-        /// <param name="groszeSlownie">the grosze in words too</param>
-        /// <param name="zWaluta">name the currency: "sto dwadzieścia trzy złote 45/100"</param>
-        /// <param name="skrotWaluty">the currency as zł and gr</param>
-        /// <param name="wielkieLitery">all in capitals</param>
         public static string numberInWords2(double kwota, bool wielkaLitera, bool bezGroszy, bool groszeSlownie, bool zWaluta, bool skrotWaluty, bool wielkieLitery)
         {
             long grosze = (long)Math.Round(Math.Abs(kwota) * 100);
             long zlote = grosze / 100;
-            grosze %= 100;
             string tekst = (kwota < 0 ? "minus " : "") + Slownie(zlote);
-            if (zWaluta || skrotWaluty)
-                tekst += " " + (skrotWaluty ? "zł" : Odmiana(zlote, new[] { "złoty", "złote", "złotych" }));
-            if (!bezGroszy)
-            {
-                tekst += " " + (groszeSlownie ? Slownie(grosze) : grosze.ToString("00") + "/100");
-                if (groszeSlownie && (zWaluta || skrotWaluty))
-                    tekst += " " + (skrotWaluty ? "gr" : Odmiana(grosze, new[] { "grosz", "grosze", "groszy" }));
-            }
-            if (wielkieLitery)
-                return tekst.ToUpper();
-            return wielkaLitera ? char.ToUpper(tekst[0]) + tekst.Substring(1) : tekst;
+            if (zWaluta)
+                tekst += " " + Odmiana(zlote, new[] { "złoty", "złote", "złotych" });
+            return tekst + " " + (grosze % 100).ToString("00") + "/100";
         }
     }
 }

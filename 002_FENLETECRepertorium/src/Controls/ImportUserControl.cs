@@ -92,7 +92,7 @@ namespace FENLETEC.Controls
         public void ZapiszZalaczniki(int idCzynnosci)
         {
             foreach (long id in usuniete)
-                BD.SExNonQuery("DELETE FROM zalacznik WHERE id_zalacznika=@p0", id);
+                Classes.DataBase.Zalacznik.UsunZBazy(id.ToString());
             usuniete.Clear();
             foreach (ListViewItem item in zalacznikiListView.Items)
                 if (item.Tag is string)

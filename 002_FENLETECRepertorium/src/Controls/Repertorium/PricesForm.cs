@@ -21,20 +21,6 @@ namespace FENLETEC.Controls.Repertorium
 
         public static event ZmianaSumyKontrolnejEventHandler OnSumaChange;
 
-        /// <summary>
-        /// A collecting office as the pickers list it.
-        /// </summary>
-        private sealed class Poborca
-        {
-            public long Id;
-            public string Nazwa;
-
-            public override string ToString()
-            {
-                return Nazwa;
-            }
-        }
-
         public RichTextBox RTBUwagi;
         private PriceTextBox wartoscPTB, sdPTB, stawkaPccPTB, pccPTB, skarbowaPTB, sadowaPTB, drukKWPTB, wynagrodzeniePTB, vatPTB, wplatyPTB;
         private ComboBox grupaCB, vatCB, poborcaSDCB, poborcaPCCCB, poborcaOSCB, poborcaODKWCB, poborcaUGCB;
@@ -50,17 +36,12 @@ namespace FENLETEC.Controls.Repertorium
             stawki.Read(0, 100, true);
             foreach (PodatekStawkiDaneDB stawka in stawki)
                 vatCB.Items.Add(stawka.Dane);
-            List<Poborca> poborcy = new List<Poborca>();
-            Poborca brak = new Poborca();
-            brak.Nazwa = "brak";
-            poborcy.Add(brak);
+            // The collecting offices the pickers list, by name, with their client ids.
+            List<NameObjectMap<long>> poborcy = new List<NameObjectMap<long>>();
+            poborcy.Add(new NameObjectMap<long>("brak", 0));
             foreach (DataRow wiersz in BD.SExQueryDT("SELECT id_klienta, nazwa, imie, nazwisko FROM klient ORDER BY nazwa, nazwisko").Rows)
-            {
-                Poborca poborca = new Poborca();
-                poborca.Id = Convert.ToInt64(wiersz["id_klienta"]);
-                poborca.Nazwa = (wiersz["nazwa"] + " " + wiersz["imie"] + " " + wiersz["nazwisko"]).Trim();
-                poborcy.Add(poborca);
-            }
+                poborcy.Add(new NameObjectMap<long>((wiersz["nazwa"] + " " + wiersz["imie"] + " " + wiersz["nazwisko"]).Trim(),
+                    Convert.ToInt64(wiersz["id_klienta"])));
             foreach (ComboBox combo in new ComboBox[] { poborcaSDCB, poborcaPCCCB, poborcaOSCB, poborcaODKWCB, poborcaUGCB })
                 combo.Items.AddRange(poborcy.ToArray());
         }
@@ -108,7 +89,7 @@ namespace FENLETEC.Controls.Repertorium
         {
             combo.SelectedIndex = 0;
             for (int i = 0; i < combo.Items.Count; i++)
-                if (((Poborca)combo.Items[i]).Id == id)
+                if (((NameObjectMap<long>)combo.Items[i]).Object == id)
                     combo.SelectedIndex = i;
         }
 
@@ -134,11 +115,11 @@ namespace FENLETEC.Controls.Repertorium
                 oplata.IdStawki = stawka.IdStawki;
                 oplata.ProcentPodatku = stawka.Stawka;
             }
-            oplata.PowiazanieKlientSD = ((Poborca)poborcaSDCB.SelectedItem).Id;
-            oplata.PowiazanieKlientPCC = ((Poborca)poborcaPCCCB.SelectedItem).Id;
-            oplata.PowiazanieKlientOS = ((Poborca)poborcaOSCB.SelectedItem).Id;
-            oplata.PowiazanieKlientODKW = ((Poborca)poborcaODKWCB.SelectedItem).Id;
-            oplata.PowiazanieKlientUG = ((Poborca)poborcaUGCB.SelectedItem).Id;
+            oplata.PowiazanieKlientSD = ((NameObjectMap<long>)poborcaSDCB.SelectedItem).Object;
+            oplata.PowiazanieKlientPCC = ((NameObjectMap<long>)poborcaPCCCB.SelectedItem).Object;
+            oplata.PowiazanieKlientOS = ((NameObjectMap<long>)poborcaOSCB.SelectedItem).Object;
+            oplata.PowiazanieKlientODKW = ((NameObjectMap<long>)poborcaODKWCB.SelectedItem).Object;
+            oplata.PowiazanieKlientUG = ((NameObjectMap<long>)poborcaUGCB.SelectedItem).Object;
             oplata.DoZestawieniaSD = doSDCHB.Checked;
             oplata.DoZestawieniaPCC = doPCCCHB.Checked;
             oplata.DoZestawieniaOS = doOSCHB.Checked;
@@ -173,7 +154,6 @@ namespace FENLETEC.Controls.Repertorium
         private PriceTextBox Kwota(string nazwa, string opis)
         {
             PriceTextBox kwota = new PriceTextBox();
-            kwota.In = true;
             kwota.Name = nazwa;
             kwota.Size = new Size(150, 20);
             kwota.TextAlign = HorizontalAlignment.Right;

@@ -7,10 +7,5 @@ namespace FENLETEC.Controls.ToolStripData
     /// </summary>
     public class Data1x : DateTimePicker
     {
-        public Data1x()
-        {
-            Format = DateTimePickerFormat.Custom;
-            CustomFormat = "yyyy-MM-dd";
-        }
     }
 }
