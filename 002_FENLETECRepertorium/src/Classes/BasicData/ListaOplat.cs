@@ -21,12 +21,13 @@ namespace FENLETEC.Classes.BasicData
             public double Suma;
         }
 
-        private const string Zarejestrowane = " FROM oplata JOIN czynnosc ON czynnosc.id_czynnosci=oplata.id_czynnosci " +
-            "WHERE czynnosc.data>=@p0 AND czynnosc.data<=@p1 AND (czynnosc.status='DZISIEJSZY' OR czynnosc.status='ARCHIWUM')";
+        private const string Oplaty = " FROM oplata JOIN czynnosc ON czynnosc.id_czynnosci=oplata.id_czynnosci";
+
+        private const string Zarejestrowane = " WHERE czynnosc.data>=@p0 AND czynnosc.data<=@p1 AND (czynnosc.status='DZISIEJSZY' OR czynnosc.status='ARCHIWUM')";
 
         private static double Suma(string kolumna, DateTime od, DateTime @do)
         {
-            return Convertions.DoubleMToR(BD.SExQueryS("SELECT SUM(" + kolumna + ")" + Zarejestrowane, od.Date, @do.Date));
+            return Convertions.DoubleMToR(BD.SExQueryS("SELECT SUM(" + kolumna + ")" + Oplaty + Zarejestrowane, od.Date, @do.Date));
         }
 
         /// <summary>
@@ -36,7 +37,7 @@ namespace FENLETEC.Classes.BasicData
         {
             List<SumyNazwy> sumy = new List<SumyNazwy>();
             foreach (DataRow wiersz in BD.SExQueryDT("SELECT oplata." + urzad + " AS urzad, klient.nazwa, SUM(" + kolumna + ") AS suma" +
-                Zarejestrowane.Replace(" WHERE ", " LEFT JOIN klient ON klient.id_klienta=oplata." + urzad + " WHERE ") +
+                Oplaty + " LEFT JOIN klient ON klient.id_klienta=oplata." + urzad + Zarejestrowane +
                 " AND " + kolumna + "<>0 GROUP BY oplata." + urzad + " ORDER BY klient.nazwa", od.Date, @do.Date).Rows)
             {
                 bool przypisany = wiersz["urzad"].ToString() != "0";
