@@ -14,7 +14,7 @@ namespace FENLETEC.Repertorium.Widoki
     /// alphabetical order with the deed's number, date and title, written to an RTF file from the
     /// template the settings name.
     /// </summary>
-    public partial class SkorowidzPanel : WindowPanel
+    public class SkorowidzPanel : WindowPanel
     {
         public delegate void ZmianaSumyKontrolnejEventHandler(object sender, SumaKontrolnaOplatEventArgs e);
 
