@@ -21,18 +21,18 @@ namespace Net.Sgoliver.NRtfTree.Core
 
     public class RtfTreeNode
     {
-        public RtfNodeType NodeType { get; private set; }
-        public string NodeKey { get; private set; }
-        public bool HasParameter { get; set; }
-        public int Parameter { get; set; }
+        internal RtfNodeType NodeType { get; private set; }
+        internal string NodeKey { get; private set; }
+        internal bool HasParameter { get; set; }
+        internal int Parameter { get; set; }
         public RtfNodeCollection ChildNodes { get; private set; }
-        public RtfTreeNode Parent { get; private set; }
+        internal RtfTreeNode Parent { get; private set; }
 
         public RtfTreeNode(RtfNodeType nodeType) : this(nodeType, "")
         {
         }
 
-        public RtfTreeNode(RtfNodeType nodeType, string key)
+        internal RtfTreeNode(RtfNodeType nodeType, string key)
         {
             NodeType = nodeType;
             NodeKey = key;
@@ -82,7 +82,7 @@ namespace Net.Sgoliver.NRtfTree.Core
             return kopia;
         }
 
-        public string Rtf
+        internal string Rtf
         {
             get
             {
