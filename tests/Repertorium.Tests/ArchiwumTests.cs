@@ -31,10 +31,8 @@ namespace Repertorium.Tests
                 bool podglad = false;
                 Ui.Run(() =>
                 {
-                    RepertoriumForm okno = Program.UtworzOkno();
-                    okno.Show();
-                    Ui.Przycisk(okno, "widokiToolStrip", "CzynnosciTSButton").PerformClick();
-                    TabControl zakladki = Ui.Znajdz<TabControl>(okno.AktywnyPanel, "CzynnosciTabControl");
+                    RepertoriumForm okno;
+                    TabControl zakladki = Ui.Znajdz<TabControl>(Ui.Widok(RepertoriumView.Czynnosci, out okno), "CzynnosciTabControl");
                     zakladki.SelectedTab = zakladki.TabPages["archiwumTabPage"];
                     Control panel = Ui.Znajdz<RepertoriumPanel>(zakladki, "RepertoriumPanel");
                     ((DataToolStripItem)Ui.Przycisk(panel, "archiwumToolStrip", "dataTSTextBox")).Data = Dzien;

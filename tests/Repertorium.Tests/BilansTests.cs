@@ -73,10 +73,8 @@ namespace Repertorium.Tests
         {
             Ui.Run(() =>
             {
-                RepertoriumForm okno = Program.UtworzOkno();
-                okno.Show();
-                Ui.Przycisk(okno, "widokiToolStrip", "ZestawieniaTSButton").PerformClick();
-                Control panel = okno.AktywnyPanel;
+                RepertoriumForm okno;
+                Control panel = Ui.Widok(RepertoriumView.Zestawienia, out okno);
                 TabControl zakladki = Ui.Znajdz<TabControl>(panel, zakladka == "BilansTab" ? "ZestawieniaBilansTab" : "ZestawieniaListaTab");
                 zakladki.SelectedTab = zakladki.TabPages[zakladka];
                 ustaw(panel);
@@ -84,21 +82,15 @@ namespace Repertorium.Tests
             });
         }
 
-        private static void Wybierz(Control panel, string lista, Func<object, bool> warunek)
-        {
-            ComboBox c = Ui.Znajdz<ComboBox>(panel, lista);
-            c.SelectedItem = c.Items.Cast<object>().First(warunek);
-        }
-
         /// <summary>
         /// The notary and June 1997 on the tab of prefix p, and the commune or court named.
         /// </summary>
         private static void Ustaw(Control panel, string p, string jednostka)
         {
-            Wybierz(panel, p + "NotariuszCB", u => ((UslugodawcaDaneLite)u).IdUslugodawcy == Notariusz);
+            Ui.Wybierz(panel, p + "NotariuszCB", u => ((UslugodawcaDaneLite)u).IdUslugodawcy == Notariusz);
             Ui.Znajdz<DateTimePicker>(panel, p + "MiesiacDTP").Value = new DateTime(1997, 6, 15);
             if (jednostka != null)
-                Wybierz(panel, p + (p == "os" ? "SadCB" : "GminaCB"), g => g.ToString() == jednostka);
+                Ui.Wybierz(panel, p + (p == "os" ? "SadCB" : "GminaCB"), g => g.ToString() == jednostka);
         }
 
         /// <summary>
@@ -113,7 +105,7 @@ namespace Repertorium.Tests
                 Widok("BilansTab", panel =>
                 {
                     Ui.Znajdz<RadioButton>(panel, radio).Checked = true;
-                    Wybierz(panel, "bilansNotariuszCB", u => ((UslugodawcaDaneLite)u).IdUslugodawcy == Notariusz);
+                    Ui.Wybierz(panel, "bilansNotariuszCB", u => ((UslugodawcaDaneLite)u).IdUslugodawcy == Notariusz);
                     Ui.Znajdz<DateTimePicker>(panel, "bilansDTP").Value = data;
                     Ui.Dialog();
                     Ui.Gdy<PrintPreviewDialog>(p => { podglad = true; p.Close(); });
@@ -242,7 +234,7 @@ namespace Repertorium.Tests
                 BD.SExNonQuery("UPDATE oplata SET id_klienta_do_sd=@p0 WHERE id_czynnosci=@p1", Notariusz + 3, Id + 2);
                 Ustaw(panel, "sd", null);
                 Ui.Znajdz<DateTimePicker>(panel, "sdMiesiacDTP").Value = new DateTime(1997, 6, 16);
-                Wybierz(panel, "sdGminaCB", g => g.ToString() == "Wszystko z podziałem na gminy");
+                Ui.Wybierz(panel, "sdGminaCB", g => g.ToString() == "Wszystko z podziałem na gminy");
             }, "sdZestDoPlikuBT", pliki: p => pliki = p);
             Assert.Equal(new[] { "1|21/1997|1997-06-10|Jan Bil|Darowizna lokalu|200000.00|I|5000.00|odebrano", "1|23/1997|1997-06-20|Adam Bil|Darowizna domu|100000.00|II|1234.50|" },
                 pliki.Select(p => Wiersze(p)[0]));
@@ -298,7 +290,7 @@ namespace Repertorium.Tests
                 Widok(zakladka, panel =>
                 {
                     Ustaw(panel, p, "Gmina Bilansowo");
-                    Wybierz(panel, p + "USkarbCB", u => u.ToString() == "Urząd Skarbowy Bilansowo");
+                    Ui.Wybierz(panel, p + "USkarbCB", u => u.ToString() == "Urząd Skarbowy Bilansowo");
                     Ui.Gdy<PCCDialogForm>(d => { podatek = d.KwotaPodatku; d.DialogResult = DialogResult.OK; });
                     Ui.Gdy<PrintPreviewDialog>(d => { podglad = true; d.Close(); });
                     Ui.Znajdz<Button>(panel, p + "DeklaracjaPodgladBT").PerformClick();

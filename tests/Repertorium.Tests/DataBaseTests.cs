@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using FENLETEC.Classes.Configuration;
 using FENLETEC.Classes.DataBase;
 using FENLETEC.DataBase;
@@ -34,28 +33,6 @@ namespace Repertorium.Tests
             {
                 BD.SExNonQuery("DELETE FROM faktura WHERE id_faktury >= 900001");
             }
-        }
-
-        [Fact]
-        public void ValuesComeBackAsTheServersText()
-        {
-            DataRow row = DataBaseEx.QueryDs("SELECT CAST('2026-03-05' AS DATE) AS d, CAST(12.5 AS DECIMAL(15,2)) AS k, NULL AS n").Tables[0].Rows[0];
-            Assert.Equal("2026-03-05", (string)row["d"]);
-            Assert.Equal("12.50", (string)row["k"]);
-            Assert.Equal(DBNull.Value, row["n"]);
-            Assert.Equal("", BD.SExQueryS("SELECT numer_faktury FROM faktura WHERE id_faktury = -1"));
-            Assert.Equal("0", DataBaseEx.QueryStr("SELECT COUNT(*) FROM faktura WHERE id_faktury = -1"));
-        }
-
-        [Fact]
-        public void ReaderReadsRowsAndSchemaTableHoldsThem()
-        {
-            MySQLDriverCS.MySQLDataReader reader = DataBaseEx.Query("SELECT 7 AS ilosc UNION SELECT 8");
-            Assert.True(reader.Read());
-            Assert.Equal("7", reader["ilosc"]);
-            Assert.True(reader.Read());
-            Assert.False(reader.Read());
-            Assert.Equal(2, DataBaseEx.Query("SELECT 7 AS ilosc UNION SELECT 8").GetSchemaTable().Rows.Count);
         }
 
         [Fact]

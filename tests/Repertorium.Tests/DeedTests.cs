@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using FENLETEC.Classes.DataBase;
 using FENLETEC.Controls;
@@ -13,14 +12,6 @@ namespace Repertorium.Tests
 {
     public class DeedTests
     {
-        private static Control OtworzDodawanie(out RepertoriumForm okno)
-        {
-            okno = Program.UtworzOkno();
-            okno.Show();
-            Ui.Przycisk(okno, "widokiToolStrip", "DodawanieCzynnosciTSButton").PerformClick();
-            return okno.AktywnyPanel;
-        }
-
         /// <summary>
         /// Fills the fee dialog that the button opens: the notary's fee at 23 % VAT, the court fee,
         /// and whether the group goes into the PCC summary.
@@ -38,11 +29,6 @@ namespace Repertorium.Tests
             ((Button)przycisk).PerformClick();
         }
 
-        private static DataTable Wiersze(string sql, params object[] wartosci)
-        {
-            return BD.SExQueryDT(sql, wartosci);
-        }
-
         [Fact]
         public void NewDeedIsSavedListedReopenedChangedAndStepped()
         {
@@ -50,7 +36,7 @@ namespace Repertorium.Tests
                 Ui.Run(() =>
                 {
                     RepertoriumForm okno;
-                    Control panel = OtworzDodawanie(out okno);
+                    Control panel = Ui.Widok(RepertoriumView.DodawanieCzynnosci, out okno);
                     string kontrolna = null;
                     Ui.Gdy<OperationView>(v =>
                     {
@@ -77,17 +63,17 @@ namespace Repertorium.Tests
                     // Fees 1000 + 230 VAT + 200 court and 500 + 115 VAT; one copy of 4 pages at 6.00 with 23 % VAT.
                     Assert.Equal("Opłaty: 2045.00   Wypisy: 29.52   Razem: 2074.52", kontrolna.Replace(',', '.'));
                     long id = rejestr.PierwszeId;
-                    DataRow akt = Wiersze("SELECT * FROM czynnosc WHERE id_czynnosci=@p0", id).Rows[0];
+                    DataRow akt = BD.SExQueryDT("SELECT * FROM czynnosc WHERE id_czynnosci=@p0", id).Rows[0];
                     Assert.Equal("Umowa sprzedaży", akt["tytul"]);
                     Assert.Equal("DZISIEJSZY", akt["status"]);
                     Assert.Equal(Rejestr.Notariusz.ToString(), akt["id_uslugodawcy"]);
                     Assert.NotEqual("0", akt["numer_aktu"]);
                     Assert.Equal(new[] { "1000.00|200.00|230.00|Y", "500.00|0.00|115.00|N" },
-                        Wiersze("SELECT CONCAT_WS('|', wynagrodzenie_notariusza, oplata_sadowa, podatek_vat, do_zestawienia_pcc) FROM oplata WHERE id_czynnosci=@p0 ORDER BY id_oplaty", id)
+                        BD.SExQueryDT("SELECT CONCAT_WS('|', wynagrodzenie_notariusza, oplata_sadowa, podatek_vat, do_zestawienia_pcc) FROM oplata WHERE id_czynnosci=@p0 ORDER BY id_oplaty", id)
                             .Rows.Cast<DataRow>().Select(r => (string)r[0]));
                     Assert.Equal("1|1", BD.SExQueryS("SELECT CONCAT_WS('|', id_rodzaju, czy_nadrzedny) FROM powiazanie_czynnosc_rodzaj WHERE id_czynnosci=@p0", id));
                     string idWypisu = BD.SExQueryS("SELECT id_wypisu FROM powiazanie_czynnosc_wypis WHERE id_czynnosci=@p0", id);
-                    DataRow wypis = Wiersze("SELECT numer_repertorium, tytul FROM czynnosc WHERE id_czynnosci=@p0", idWypisu).Rows[0];
+                    DataRow wypis = BD.SExQueryDT("SELECT numer_repertorium, tytul FROM czynnosc WHERE id_czynnosci=@p0", idWypisu).Rows[0];
                     Assert.Equal("Wypis aktu Repertorium A Nr " + akt["numer_repertorium"], wypis["tytul"]);
                     Assert.Equal("24.00|5.52", BD.SExQueryS("SELECT CONCAT_WS('|', wynagrodzenie_notariusza, podatek_vat) FROM oplata WHERE id_czynnosci=@p0", idWypisu));
 
@@ -110,7 +96,7 @@ namespace Repertorium.Tests
                     okno.Close();
 
                     Assert.Equal(wypis["numer_repertorium"], kolejny);
-                    DataRow poZmianie = Wiersze("SELECT * FROM czynnosc WHERE id_czynnosci=@p0", id).Rows[0];
+                    DataRow poZmianie = BD.SExQueryDT("SELECT * FROM czynnosc WHERE id_czynnosci=@p0", id).Rows[0];
                     Assert.Equal("Umowa sprzedaży lokalu", poZmianie["tytul"]);
                     Assert.Equal(akt["numer_aktu"], poZmianie["numer_aktu"]);
                     Assert.Equal("2", BD.SExQueryS("SELECT COUNT(*) FROM oplata WHERE id_czynnosci=@p0", id));
@@ -125,7 +111,7 @@ namespace Repertorium.Tests
                 Ui.Run(() =>
                 {
                     RepertoriumForm okno;
-                    Control panel = OtworzDodawanie(out okno);
+                    Control panel = Ui.Widok(RepertoriumView.DodawanieCzynnosci, out okno);
                     string bezNazwy = null, zapisany = null, wczytany = null;
                     string poZapisie = null;
                     bool usunAktywny = false;
@@ -140,7 +126,7 @@ namespace Repertorium.Tests
                         Ui.Znajdz<Button>(v, "ZapiszSzablonButton").PerformClick();
                         poZapisie = BD.SExQueryS("SELECT COUNT(*) FROM czynnosc WHERE status='SZABLON' AND tytul='Szablon testowy'");
                         tytul.SelectedIndex = tytul.Items.IndexOf("Szablon testowy");
-                        typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tytul, new object[] { EventArgs.Empty });
+                        Ui.Zdarzenie(tytul, "OnSelectionChangeCommitted", EventArgs.Empty);
                         wczytany = Ui.Znajdz<Label>(Ui.Znajdz<Control>(v, "details"), "tytulLabel").Text;
                         usunAktywny = Ui.Znajdz<Button>(v, "UsunSzablonButton").Enabled;
                         Ui.Znajdz<Button>(v, "UsunSzablonButton").PerformClick();
@@ -170,7 +156,7 @@ namespace Repertorium.Tests
                     BD.SExNonQuery("INSERT INTO oplata (id_czynnosci, wartosc_przedmiotu) VALUES (@p0, 70000)", id);
                     OstatnieId licznik = OstatnieId.CurrentData();
                     RepertoriumForm okno;
-                    Control panel = OtworzDodawanie(out okno);
+                    Control panel = Ui.Widok(RepertoriumView.DodawanieCzynnosci, out okno);
                     string tytul = null;
                     Ui.Gdy<OperationView>(v =>
                     {
@@ -187,7 +173,7 @@ namespace Repertorium.Tests
                     okno.Close();
 
                     Assert.Equal("Transakcja z importu", tytul);
-                    DataRow akt = Wiersze("SELECT * FROM czynnosc WHERE id_czynnosci=@p0", id).Rows[0];
+                    DataRow akt = BD.SExQueryDT("SELECT * FROM czynnosc WHERE id_czynnosci=@p0", id).Rows[0];
                     Assert.Equal("DZISIEJSZY", akt["status"]);
                     Assert.Equal(licznik.NumerRepertorium + "/" + licznik.DataRepertorium.Year, akt["numer_repertorium"]);
                     Assert.Equal(licznik.DataRepertorium.ToString("yyyy-MM-dd"), akt["data"]);

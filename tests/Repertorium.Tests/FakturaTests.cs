@@ -84,14 +84,6 @@ namespace Repertorium.Tests
             }
         }
 
-        private static Control OtworzFaktury(out RepertoriumForm okno)
-        {
-            okno = Program.UtworzOkno();
-            okno.Show();
-            Ui.Przycisk(okno, "widokiToolStrip", "FakturyTSButton").PerformClick();
-            return okno.AktywnyPanel;
-        }
-
         /// <summary>
         /// Chooses the test deeds in the panel's list.
         /// </summary>
@@ -135,7 +127,7 @@ namespace Repertorium.Tests
                 Ui.Run(() =>
                 {
                     RepertoriumForm okno;
-                    Control panel = OtworzFaktury(out okno);
+                    Control panel = Ui.Widok(RepertoriumView.Faktury, out okno);
                     string numer = null, platnik = null, lacznie = null;
                     int wiersze = 0;
                     NowaFaktura(panel, f =>
@@ -176,7 +168,7 @@ namespace Repertorium.Tests
                 Ui.Run(() =>
                 {
                     RepertoriumForm okno;
-                    Control panel = OtworzFaktury(out okno);
+                    Control panel = Ui.Widok(RepertoriumView.Faktury, out okno);
                     string pokazany = null;
                     NowaFaktura(panel, f =>
                     {
@@ -208,7 +200,7 @@ namespace Repertorium.Tests
                 Ui.Run(() =>
                 {
                     RepertoriumForm okno;
-                    Control panel = OtworzFaktury(out okno);
+                    Control panel = Ui.Widok(RepertoriumView.Faktury, out okno);
                     NowaFaktura(panel, f =>
                     {
                         numer = Ui.Znajdz<Label>(f, "numerFaktury").Text;
@@ -231,7 +223,7 @@ namespace Repertorium.Tests
                 Ui.Run(() =>
                 {
                     RepertoriumForm okno;
-                    Control panel = OtworzFaktury(out okno);
+                    Control panel = Ui.Widok(RepertoriumView.Faktury, out okno);
                     NowaFaktura(panel, f => Ui.Znajdz<Button>(f, "button6").PerformClick());
                     string numer = dane.NastepnaFaktura;
                     string pokazany = null;
@@ -262,7 +254,7 @@ namespace Repertorium.Tests
                     string ostatnia = BD.SExQueryS("SELECT numer_faktury FROM faktura WHERE numer_faktury LIKE 'K%' ORDER BY id_faktury DESC LIMIT 1");
                     string korekta = "K" + (ostatnia.EndsWith("/" + Rok) ? int.Parse(ostatnia.Substring(1, ostatnia.IndexOf('/') - 1)) + 1 : 1) + "/" + Rok;
                     RepertoriumForm okno;
-                    Control panel = OtworzFaktury(out okno);
+                    Control panel = Ui.Widok(RepertoriumView.Faktury, out okno);
                     NowaFaktura(panel, f => Ui.Znajdz<Button>(f, "button6").PerformClick());
                     string pokazany = null, roznica = null;
                     Ui.Znajdz<ListView>(panel, "fakturyListView").Items[0].Selected = true;
@@ -297,7 +289,7 @@ namespace Repertorium.Tests
                 Ui.Run(() =>
                 {
                     RepertoriumForm okno;
-                    Control panel = OtworzFaktury(out okno);
+                    Control panel = Ui.Widok(RepertoriumView.Faktury, out okno);
                     Wybierz(panel);
                     string druk = null, zapis = null;
                     bool otwarta = false;
@@ -328,7 +320,7 @@ namespace Repertorium.Tests
                 Ui.Run(() =>
                 {
                     RepertoriumForm okno;
-                    Control panel = OtworzFaktury(out okno);
+                    Control panel = Ui.Widok(RepertoriumView.Faktury, out okno);
                     Wybierz(panel);
                     string[][] kroki = new string[4][];
                     Ui.Gdy<FakturaForm>(f =>
@@ -337,8 +329,7 @@ namespace Repertorium.Tests
                         Func<string[]> tytuly = () => pozycje.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Tytulem"].Value + "|" + ((double)r.Cells["Brutto"].Value).ToString("F2").Replace(',', '.')).ToArray();
                         TextBox czynnosci = Ui.Znajdz<TextBox>(f, "czynnosci");
                         czynnosci.Text = Dane.Numer(2);
-                        typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                            .Invoke(czynnosci, new object[] { new KeyPressEventArgs('\r') });
+                        Ui.Zdarzenie(czynnosci, "OnKeyPress", new KeyPressEventArgs('\r'));
                         kroki[0] = tytuly();
                         Ui.Gdy<NumerRepertoriumFakturaForm>(n =>
                         {
@@ -371,10 +362,8 @@ namespace Repertorium.Tests
             using (Dane dane = new Dane())
                 Ui.Run(() =>
                 {
-                    RepertoriumForm okno = Program.UtworzOkno();
-                    okno.Show();
-                    Ui.Przycisk(okno, "widokiToolStrip", "KasaTSButton").PerformClick();
-                    TabControl zakladki = Ui.Znajdz<TabControl>(okno.AktywnyPanel, "KasaTabControl");
+                    RepertoriumForm okno;
+                    TabControl zakladki = Ui.Znajdz<TabControl>(Ui.Widok(RepertoriumView.Kasa, out okno), "KasaTabControl");
                     Assert.Equal(new[] { "Faktura", "Przelewy" }, zakladki.TabPages.Cast<TabPage>().Select(t => t.Text));
                     Assert.Contains(Dane.Numer(1), Ui.Znajdz<ListView>(zakladki.TabPages[0], "czynnosciListView").Items.Cast<ListViewItem>().Select(i => i.Text));
                     Assert.Single(zakladki.TabPages[1].Controls.OfType<FENLETEC.Repertorium.Widoki.PrzelewyPanel>());
@@ -389,7 +378,7 @@ namespace Repertorium.Tests
                 Ui.Run(() =>
                 {
                     RepertoriumForm okno;
-                    Control panel = OtworzFaktury(out okno);
+                    Control panel = Ui.Widok(RepertoriumView.Faktury, out okno);
                     bool podglad = false;
                     string transakcja = null;
                     NowaFaktura(panel, f =>

@@ -167,7 +167,6 @@ namespace Repertorium.Tests
         [Fact]
         public void TwoCardsMadeFromDeedsArePrintedWrittenSignedAndSent()
         {
-            string folderPdf = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF");
             string[] byly = null;
             using (Kancelaria k = new Kancelaria())
             {
@@ -191,7 +190,7 @@ namespace Repertorium.Tests
                     Ui.Komunikat(t => { }, DialogResult.No);
                     Ui.Komunikat(t => { });
                     Ui.Dialog();
-                    byly = Directory.Exists(folderPdf) ? Directory.GetFiles(folderPdf) : new string[0];
+                    byly = Wydruki.Teraz();
                     Ui.Przycisk(panel, "giifToolStrip", "drukujTSButton").PerformClick();
                     ListView karty = Zaznacz(panel, 0, 1);
                     numery = karty.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + " " + i.SubItems[4].Text + " " + i.SubItems[12].Text).ToArray();
@@ -236,7 +235,7 @@ namespace Repertorium.Tests
             for (int i = 0; i < 100 && (pdf == null || pdf.Length < 3); i++)
             {
                 System.Threading.Thread.Sleep(200);
-                pdf = Directory.GetFiles(folderPdf).Except(byly).ToArray();
+                pdf = Wydruki.Teraz().Except(byly).ToArray();
             }
             // One printed sheet a job.
             Assert.True(pdf.Length >= 3);

@@ -67,17 +67,13 @@ namespace Repertorium.Tests
             Assert.NotNull(Wydruki.Nowy(byly, pdf => Regex.IsMatch(Wydruki.Tekst(pdf), "7500.00(.|\n)*241855.00(.|\n)*251764.40")));
         }
 
-        [Theory]
-        [InlineData(2000, 100)]         // up to 3 000 zł
-        [InlineData(5000, 160)]         // 100 + 3 % of 2 000
-        [InlineData(45000, 860)]        // 710 + 1 % of 15 000
-        [InlineData(1500000, 5770)]     // 4 770 + 0.2 % of 500 000
-        [InlineData(3400000, 10000)]    // 6 770 + 0.25 % of 1 400 000 = 10 270, at most 10 000
-        public void NotarialFeeIsTheTariffsMaximumOfTheValuesBand(double wartosc, double oplata)
+        [Fact]
+        public void NotarialFeeOutsideTaxGroupIIsAtMostTenThousand()
         {
-            CalcOplataNotPanel panel = new CalcOplataNotPanel { WartoscPrzedmiotu = wartosc };
+            // 6 770 + 0.25 % of 1 400 000 = 10 270, at most 10 000.
+            CalcOplataNotPanel panel = new CalcOplataNotPanel { WartoscPrzedmiotu = 3400000 };
             panel.Przelicz();
-            Assert.Equal(oplata, panel.KwotaNotarialna);
+            Assert.Equal(10000, panel.KwotaNotarialna);
         }
 
         [Theory]

@@ -13,22 +13,6 @@ namespace Repertorium.Tests
     {
         private const long Pierwszy = 990000;
 
-        private static Control Otworz(RepertoriumView widok, out RepertoriumForm okno)
-        {
-            okno = Program.UtworzOkno();
-            okno.Show();
-            Ui.Przycisk(okno, "widokiToolStrip", widok + "TSButton").PerformClick();
-            Ui.Czekaj(100);
-            return okno.AktywnyPanel;
-        }
-
-        private static void Szukaj(Control panel, string pasek, string tekst)
-        {
-            ToolStripTextBox szukaj = (ToolStripTextBox)Ui.Przycisk(panel, pasek, "szukajTSTextBox");
-            szukaj.Text = tekst;
-            Ui.Klawisz(szukaj.TextBox, Keys.Enter);
-        }
-
         private static string[] Nazwiska(ListView lista)
         {
             return lista.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
@@ -49,9 +33,9 @@ namespace Repertorium.Tests
                 Ui.Run(() =>
                 {
                     RepertoriumForm okno;
-                    Control panel = Otworz(RepertoriumView.Klienci, out okno);
+                    Control panel = Ui.Widok(RepertoriumView.Klienci, out okno);
                     ListView lista = Ui.Znajdz<ListView>(panel, "klienciListView");
-                    Szukaj(panel, "klienciToolStrip", "Testowy");
+                    Ui.Szukaj(panel, "klienciToolStrip", "Testowy");
                     Assert.Equal("1-100 / 101", Ui.Znajdz<Label>(panel, "EtykietaRekordow").Text);
                     Assert.Equal(100, lista.Items.Count);
                     Ui.Znajdz<Button>(panel, "NastepneButton").PerformClick();
@@ -59,7 +43,7 @@ namespace Repertorium.Tests
 
                     ToolStripComboBox grupa = (ToolStripComboBox)Ui.Przycisk(panel, "klienciToolStrip", "szukajParTSComboBox");
                     grupa.SelectedIndex = grupa.Items.Cast<object>().ToList().FindIndex(g => g.ToString() == "Sąd");
-                    Szukaj(panel, "klienciToolStrip", "");
+                    Ui.Szukaj(panel, "klienciToolStrip", "");
                     Assert.Contains("Sąd Testowy", lista.Items.Cast<ListViewItem>().Select(i => i.Text));
                     Assert.DoesNotContain("Testowy000", Nazwiska(lista));
                     grupa.SelectedIndex = 0;
@@ -72,7 +56,7 @@ namespace Repertorium.Tests
                         Ui.Znajdz<Button>(f, "okButton").PerformClick();
                     }, f => f.Name == "KlientForm26mini");
                     Ui.Przycisk(panel, "klienciToolStrip", "nowyTSButton").PerformClick();
-                    Szukaj(panel, "klienciToolStrip", "Nowakowska");
+                    Ui.Szukaj(panel, "klienciToolStrip", "Nowakowska");
                     Assert.Equal(new[] { "Nowakowska" }, Nazwiska(lista));
 
                     lista.Items[0].Selected = true;
@@ -90,7 +74,7 @@ namespace Repertorium.Tests
                     Ui.Przycisk(panel, "klienciToolStrip", "usunTSButton").PerformClick();
                     Assert.Empty(lista.Items);
 
-                    Szukaj(panel, "klienciToolStrip", "Sąd Testowy");
+                    Ui.Szukaj(panel, "klienciToolStrip", "Sąd Testowy");
                     lista.Items[0].Selected = true;
                     Ui.Komunikat(t => { }, DialogResult.Yes);
                     Ui.Komunikat(t => odmowa = t);
@@ -125,9 +109,9 @@ namespace Repertorium.Tests
                 Ui.Run(() =>
                 {
                     RepertoriumForm okno;
-                    Control panel = Otworz(RepertoriumView.Zalaczniki, out okno);
+                    Control panel = Ui.Widok(RepertoriumView.Zalaczniki, out okno);
                     ListView lista = Ui.Znajdz<ListView>(panel, "zalacznikiListView");
-                    Szukaj(panel, "zalacznikiToolStrip", "77/2031");
+                    Ui.Szukaj(panel, "zalacznikiToolStrip", "77/2031");
                     Assert.Equal(1, lista.Items.Count);
                     wiersz = lista.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
                     lista.Items[0].Selected = true;

@@ -18,17 +18,6 @@ namespace Repertorium.Tests
         private const long Pierwszy = 1000000700;
 
         /// <summary>
-        /// Opens the Konfiguracja view of a new main window.
-        /// </summary>
-        private static Control OtworzKonfiguracje(out RepertoriumForm okno)
-        {
-            okno = Program.UtworzOkno();
-            okno.Show();
-            Ui.Przycisk(okno, "widokiToolStrip", "KonfiguracjaTSButton").PerformClick();
-            return okno.AktywnyPanel;
-        }
-
-        /// <summary>
         /// Runs the test and puts back the settings file it may write.
         /// </summary>
         private static void ZUstawieniami(Action test)
@@ -50,7 +39,7 @@ namespace Repertorium.Tests
                     Ui.Run(() =>
                     {
                         RepertoriumForm okno;
-                        Control panel = OtworzKonfiguracje(out okno);
+                        Control panel = Ui.Widok(RepertoriumView.Konfiguracja, out okno);
                         Ui.Znajdz<TextBox>(panel, "TytulFakturyTB").Text = "Rachunek próbny";
                         Ui.Znajdz<ComboBoxYesNo>(panel, "kursZInternetuComboBoxYesNo").Value = true;
                         Ui.Znajdz<ComboBoxYesNo>(panel, "SprawdzNumeryStatystyczne").Value = true;
@@ -67,7 +56,7 @@ namespace Repertorium.Tests
                         Ui.Przycisk(okno.AktywnyPanel, "czynnosciToolStrip", "nowaTSButton").PerformClick();
                         okno.Close();
 
-                        panel = OtworzKonfiguracje(out okno);
+                        panel = Ui.Widok(RepertoriumView.Konfiguracja, out okno);
                         poRestarcie = new[] { Ui.Znajdz<TextBox>(panel, "TytulFakturyTB").Text,
                             Ui.Znajdz<ComboBoxYesNo>(panel, "kursZInternetuComboBoxYesNo").Text, Ui.Znajdz<ComboBoxYesNo>(panel, "SprawdzNumeryStatystyczne").Text,
                             Ui.Znajdz<ComboBox>(panel, "notariuszDomyslnyCB").Text, Ui.Znajdz<TextBox>(panel, "frazyUlicaT").Text, Ui.Znajdz<TextBox>(panel, "pathTextBox").Text };
@@ -93,7 +82,7 @@ namespace Repertorium.Tests
                 Ui.Run(() =>
                 {
                     RepertoriumForm okno;
-                    Control panel = OtworzKonfiguracje(out okno);
+                    Control panel = Ui.Widok(RepertoriumView.Konfiguracja, out okno);
                     pokazany = Ui.Znajdz<Label>(panel, "folderRejNETXMLLabel").Text;
                     Ui.Znajdz<Button>(panel, "PotwierdzButton").PerformClick();
                     okno.Close();
@@ -114,13 +103,9 @@ namespace Repertorium.Tests
                 Ui.Run(() =>
                 {
                     RepertoriumForm okno;
-                    Control panel = OtworzKonfiguracje(out okno);
+                    Control panel = Ui.Widok(RepertoriumView.Konfiguracja, out okno);
                     Ui.Znajdz<TabControl>(panel, "ConfigurationTabControl").SelectedIndex = 3;
-                    Ui.Gdy<Form>(d =>
-                    {
-                        d.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = plik;
-                        d.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
-                    }, d => d.GetType().Name == "DialogForm");
+                    Ui.Dialog(plik);
                     Ui.Znajdz<Button>(panel, "zmienSzablonSDXlsBT").PerformClick();
                     pokazany = Ui.Znajdz<Label>(panel, "szablonSDLabel").Text;
                     Ui.Znajdz<Button>(panel, "PotwierdzButton").PerformClick();
@@ -147,7 +132,7 @@ namespace Repertorium.Tests
                 Ui.Run(() =>
                 {
                     RepertoriumForm okno;
-                    Control panel = OtworzKonfiguracje(out okno);
+                    Control panel = Ui.Widok(RepertoriumView.Konfiguracja, out okno);
                     Ui.Gdy<UslugodawcaForm>(f =>
                     {
                         Ui.Znajdz<TextBox>(f, "ImieTextBox").Text = "Zenon";
@@ -205,7 +190,7 @@ namespace Repertorium.Tests
                 Ui.Run(() =>
                 {
                     RepertoriumForm okno;
-                    Control panel = OtworzKonfiguracje(out okno);
+                    Control panel = Ui.Widok(RepertoriumView.Konfiguracja, out okno);
                     DataGridView lista = Ui.Znajdz<DataGridView>(panel, "uslugodawcyDGV");
                     lista.CurrentCell = lista.Rows.Cast<DataGridViewRow>().Single(r => (long)r.Cells["IdUslugodawcy"].Value == Rejestr.Notariusz).Cells["Imie"];
                     Ui.Komunikat(t => odmowa = t);
@@ -227,7 +212,7 @@ namespace Repertorium.Tests
             Ui.Run(() =>
             {
                 RepertoriumForm okno;
-                Control panel = OtworzKonfiguracje(out okno);
+                Control panel = Ui.Widok(RepertoriumView.Konfiguracja, out okno);
                 Ui.Znajdz<TabControl>(panel, "ConfigurationTabControl").SelectedIndex = 1;
                 Ui.Znajdz<TextBox>(panel, "NumerRepertorium").Text = "777";
                 Ui.Znajdz<TextBox>(panel, "NumerAktu").Text = "555";
@@ -297,7 +282,7 @@ namespace Repertorium.Tests
                 Ui.Run(() =>
                 {
                     RepertoriumForm okno;
-                    Control panel = OtworzKonfiguracje(out okno);
+                    Control panel = Ui.Widok(RepertoriumView.Konfiguracja, out okno);
                     ComboBox vat = Ui.Znajdz<ComboBox>(panel, "stawkaVatFVATDefCB"), wynagrodzenie = Ui.Znajdz<ComboBox>(panel, "stawkaWynagNotDefCB");
                     vat.SelectedValue = 2;
                     wynagrodzenie.SelectedValue = 3;

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -53,13 +52,10 @@ namespace Repertorium.Tests
             /// </summary>
             public Control Otworz(out RepertoriumForm okno, string transakcje)
             {
-                okno = Program.UtworzOkno();
-                okno.Show();
-                Ui.Przycisk(okno, "widokiToolStrip", "LORRORIXGiiFTSButton").PerformClick();
-                Control panel = okno.AktywnyPanel;
+                Control panel = Ui.Widok(RepertoriumView.LORRORIXGiiF, out okno);
                 ComboBox io = Ui.Znajdz<ComboBox>(panel, "WyborNotariuszaComboBox");
                 io.SelectedIndex = io.Items.Cast<string>().ToList().LastIndexOf("Anna Testowa");
-                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(io, new object[] { EventArgs.Empty });
+                Ui.Zdarzenie(io, "OnSelectionChangeCommitted", EventArgs.Empty);
                 Ui.Znajdz<CheckBox>(panel, "UwzglednijCheckBox").Checked = false;
                 Ui.Znajdz<TextBox>(panel, "idUslugodawcyTB").Text = Rejestr.Notariusz.ToString();
                 Ui.Dialog(Path.Combine(Folder, "klienci.csv"));
@@ -233,16 +229,16 @@ namespace Repertorium.Tests
                     Ui.Przycisk(okno, "widokiToolStrip", "LORRORIXKlienciTSButton").PerformClick();
                     Control panel = okno.AktywnyPanel;
                     ListView lista = Ui.Znajdz<ListView>(panel, "klienciListView");
-                    Szukaj(panel, "Gęś");
+                    Ui.Szukaj(panel, "klienciToolStrip", "Gęś");
                     znalezieni = lista.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
                     Wybierz(lista, 0);
                     Klient("Pelnomocnik", "Anna Pełnomocna", "NieKasoj", "Y");
                     Ui.Przycisk(panel, "klienciToolStrip", "otworzTSButton").PerformClick();
                     Klient("IdLorrorix", "917005", "Nazwisko", "Nowak");
                     Ui.Przycisk(panel, "klienciToolStrip", "nowyTSButton").PerformClick();
-                    Szukaj(panel, "917");
+                    Ui.Szukaj(panel, "klienciToolStrip", "917");
                     poEdycji = lista.Items.Cast<ListViewItem>().Select(i => i.Text + i.SubItems[1].Text + "|" + i.SubItems[12].Text + "|" + i.SubItems[13].Text).OrderBy(t => t).ToArray();
-                    Szukaj(panel, "Nowak");
+                    Ui.Szukaj(panel, "klienciToolStrip", "Nowak");
                     Wybierz(lista, 0);
                     Ui.Komunikat(t => { }, DialogResult.Yes);
                     Ui.Przycisk(panel, "klienciToolStrip", "usunTSButton").PerformClick();
@@ -255,13 +251,6 @@ namespace Repertorium.Tests
                 Assert.Equal(new[] { "Gęś Sp. z o.o.|917002|Anna Pełnomocna", "Nowak|917005|", "Żółkiewski|917001|" }, poEdycji);
                 Assert.Equal("917002", BD.SExQueryS("SELECT GROUP_CONCAT(id_lorrorix) FROM p_lorrorix_klient WHERE id_lorrorix BETWEEN 917000 AND 917999"));
             }
-        }
-
-        private static void Szukaj(Control panel, string tekst)
-        {
-            ToolStripTextBox szukaj = (ToolStripTextBox)Ui.Przycisk(panel, "klienciToolStrip", "szukajTSTextBox");
-            szukaj.Text = tekst;
-            Ui.Klawisz(szukaj.TextBox, Keys.Enter);
         }
 
         /// <summary>
@@ -283,7 +272,7 @@ namespace Repertorium.Tests
         private static void Wybierz(ListView lista, int wiersz)
         {
             lista.Items[wiersz].Selected = true;
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lista, new object[] { EventArgs.Empty });
+            Ui.Zdarzenie(lista, "OnClick", EventArgs.Empty);
         }
 
         /// <summary>

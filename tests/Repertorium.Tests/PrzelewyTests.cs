@@ -12,14 +12,6 @@ namespace Repertorium.Tests
 {
     public class PrzelewyTests
     {
-        private static Control OtworzPrzelewy(out RepertoriumForm okno)
-        {
-            RepertoriumForm o = okno = Program.UtworzOkno();
-            okno.Show();
-            Ui.Przycisk(okno, "widokiToolStrip", "PrzelewyTSButton").PerformClick();
-            return okno.AktywnyPanel;
-        }
-
         /// <summary>
         /// Starts a new slip of the kind at index typ of the kinds list.
         /// </summary>
@@ -67,7 +59,7 @@ namespace Repertorium.Tests
                 Ui.Run(() =>
                 {
                     RepertoriumForm okno;
-                    Control panel = OtworzPrzelewy(out okno);
+                    Control panel = Ui.Widok(RepertoriumView.Przelewy, out okno);
                     Control slip = Nowy(panel, 0);
                     Ui.Znajdz<TextBox>(slip, "nazwaOdbiorcyTextBox").Text = "Spółdzielnia Mieszkaniowa";
                     Ui.Znajdz<TextBox>(slip, "kwotaTextBox").Text = "350,00";
@@ -117,12 +109,12 @@ namespace Repertorium.Tests
             Ui.Run(() =>
             {
                 RepertoriumForm okno;
-                Control panel = OtworzPrzelewy(out okno);
+                Control panel = Ui.Widok(RepertoriumView.Przelewy, out okno);
                 Control slip = Nowy(panel, 2);
                 Ui.Znajdz<ComboBox>(slip, "wplataPrzelewComboBox").SelectedIndex = 0;
                 Ui.Znajdz<TextBox>(slip, "kwotaTextBox").Text = (123.45).ToString();
                 PictureBox obraz = Ui.Znajdz<PictureBox>(slip, "pictureBox1");
-                Ui.Mysz(obraz, 1, obraz.Height - 2);
+                Ui.Zdarzenie(obraz, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 1, obraz.Height - 2, 0));
                 slownie = Ui.Znajdz<TextBox>(slip, "nrRachunkuZobowiazanegoTextBox").Text;
                 Bitmap bitmapa = (Bitmap)obraz.Image;
                 wypelniony = Enumerable.Range(0, 200).Any(x => bitmapa.GetPixel((int)(0.56 * bitmapa.Width) + x, (int)(0.29 * bitmapa.Height)).ToArgb() != Color.White.ToArgb());

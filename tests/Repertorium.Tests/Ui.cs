@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using FENLETEC.Repertorium;
 
 namespace Repertorium.Tests
 {
@@ -104,21 +105,43 @@ namespace Repertorium.Tests
         }
 
         /// <summary>
-        /// Raises a mouse move over the control, as the mouse passing over it does.
+        /// Raises the control's event through its handler method (e.g. "OnKeyDown"), as the user's
+        /// mouse or key does.
         /// </summary>
-        public static void Mysz(Control nad, int x, int y)
+        public static void Zdarzenie(Control w, string metoda, EventArgs e)
         {
-            typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(nad, new object[] { new MouseEventArgs(MouseButtons.None, 0, x, y, 0) });
+            w.GetType().GetMethod(metoda, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(w, new object[] { e });
         }
 
         /// <summary>
-        /// Raises a key press on the control, as typing the key does.
+        /// Builds the main window as the start does, shows it and opens the view; gives the
+        /// view's panel.
         /// </summary>
-        public static void Klawisz(Control w, Keys klawisz)
+        public static Control Widok(RepertoriumView widok, out RepertoriumForm okno)
         {
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(w, new object[] { new KeyEventArgs(klawisz) });
+            okno = Program.UtworzOkno();
+            okno.Show();
+            Przycisk(okno, "widokiToolStrip", widok + "TSButton").PerformClick();
+            return okno.AktywnyPanel;
+        }
+
+        /// <summary>
+        /// Types the text into the bar's search box and presses Enter.
+        /// </summary>
+        public static void Szukaj(Control panel, string pasek, string tekst)
+        {
+            ToolStripTextBox szukaj = (ToolStripTextBox)Przycisk(panel, pasek, "szukajTSTextBox");
+            szukaj.Text = tekst;
+            Zdarzenie(szukaj.TextBox, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+        }
+
+        /// <summary>
+        /// Chooses the first item of the named list that fits warunek.
+        /// </summary>
+        public static void Wybierz(Control w, string lista, Func<object, bool> warunek)
+        {
+            ComboBox c = Znajdz<ComboBox>(w, lista);
+            c.SelectedItem = c.Items.Cast<object>().First(warunek);
         }
 
         public static T Znajdz<T>(Control w, string nazwa) where T : Control

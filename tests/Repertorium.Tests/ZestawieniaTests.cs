@@ -1,6 +1,4 @@
 using System;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using FENLETEC.Classes.BasicData;
@@ -52,14 +50,9 @@ namespace Repertorium.Tests
             }
         }
 
-        private static void Wybierz(ComboBox lista, Func<object, bool> warunek)
-        {
-            lista.SelectedItem = lista.Items.Cast<object>().First(warunek);
-        }
-
         private static void WybierzNotariusza(Control panel, string lista)
         {
-            Wybierz(Ui.Znajdz<ComboBox>(panel, lista), u => ((UslugodawcaDaneLite)u).IdUslugodawcy == Notariusz);
+            Ui.Wybierz(panel, lista, u => ((UslugodawcaDaneLite)u).IdUslugodawcy == Notariusz);
         }
 
         /// <summary>
@@ -68,17 +61,14 @@ namespace Repertorium.Tests
         /// </summary>
         private static string Drukuj(string zakladka, Action<Control> ustaw, string przyciski, string znak)
         {
-            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF");
-            string[] byly = Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0];
+            string[] byly = Wydruki.Teraz();
             bool podglad = false;
             using (new Dane())
             {
                 Ui.Run(() =>
                 {
-                    RepertoriumForm okno = Program.UtworzOkno();
-                    okno.Show();
-                    Ui.Przycisk(okno, "widokiToolStrip", "ZestawieniaTSButton").PerformClick();
-                    Control panel = okno.AktywnyPanel;
+                    RepertoriumForm okno;
+                    Control panel = Ui.Widok(RepertoriumView.Zestawienia, out okno);
                     TabControl zakladki = Ui.Znajdz<TabControl>(panel, "ZestawieniaListaTab");
                     zakladki.SelectedTab = zakladki.TabPages[zakladka];
                     ustaw(panel);
@@ -91,22 +81,9 @@ namespace Repertorium.Tests
                 });
             }
             Assert.True(podglad);
-            for (int i = 0; i < 150; i++)
-            {
-                System.Threading.Thread.Sleep(200);
-                string tekst = Directory.GetFiles(folder).Except(byly).Select(Tekst).FirstOrDefault(t => t.Contains(znak));
-                if (tekst != null)
-                    return tekst;
-            }
-            throw new Exception("Nothing printed with " + znak);
-        }
-
-        private static string Tekst(string pdf)
-        {
-            Process pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
-            string tekst = pdftotext.StandardOutput.ReadToEnd();
-            pdftotext.WaitForExit();
-            return tekst;
+            string pdf = Wydruki.Nowy(byly, p => Wydruki.Tekst(p).Contains(znak));
+            Assert.NotNull(pdf);
+            return Wydruki.Tekst(pdf);
         }
 
         [Fact]
@@ -116,7 +93,7 @@ namespace Repertorium.Tests
             {
                 WybierzNotariusza(panel, "sdNotariuszCB");
                 Ui.Znajdz<DateTimePicker>(panel, "sdMiesiacDTP").Value = Marzec;
-                Wybierz(Ui.Znajdz<ComboBox>(panel, "sdGminaCB"), g => g.ToString() == "Gmina Zestawowo");
+                Ui.Wybierz(panel, "sdGminaCB", g => g.ToString() == "Gmina Zestawowo");
             }, "sdZest", "Dla Gmina Zestawowo");
             Assert.Contains("11/1998", tekst);
             Assert.Contains("13/1998", tekst);
@@ -144,7 +121,7 @@ namespace Repertorium.Tests
             {
                 WybierzNotariusza(panel, "osNotariuszCB");
                 Ui.Znajdz<DateTimePicker>(panel, "osMiesiacDTP").Value = Marzec;
-                Wybierz(Ui.Znajdz<ComboBox>(panel, "osSadCB"), g => g.ToString() == "Sąd Rejonowy Zestawowo");
+                Ui.Wybierz(panel, "osSadCB", g => g.ToString() == "Sąd Rejonowy Zestawowo");
             }, "os", "Dla Sąd Rejonowy Zestawowo");
             Assert.Contains("11/1998", tekst);
             Assert.Contains("12/1998", tekst);
@@ -173,12 +150,11 @@ namespace Repertorium.Tests
             {
                 Ui.Run(() =>
                 {
-                    RepertoriumForm okno = Program.UtworzOkno();
-                    okno.Show();
-                    Ui.Przycisk(okno, "widokiToolStrip", "ZestawieniaTSButton").PerformClick();
-                    Ui.Znajdz<ComboBox>(okno.AktywnyPanel, "sdUSkarbCB").SelectedIndex = -1;
+                    RepertoriumForm okno;
+                    Control panel = Ui.Widok(RepertoriumView.Zestawienia, out okno);
+                    Ui.Znajdz<ComboBox>(panel, "sdUSkarbCB").SelectedIndex = -1;
                     Ui.Komunikat(t => tekst = t);
-                    Ui.Znajdz<Button>(okno.AktywnyPanel, "sdDeklaracjaWydrukBT").PerformClick();
+                    Ui.Znajdz<Button>(panel, "sdDeklaracjaWydrukBT").PerformClick();
                     okno.Close();
                 });
             }
