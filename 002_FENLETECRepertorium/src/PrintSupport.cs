@@ -245,9 +245,6 @@ namespace FENLETEC.Repertorium
 			{
 				InitializePrint();
 				printInitialized = true;
-				// Mono's preview leaves its own controller on the document; without this a print
-				// after a preview went to no printer.
-				print.PrintController = new StandardPrintController();
 				print.Print();
 			}
 		}

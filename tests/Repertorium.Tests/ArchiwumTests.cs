@@ -48,15 +48,15 @@ namespace Repertorium.Tests
                     {
                         f.Day = Dzien;
                         Ui.Dialog();
+                        Ui.Gdy<PrintPreviewDialog>(p => { podglad = true; p.Close(); });
+                        Ui.Znajdz<Button>(f, "podglad2BT").PerformClick();
+                        Ui.Dialog();
                         Ui.Znajdz<Button>(f, "wydruk2BT").PerformClick();
                         Ui.Znajdz<RadioButton>(f, "numeryRB").Checked = true;
                         Ui.Znajdz<TextBox>(f, "numerOdTB").Text = "502/2002";
                         Ui.Znajdz<TextBox>(f, "numerDoTB").Text = "502/2002";
                         Ui.Dialog();
                         Ui.Znajdz<Button>(f, "wydruk2BT").PerformClick();
-                        Ui.Dialog();
-                        Ui.Gdy<PrintPreviewDialog>(p => { podglad = true; p.Close(); });
-                        Ui.Znajdz<Button>(f, "podglad2BT").PerformClick();
                         f.Close();
                     });
                     Ui.Przycisk(panel, "archiwumToolStrip", "drukujTSButton").PerformClick();
@@ -75,6 +75,9 @@ namespace Repertorium.Tests
                 Assert.Contains("Str.", dzien);
                 Assert.Contains("502/2002", numer);
                 Assert.DoesNotContain("501/2002", numer);
+                Assert.Contains("Repertorium A/2002", numer);
+                // The preview came before both prints: had it printed, its pages would be here.
+                Assert.Single(Wydruki.Teraz().Except(byly), pdf => Wydruki.Tekst(pdf).Contains("501/2002"));
             }
         }
     }

@@ -372,8 +372,9 @@ namespace Repertorium.Tests
         }
 
         [Fact]
-        public void PreviewLeavesTheCountersFreeAndSavesNothing()
+        public void PreviewLeavesTheCountersFreeAndSavesNothingAndThePrintAfterItReachesThePrinter()
         {
+            string[] byly = Wydruki.Teraz();
             using (Dane dane = new Dane())
                 Ui.Run(() =>
                 {
@@ -381,6 +382,7 @@ namespace Repertorium.Tests
                     Control panel = Ui.Widok(RepertoriumView.Faktury, out okno);
                     bool podglad = false;
                     string transakcja = null;
+                    long ostatnia = 0;
                     NowaFaktura(panel, f =>
                     {
                         Ui.Gdy<PrintPreviewDialog>(p =>
@@ -390,14 +392,17 @@ namespace Repertorium.Tests
                         });
                         Ui.Znajdz<Button>(f, "button5").PerformClick();
                         transakcja = BD.SExQueryS("SELECT @@in_transaction");
-                        Ui.Znajdz<Button>(f, "anuluj").PerformClick();
+                        ostatnia = Convert.ToInt64("0" + BD.SExQueryS("SELECT MAX(id_faktury) FROM faktura"));
+                        Ui.Dialog();
+                        Ui.Znajdz<Button>(f, "button2").PerformClick();
                     });
                     okno.Close();
 
                     Assert.True(podglad);
                     Assert.Equal("0", transakcja);
-                    Assert.Equal(dane.OstatniaFaktura, Convert.ToInt64("0" + BD.SExQueryS("SELECT MAX(id_faktury) FROM faktura")));
+                    Assert.Equal(dane.OstatniaFaktura, ostatnia);
                 });
+            Assert.NotNull(Wydruki.Nowy(byly, pdf => Wydruki.Strony(pdf) == 2));
         }
 
         /// <summary>

@@ -87,8 +87,8 @@ namespace Repertorium.Tests
         }
 
         /// <summary>
-        /// Confirms the next print dialog with OK, or the next file dialog with its Save or Open
-        /// button, which takes the file name set by the program, or plik when given.
+        /// Confirms the next print dialog with its OK button, or the next file dialog with its Save
+        /// or Open button, which takes the file name set by the program, or plik when given.
         /// </summary>
         public static void Dialog(string plik = null)
         {
@@ -96,7 +96,7 @@ namespace Repertorium.Tests
             {
                 if (plik != null)
                     okno.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = plik;
-                Button zapisz = okno.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save" || b.Text == "Open");
+                Button zapisz = okno.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save" || b.Text == "Open" || b.Text == "OK");
                 if (zapisz != null)
                     zapisz.PerformClick();
                 else

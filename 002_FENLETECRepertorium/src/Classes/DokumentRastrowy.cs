@@ -1,6 +1,9 @@
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
+using System.Linq;
+using System.Windows.Forms;
 
 namespace FENLETEC.Classes
 {
@@ -24,9 +27,25 @@ namespace FENLETEC.Classes
         /// <summary>
         /// The job is printed upright: an upright copy of the page settings stands in for the
         /// document's own while it prints (the printing system keeps the object it started with).
+        /// Mono's print dialog leaves its own controller, round the printer's, on the document, and
+        /// Mono's preview keeps a controller of that kind where it finds one and leaves its own
+        /// behind; so a print gets a plain controller in place of a preview's, and a preview's run
+        /// on a printer's controller is dropped and the preview made again with its own.
         /// </summary>
         protected override void OnBeginPrint(PrintEventArgs e)
         {
+            bool podglad = new StackTrace().GetFrames().Any(r => r.GetMethod().DeclaringType == typeof(PrintPreviewControl));
+            if (podglad != PrintController.IsPreview)
+            {
+                PrintController = new StandardPrintController();
+                if (podglad)
+                {
+                    e.Cancel = true;
+                    PrintPreviewDialog okno = Application.OpenForms.OfType<PrintPreviewDialog>().FirstOrDefault(f => f.Document == this);
+                    okno?.BeginInvoke(new MethodInvoker(okno.PrintPreviewControl.InvalidatePreview));
+                    return;
+                }
+            }
             poziomo = DefaultPageSettings.Landscape;
             if (!PrintController.IsPreview)
             {

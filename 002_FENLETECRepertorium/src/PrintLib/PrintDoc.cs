@@ -64,6 +64,10 @@ namespace IPL.PrintLib
         public void Preview()
         {
             Prepare();
+            // Mono's print dialog leaves its own controller, round the printer's, on the document,
+            // and Mono's preview prints through a controller of that kind where it finds one and
+            // leaves its own behind: the preview, and the print after it, start from a plain one.
+            Document.PrintController = new StandardPrintController();
             using (var dialog = new PrintPreviewDialog())
             {
                 dialog.Document = Document;
@@ -72,6 +76,7 @@ namespace IPL.PrintLib
                 dialog.UseAntiAlias = true;
                 dialog.ShowDialog();
             }
+            Document.PrintController = new StandardPrintController();
         }
 
         /// <summary>

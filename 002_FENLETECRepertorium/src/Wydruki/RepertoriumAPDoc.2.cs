@@ -284,6 +284,8 @@ namespace FENLETEC.Repertorium.Wydruki
                         // prefix order. The payment list and the balances below are read for this
                         // range. This must stay ahead of ListaPlatnosci.ReadFromDB. With no rows,
                         // DataOd and DataDo keep the values they had before.
+                        // The page titles, built before, take the year the rows give.
+                        BindVars("Repertorium A/" + Convertions.DateMToR(CzynnoscList.Rows[0]["data"].ToString()).Year + " ", "Repertorium A/" + DataOd.Year + " ");
                         DataOd = Convertions.DateMToR(CzynnoscList.Rows[0]["data"].ToString());
                         DataDo = Convertions.DateMToR(CzynnoscList.Rows[CzynnoscList.Rows.Count - 1]["data"].ToString());
                     }
@@ -1126,6 +1128,8 @@ namespace FENLETEC.Repertorium.Wydruki
                         // Same rule as in the single-sheet branch. The first and last rows in
                         // prefix order give the date range that is used for the payment list read
                         // below.
+                        // The page titles, built before, take the year the rows give.
+                        BindVars("Repertorium A/" + Convertions.DateMToR(CzynnoscList.Rows[0]["data"].ToString()).Year + " ", "Repertorium A/" + DataOd.Year + " ");
                         DataOd = Convertions.DateMToR(CzynnoscList.Rows[0]["data"].ToString());
                         DataDo = Convertions.DateMToR(CzynnoscList.Rows[CzynnoscList.Rows.Count - 1]["data"].ToString()); 
                     }
