@@ -126,11 +126,13 @@ namespace Repertorium.Tests
         }
 
         /// <summary>
-        /// Types the text into the bar's search box and presses Enter.
+        /// Types the text into the bar's search box, which a user reaches only where it has the
+        /// width its designer part gives it, and presses Enter.
         /// </summary>
         public static void Szukaj(Control panel, string pasek, string tekst)
         {
             ToolStripTextBox szukaj = (ToolStripTextBox)Przycisk(panel, pasek, "szukajTSTextBox");
+            Xunit.Assert.Equal(100, szukaj.Width);
             szukaj.Text = tekst;
             Zdarzenie(szukaj.TextBox, "OnKeyDown", new KeyEventArgs(Keys.Enter));
         }

@@ -1,3 +1,5 @@
+using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace FENLETEC.Repertorium.Widoki
@@ -9,6 +11,21 @@ namespace FENLETEC.Repertorium.Widoki
     public class WindowPanel : UserControl
     {
         private bool aktywny;
+
+        /// <summary>
+        /// Mono lays a tool strip's text box out at its text box's preferred width, which is 0:
+        /// each text box of the panel's tool strips keeps the width its designer part gives it.
+        /// </summary>
+        public WindowPanel()
+        {
+            ControlAdded += (sender, e) =>
+            {
+                ToolStrip pasek = e.Control as ToolStrip;
+                if (pasek != null)
+                    foreach (ToolStripTextBox pole in pasek.Items.OfType<ToolStripTextBox>())
+                        pole.TextBox.MinimumSize = new Size(pole.Width, 0);
+            };
+        }
 
         public MenuStrip MenuPanelu { get; set; }
 
