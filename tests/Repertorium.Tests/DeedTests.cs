@@ -81,10 +81,11 @@ namespace Repertorium.Tests
                     ListViewItem pozycja = lista.Items.Cast<ListViewItem>().Single(i => (long)i.Tag == id);
                     Assert.Equal(akt["numer_repertorium"], pozycja.Text);
 
-                    string kolejny = null;
+                    string kolejny = null, otwarta = null;
                     pozycja.Selected = true;
                     Ui.Gdy<OperationView>(v =>
                     {
+                        otwarta = Ui.Znajdz<Label>(v, "sumaLabel").Text;
                         Assert.Equal("Umowa sprzedaży", Ui.Znajdz<ComboBox>(v, "TytulComboBox").Text);
                         Ui.Znajdz<ComboBox>(v, "TytulComboBox").Text = "Umowa sprzedaży lokalu";
                         Ui.Znajdz<Button>(v, "zapiszBT").PerformClick();
@@ -95,6 +96,7 @@ namespace Repertorium.Tests
                     Ui.Przycisk(panel, "czynnosciToolStrip", "otworzTSButton").PerformClick();
                     okno.Close();
 
+                    Assert.Equal(kontrolna, otwarta);
                     Assert.Equal(wypis["numer_repertorium"], kolejny);
                     DataRow poZmianie = BD.SExQueryDT("SELECT * FROM czynnosc WHERE id_czynnosci=@p0", id).Rows[0];
                     Assert.Equal("Umowa sprzedaży lokalu", poZmianie["tytul"]);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using FENLETEC.Classes.BasicData;
 using FENLETEC.Classes.DataBase;
@@ -77,6 +78,12 @@ namespace FENLETEC.Repertorium
                 okno.ListaCzyCurrentItem = czynnosciListView.SelectedIndices[0];
                 okno.ListaCzynnosciID = lista;
                 okno.Czynnosc = CzynnoscRepertoriumZWypisami.Create(lista[okno.ListaCzyCurrentItem]);
+                // The editor's control sum shows the deed's fees and its copies' at once.
+                CzynnoscRepertoriumZWypisami zapisana = CzynnoscRepertoriumZWypisami.Create(lista[okno.ListaCzyCurrentItem]);
+                zapisana.InitWypisy();
+                if (OnSumaChange != null)
+                    OnSumaChange(this, new SumaKontrolnaOplatEventArgs(zapisana.Oplaty.Sum(o => o.SumaOplat()),
+                        zapisana.Wypisy.Sum(w => w.Oplaty.Sum(o => o.SumaOplat())), -1));
                 okno.ShowDialog(this);
             }
             Odswiez();
