@@ -210,7 +210,7 @@ namespace Repertorium.Tests
                     string.Join("|", new[] { "numer_ewidencyjny_transakcji", "numer_rejestracji_transakcji", "numer_dokumentu_transakcji", "uwagi", "typ_xml" }.Select(c => karta[c])));
 
                 XElement b = XDocument.Load(k.Plik("B02X.xml")).Root, z = XDocument.Load(k.Plik("Z01X.xml")).Root;
-                Assert.Equal("1234563218 1 " + karta["numer_ewidencyjny_transakcji"] + " 0732 70000.00 Jan Kowalski Zapłata gotówką",
+                Assert.Equal("1234563218 1 " + karta["numer_ewidencyjny_transakcji"] + " 0732 70000,00 Jan Kowalski Zapłata gotówką",
                     string.Join(" ", b.Attribute("NipIO").Value, b.Attribute("lKart").Value, b.Descendants("nrEwT").Single().Value, b.Descendants("kRodzTr").Single().Value,
                         b.Descendants("tKw").Single().Value, b.Descendants("Nz").Single().Value, b.Descendants("Uwagi").Single().Value));
                 Assert.Equal("1 Ewa Nowak|Dom Sp. z o.o.", z.Descendants("kPwz").Single().Value + " " + string.Join("|", z.Descendants("Nz").Select(n => n.Value)));

@@ -134,20 +134,20 @@ namespace Repertorium.Tests
                 });
 
                 Assert.Equal("Przetworzono: 2, dodano: 2", k.Dodano);
-                Assert.Equal(new[] { "5001 Łukasz Żółkiewski(id 917001)  Nie 9000.00 9000.00 Wczytana", "5003 Gęś Sp. z o.o.(id 917002) Jan Pełnomocny Nie 5000.00 5000.00 Wczytana",
-                    "5002 Łukasz Żółkiewski(id 917001)  Nie 7000.00 7000.00 Wczytana" }, wczytane);
-                Assert.Equal(new[] { "5001 Tak 16000.00 Powiazana", "5003 Nie 5000.00 Wczytana", "5002 Tak 16000.00 Powiazana" }, powiazane.Select(Skroc));
+                Assert.Equal(new[] { "5001 Łukasz Żółkiewski(id 917001)  Nie 9000,00 9000,00 Wczytana", "5003 Gęś Sp. z o.o.(id 917002) Jan Pełnomocny Nie 5000,00 5000,00 Wczytana",
+                    "5002 Łukasz Żółkiewski(id 917001)  Nie 7000,00 7000,00 Wczytana" }, wczytane);
+                Assert.Equal(new[] { "5001 Tak 16000,00 Powiazana", "5003 Nie 5000,00 Wczytana", "5002 Tak 16000,00 Powiazana" }, powiazane.Select(Skroc));
                 Assert.Equal(new[] { "Przetworzona", "Wczytana", "Przetworzona" }, przetworzone.Select(t => t.Split(' ').Last()));
                 Assert.Equal(new[] { "|Żółkiewski|917001|", "Gęś Sp. z o.o.||917002|Jan Pełnomocny" }, klienci);
 
                 XElement xml = XDocument.Load(Path.Combine(k.Folder, DateTime.Today.ToString("yyyy-MM-dd"), "Z01X.xml")).Root;
-                Assert.Equal(new[] { "0000000000005002 7000.00 EUR 1 Transakcje powiązane nr: 5001, 5002 . Łukasz Żółkiewski",
-                    "0000000000005001 9000.00 EUR 1 Transakcje powiązane nr: 5001, 5002 . Łukasz Żółkiewski" },
+                Assert.Equal(new[] { "0000000000005002 7000,00 EUR 1 Transakcje powiązane nr: 5001, 5002 . Łukasz Żółkiewski",
+                    "0000000000005001 9000,00 EUR 1 Transakcje powiązane nr: 5001, 5002 . Łukasz Żółkiewski" },
                     xml.Elements("kartaTr").Select(c => string.Join(" ", c.Descendants("nrEwT").Single().Value.Substring(9), c.Descendants("tKw").Single().Value,
                         c.Descendants("tJ").Single().Value, c.Descendants("kPwz").Single().Value, c.Descendants("Uwagi").Single().Value, c.Descendants("Nz").Single().Value)));
-                Assert.Contains(@"\intbl\b 917001\cell \u321\'3fukasz \u379\'3f\u243\'3f\u322\'3fkiewski\cell 16000.00\cell", raport);
-                Assert.Contains(@"\intbl 5001\cell 2017-03-02\cell 9000.00\cell 9000.00EUR\cell\row\pard\trowd", raport);
-                Assert.Contains(@"\cellx10400\intbl 5002\cell 2017-03-10\cell 7000.00\cell 7000.00EUR\cell\row\pard\par Koniec zestawienia\par}", raport);
+                Assert.Contains(@"\intbl\b 917001\cell \u321\'3fukasz \u379\'3f\u243\'3f\u322\'3fkiewski\cell 16000,00\cell", raport);
+                Assert.Contains(@"\intbl 5001\cell 2017-03-02\cell 9000,00\cell 9000,00EUR\cell\row\pard\trowd", raport);
+                Assert.Contains(@"\cellx10400\intbl 5002\cell 2017-03-10\cell 7000,00\cell 7000,00EUR\cell\row\pard\par Koniec zestawienia\par}", raport);
                 Assert.DoesNotContain("5003", raport);
             }
         }
@@ -180,7 +180,7 @@ namespace Repertorium.Tests
                 });
 
                 Assert.Equal(new[] { "Jan Pełnomocny", "Gęś Sp. z o.o." }, strony);
-                Assert.Equal(new[] { "5101 Gęś Sp. z o.o.(id 917002) Jan Pełnomocny Nie 16000.00 16000.00 Przetworzona" }, przed);
+                Assert.Equal(new[] { "5101 Gęś Sp. z o.o.(id 917002) Jan Pełnomocny Nie 16000,00 16000,00 Przetworzona" }, przed);
                 Assert.Equal(przed, po);
                 Assert.Equal("0719 16000.00 EUR 68800.00 PLN GIIF 1:Jan Pełnomocny 2:Gęś Sp. z o.o.", BD.SExQueryS("SELECT CONCAT_WS(' ', kod_rodzaju_transakcji, " +
                     "kwota_transakcji, jednostka_transakcji, kwota_po_zamianie, jednostka_po_zamianie, c.status, GROUP_CONCAT(CONCAT(p.rodzaj_podmiotu, ':', " +
@@ -209,8 +209,8 @@ namespace Repertorium.Tests
                     okno.Close();
                 });
 
-                Assert.Equal(new[] { "6001 Nie 8000.00 Wczytana", "6004 Nie 16000.00 Wczytana", "6005 Nie 20000.00 Wczytana", "6006 Nie 17200.00 Wczytana",
-                    "6002 Tak 15000.00 Powiazana", "6003 Tak 15000.00 Powiazana" }, powiazane);
+                Assert.Equal(new[] { "6001 Nie 8000,00 Wczytana", "6004 Nie 16000,00 Wczytana", "6005 Nie 20000,00 Wczytana", "6006 Nie 17200,00 Wczytana",
+                    "6002 Tak 15000,00 Powiazana", "6003 Tak 15000,00 Powiazana" }, powiazane);
                 // A deposit is no GIIF row; a withdrawal of 15 000 EUR or more is shown alone.
                 Assert.Equal(new[] { "6004", "6006", "6002", "6003" }, doGiif);
             }
