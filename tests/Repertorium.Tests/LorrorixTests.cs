@@ -153,12 +153,12 @@ namespace Repertorium.Tests
         }
 
         [Fact]
-        public void CardByDialogNamesTheCompanysAuthorisedPersonAsTheOneGivingTheOrderAndTheCardedRowIsReadAsProcessed()
+        public void CardByDialogNamesTheCompanysAuthorisedPersonAsTheOneGivingTheOrderPrintsOnOneSheetAndTheCardedRowIsReadAsProcessed()
         {
             using (Kancelaria k = new Kancelaria())
             {
                 string plik = k.Plik("transakcje.csv", "Deal;Login;Date;Amount", "5101;917002;2017-03-05 09:00:00;16000");
-                string[] strony = null, przed = null, po = null;
+                string[] strony = null, przed = null, po = null, byly = null;
                 Ui.Run(() =>
                 {
                     RepertoriumForm okno;
@@ -173,6 +173,12 @@ namespace Repertorium.Tests
                     });
                     Ui.Znajdz<Button>(panel, "przypiszKarteBT").PerformClick();
                     przed = Transakcje(panel);
+                    Ui.Znajdz<Button>(panel, "KartyZastosujButton").PerformClick();
+                    Ui.Znajdz<ListView>(panel, "KartyListView").Items[0].Selected = true;
+                    Ui.Komunikat(t => { }, DialogResult.Yes);
+                    Ui.Dialog();
+                    byly = Wydruki.Teraz();
+                    Ui.Znajdz<Button>(panel, "KartyDrukujButton").PerformClick();
                     Ui.Znajdz<Button>(panel, "czyszczenieTransakcjiBT").PerformClick();
                     Importuj(panel, plik);
                     po = Transakcje(panel);
@@ -186,6 +192,8 @@ namespace Repertorium.Tests
                     "kwota_transakcji, jednostka_transakcji, kwota_po_zamianie, jednostka_po_zamianie, c.status, GROUP_CONCAT(CONCAT(p.rodzaj_podmiotu, ':', " +
                     "TRIM(CONCAT(a.nazwa, a.imie))) ORDER BY p.rodzaj_podmiotu SEPARATOR ' ')) FROM karta_transakcji JOIN czynnosc c USING (id_czynnosci) " +
                     "JOIN powiazanie_kt_ka p USING (id_karty) JOIN klient_archiwum a USING (id_klienta) WHERE c.id_uslugodawcy=@p0 GROUP BY id_karty", Rejestr.Notariusz));
+                // The trial print is the whole card on one upright sheet, drawn as the GIIF view draws it.
+                Assert.NotNull(Wydruki.Nowy(byly, pdf => Wydruki.Strony(pdf) == 1 && Wydruki.Obrazy(pdf).Contains(" 1654  2338 ")));
             }
         }
 

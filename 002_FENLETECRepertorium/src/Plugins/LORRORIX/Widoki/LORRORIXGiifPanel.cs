@@ -2357,7 +2357,7 @@ namespace FENLETEC.Repertorium.Plugins.LORRORIX.Widoki
 			this.WyborNotariuszaComboBox = new System.Windows.Forms.ComboBox();
 			this.KartyFiltrToolTip = new System.Windows.Forms.ToolTip(this.components);
 			this.OpcjePanel = new System.Windows.Forms.Panel();
-			this.print = new System.Drawing.Printing.PrintDocument();
+			this.print = new FENLETEC.Classes.DokumentRastrowy();
 			this.printer = new System.Windows.Forms.PrintDialog();
 			this.preview = new System.Windows.Forms.PrintPreviewDialog();
 			this.importTransakcjiPanel1 = new FENLETEC.Plugins.GiiFXML.ImportTransakcjiPanel();
