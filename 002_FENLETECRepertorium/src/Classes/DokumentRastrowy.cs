@@ -34,7 +34,7 @@ namespace FENLETEC.Classes
         /// </summary>
         protected override void OnBeginPrint(PrintEventArgs e)
         {
-            bool podglad = new StackTrace().GetFrames().Any(r => r.GetMethod().DeclaringType == typeof(PrintPreviewControl));
+            bool podglad = new StackTrace().GetFrames().Any(r => r.GetMethod()?.DeclaringType == typeof(PrintPreviewControl));
             if (podglad != PrintController.IsPreview)
             {
                 PrintController = new StandardPrintController();
