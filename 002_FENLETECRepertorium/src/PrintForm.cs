@@ -300,7 +300,7 @@ namespace FENLETEC.Repertorium
 			this.numeruj = new System.Windows.Forms.CheckBox();
 			this.grupuj = new System.Windows.Forms.CheckBox();
 			this.empty = new System.Windows.Forms.CheckBox();
-			this.page = new System.Windows.Forms.NumericUpDown();
+			this.page = new FENLETEC.Controls.SpinBox();
 			this.PageLabel = new System.Windows.Forms.Label();
             this.wydruk2BT = new System.Windows.Forms.Button();
             this.podglad2BT = new System.Windows.Forms.Button();

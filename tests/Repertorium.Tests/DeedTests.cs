@@ -49,9 +49,9 @@ namespace Repertorium.Tests
                         Oplata(Ui.Znajdz<Button>(v, "edit"), "1000", "200", true);
                         Oplata(Ui.Znajdz<Button>(v, "BTnowa"), "500", "0", false);
                         pages.SelectedIndex = 3;
-                        Ui.Znajdz<NumericBox>(v, "klienci").Value = 1;
-                        Ui.Znajdz<NumericBox>(v, "klientLStron").Value = 4;
-                        Ui.Znajdz<PriceBox>(v, "klienciPriceBox").Value = 6;
+                        Ui.Wpisz(Ui.Znajdz<NumericBox>(v, "klienci"), "1");
+                        Ui.Wpisz(Ui.Znajdz<NumericBox>(v, "klientLStron"), "4");
+                        Ui.Wpisz(Ui.Znajdz<PriceBox>(v, "klienciPriceBox"), "6");
                         pages.SelectedIndex = 4;
                         ComboBox glowny = Ui.Znajdz<ComboBox>(v, "glownyComboBox");
                         glowny.SelectedIndex = glowny.Items.Cast<object>().ToList().FindIndex(r => r is Rodzaj && ((Rodzaj)r).Numer == 102);

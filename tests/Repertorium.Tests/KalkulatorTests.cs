@@ -30,7 +30,7 @@ namespace Repertorium.Tests
                 Ui.Przycisk(okno, "widokiToolStrip", "KalkulatorTSButton").PerformClick();
                 Control panel = okno.AktywnyPanel;
                 Func<double[]> sumy = () => Sumy.Select(n => Ui.Znajdz<PriceTextBox>(panel, n).Value).ToArray();
-                Action<string, int> ustaw = (n, v) => Ui.Znajdz<NumericUpDown>(panel, n).Value = v;
+                Action<string, int> ustaw = (n, v) => Ui.Wpisz(Ui.Znajdz<NumericUpDown>(panel, n), v.ToString());
                 // A sale of 300 000 zł: 10 pages in 3 copies, one land-register application entering
                 // ownership, one power of attorney; VAT at the default 22 %.
                 Ui.Znajdz<PriceTextBox>(panel, "wartPrzedmiotPTB").Text = "300000";

@@ -114,6 +114,15 @@ namespace Repertorium.Tests
         }
 
         /// <summary>
+        /// Types the number into the spin box's text box, as the keys do, and leaves the box.
+        /// </summary>
+        public static void Wpisz(NumericUpDown pole, string tekst)
+        {
+            pole.Controls.OfType<TextBox>().Single().Text = tekst;
+            Zdarzenie(pole, "OnLostFocus", EventArgs.Empty);
+        }
+
+        /// <summary>
         /// Builds the main window as the start does, shows it and opens the view; gives the
         /// view's panel.
         /// </summary>

@@ -74,7 +74,7 @@ namespace FENLETEC.Controls
 
         protected NumericUpDown Liczba(string nazwa, string tekst, int x, int y)
         {
-            NumericUpDown liczba = new NumericUpDown();
+            NumericUpDown liczba = new SpinBox();
             liczba.Maximum = 1000;
             Dodaj(liczba, nazwa, tekst, x, y, 60);
             liczba.ValueChanged += Zmiana;

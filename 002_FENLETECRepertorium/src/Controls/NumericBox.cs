@@ -7,7 +7,7 @@ namespace FENLETEC.Controls
     /// <summary>
     /// A box for a whole number.
     /// </summary>
-    public class NumericBox : NumericUpDown
+    public class NumericBox : SpinBox
     {
         private readonly ToolTip toolTip = new ToolTip();
 

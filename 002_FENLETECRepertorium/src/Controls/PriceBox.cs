@@ -6,7 +6,7 @@ namespace FENLETEC.Controls
     /// <summary>
     /// A box for an amount with two decimals.
     /// </summary>
-    public class PriceBox : NumericUpDown
+    public class PriceBox : SpinBox
     {
         private readonly ToolTip toolTip = new ToolTip();
 

@@ -58,7 +58,7 @@ namespace FENLETEC.Repertorium.Forms
             NumericUpDown[] pola = new NumericUpDown[4];
             for (int i = 0; i < 4; i++)
             {
-                pola[i] = new NumericUpDown();
+                pola[i] = new FENLETEC.Controls.SpinBox();
                 pola[i].Location = new Point(x, 28 + 26 * i);
                 pola[i].Maximum = 1000;
                 pola[i].Name = "margines" + tytul.Substring(tytul.Length - 1) + i;

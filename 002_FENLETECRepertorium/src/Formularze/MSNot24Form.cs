@@ -8,8 +8,8 @@ namespace FENLETEC.Repertorium.Formularze
     /// </summary>
     public class MSNot24Form : Form
     {
-        private NumericUpDown przygotowanieNUD = new NumericUpDown();
-        private NumericUpDown wypelnienieNUD = new NumericUpDown();
+        private NumericUpDown przygotowanieNUD = new FENLETEC.Controls.SpinBox();
+        private NumericUpDown wypelnienieNUD = new FENLETEC.Controls.SpinBox();
 
         public MSNot24Form()
         {

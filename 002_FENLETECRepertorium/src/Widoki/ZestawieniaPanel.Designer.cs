@@ -26,7 +26,7 @@ namespace FENLETEC.Repertorium.Widoki
             this.labelUS = new Label();
             this.sdUSkarbCB = new ComboBox();
             this.sdNumerujStronyChB = new CheckBox();
-            this.sdNrStrNUD = new NumericUpDown();
+            this.sdNrStrNUD = new FENLETEC.Controls.SpinBox();
             this.label16 = new Label();
             this.sdMarginesNaSzycieChB = new CheckBox();
             this.groupBox11 = new GroupBox();
@@ -49,7 +49,7 @@ namespace FENLETEC.Repertorium.Widoki
             this.label3 = new Label();
             this.pccUSkarbCB = new ComboBox();
             this.pccNumerujStronyChBcheckBox1 = new CheckBox();
-            this.pccNrStrNUD = new NumericUpDown();
+            this.pccNrStrNUD = new FENLETEC.Controls.SpinBox();
             this.label12 = new Label();
             this.pccMarginesNaSzycieChB = new CheckBox();
             this.groupBox15 = new GroupBox();
@@ -70,7 +70,7 @@ namespace FENLETEC.Repertorium.Widoki
             this.label8 = new Label();
             this.osSadCB = new ComboBox();
             this.osNumerujStronyChB = new CheckBox();
-            this.osNrStrNUD = new NumericUpDown();
+            this.osNrStrNUD = new FENLETEC.Controls.SpinBox();
             this.label10 = new Label();
             this.osMarginesNaSzycieChB = new CheckBox();
             this.groupBox4 = new GroupBox();
@@ -123,7 +123,7 @@ namespace FENLETEC.Repertorium.Widoki
             this.bilansReferentCB = new ComboBox();
             this.groupBox3 = new GroupBox();
             this.bilansNumerujStronyChB = new CheckBox();
-            this.bilansNrStrNUD = new NumericUpDown();
+            this.bilansNrStrNUD = new FENLETEC.Controls.SpinBox();
             this.skladkaNotarialnaChBox = new CheckBox();
             this.bilansPodgladBT = new Button();
             this.bilansWydrukBT = new Button();
