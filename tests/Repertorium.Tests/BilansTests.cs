@@ -94,8 +94,35 @@ namespace Repertorium.Tests
         }
 
         /// <summary>
-        /// The balance of the radio's period for the notary, previewed and then printed; gives its
-        /// rows, cells joined with '|' (the page is a picture, a landscape one).
+        /// Whether the preview's first page shows the landscape page whole, turned onto it as on
+        /// the printed sheet: what is drawn on it is taller than wide.
+        /// </summary>
+        private static bool Obrocona(PrintPreviewDialog podglad)
+        {
+            System.Reflection.FieldInfo pole = typeof(PrintPreviewControl).GetField("page_infos", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            System.Drawing.Printing.PreviewPageInfo[] strony = null;
+            for (int i = 0; i < 100 && (strony == null || strony.Length == 0); i++)
+            {
+                Ui.Czekaj(50);
+                strony = (System.Drawing.Printing.PreviewPageInfo[])pole.GetValue(podglad.PrintPreviewControl);
+            }
+            System.Drawing.Bitmap obraz = (System.Drawing.Bitmap)strony[0].Image;
+            int lewo = obraz.Width, prawo = 0, gora = obraz.Height, dol = 0;
+            for (int y = 0; y < obraz.Height; y += 2)
+                for (int x = 0; x < obraz.Width; x += 2)
+                    if (obraz.GetPixel(x, y).R < 128)
+                    {
+                        lewo = Math.Min(lewo, x);
+                        prawo = Math.Max(prawo, x);
+                        gora = Math.Min(gora, y);
+                        dol = Math.Max(dol, y);
+                    }
+            return dol - gora > prawo - lewo;
+        }
+
+        /// <summary>
+        /// The balance of the radio's period for the notary, previewed whole and then printed; gives
+        /// its rows, cells joined with '|' (the page is a picture, a landscape one).
         /// </summary>
         private static string[] Bilans(string radio, DateTime data)
         {
@@ -108,7 +135,7 @@ namespace Repertorium.Tests
                     Ui.Wybierz(panel, "bilansNotariuszCB", u => ((UslugodawcaDaneLite)u).IdUslugodawcy == Notariusz);
                     Ui.Znajdz<DateTimePicker>(panel, "bilansDTP").Value = data;
                     Ui.Dialog();
-                    Ui.Gdy<PrintPreviewDialog>(p => { podglad = true; p.Close(); });
+                    Ui.Gdy<PrintPreviewDialog>(p => { podglad = Obrocona(p); p.Close(); });
                     Ui.Znajdz<Button>(panel, "bilansPodgladBT").PerformClick();
                     Ui.Dialog();
                     Ui.Znajdz<Button>(panel, "bilansWydrukBT").PerformClick();

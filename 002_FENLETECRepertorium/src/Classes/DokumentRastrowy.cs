@@ -12,7 +12,8 @@ namespace FENLETEC.Classes
     /// sheet. Under Mono the printer's Graphics reports an empty VisibleClipBounds, and landscape
     /// pages come out cut and turned, so pages laid out from the clip, or landscape, printed blank
     /// or wrong; on the bitmap the clip is the page, and a landscape page is turned onto the
-    /// upright sheet here. The preview is drawn as it is.
+    /// upright sheet here. Mono's preview pages are upright too: a landscape page is previewed
+    /// turned as it prints, a portrait page is drawn on the preview as it is.
     /// </summary>
     public class DokumentRastrowy : PrintDocument
     {
@@ -25,8 +26,8 @@ namespace FENLETEC.Classes
         private PageSettings ustawienia;
 
         /// <summary>
-        /// The job is printed upright: an upright copy of the page settings stands in for the
-        /// document's own while it prints (the printing system keeps the object it started with).
+        /// The job is printed and previewed upright: an upright copy of the page settings stands in
+        /// for the document's own while it runs (the printing system keeps the object it started with).
         /// Mono's print dialog leaves its own controller, round the printer's, on the document, and
         /// Mono's preview keeps a controller of that kind where it finds one and leaves its own
         /// behind; so a print gets a plain controller in place of a preview's, and a preview's run
@@ -47,12 +48,9 @@ namespace FENLETEC.Classes
                 }
             }
             poziomo = DefaultPageSettings.Landscape;
-            if (!PrintController.IsPreview)
-            {
-                ustawienia = DefaultPageSettings;
-                DefaultPageSettings = (PageSettings)ustawienia.Clone();
-                DefaultPageSettings.Landscape = false;
-            }
+            ustawienia = DefaultPageSettings;
+            DefaultPageSettings = (PageSettings)ustawienia.Clone();
+            DefaultPageSettings.Landscape = false;
             base.OnBeginPrint(e);
         }
 
@@ -66,7 +64,7 @@ namespace FENLETEC.Classes
 
         protected override void OnPrintPage(PrintPageEventArgs e)
         {
-            if (PrintController.IsPreview)
+            if (PrintController.IsPreview && !poziomo)
             {
                 base.OnPrintPage(e);
                 return;
