@@ -1,6 +1,9 @@
 using System;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -99,14 +102,14 @@ namespace Repertorium.Tests
         /// </summary>
         private static bool Obrocona(PrintPreviewDialog podglad)
         {
-            System.Reflection.FieldInfo pole = typeof(PrintPreviewControl).GetField("page_infos", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            System.Drawing.Printing.PreviewPageInfo[] strony = null;
+            FieldInfo pole = typeof(PrintPreviewControl).GetField("page_infos", BindingFlags.NonPublic | BindingFlags.Instance);
+            PreviewPageInfo[] strony = null;
             for (int i = 0; i < 100 && (strony == null || strony.Length == 0); i++)
             {
                 Ui.Czekaj(50);
-                strony = (System.Drawing.Printing.PreviewPageInfo[])pole.GetValue(podglad.PrintPreviewControl);
+                strony = (PreviewPageInfo[])pole.GetValue(podglad.PrintPreviewControl);
             }
-            System.Drawing.Bitmap obraz = (System.Drawing.Bitmap)strony[0].Image;
+            Bitmap obraz = (Bitmap)strony[0].Image;
             int lewo = obraz.Width, prawo = 0, gora = obraz.Height, dol = 0;
             for (int y = 0; y < obraz.Height; y += 2)
                 for (int x = 0; x < obraz.Width; x += 2)
@@ -141,7 +144,7 @@ namespace Repertorium.Tests
                     Ui.Znajdz<Button>(panel, "bilansWydrukBT").PerformClick();
                     wiersze = ((ZestawieniaPanel)panel).Contents.Cast<StringContent>().Select(w => string.Join("|",
                         ((System.Collections.Generic.IDictionary<int, StringContentData>)typeof(StringContent).GetField("strings",
-                        System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(w)).Values.Select(d => d.Text))).ToArray();
+                        BindingFlags.NonPublic | BindingFlags.Instance).GetValue(w)).Values.Select(d => d.Text))).ToArray();
                 });
             Assert.True(podglad);
             Assert.NotNull(Wydruki.Nowy(byly, pdf => Wydruki.Strony(pdf) == 1 && Wydruki.Obrazy(pdf).Contains(" 2338  1654 ")));
