@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -38,6 +39,15 @@ namespace Repertorium.Tests
         public static string Obrazy(string pdf)
         {
             return Wynik("pdfimages", pdf, "-list ");
+        }
+
+        /// <summary>
+        /// The left edge, in points, of the first word of the PDF that reads slowo.
+        /// </summary>
+        public static double Lewo(string pdf, string slowo)
+        {
+            Match slowa = Regex.Match(Wynik("pdftotext", pdf, "-bbox "), "<word xMin=\"([0-9.]+)\"[^>]*>" + Regex.Escape(slowo) + "</word>");
+            return slowa.Success ? double.Parse(slowa.Groups[1].Value, CultureInfo.InvariantCulture) : 0;
         }
 
         public static int Strony(string pdf)

@@ -57,9 +57,9 @@ namespace Repertorium.Tests
 
         /// <summary>
         /// From the main window: the report's tab, its choices, then print and preview; gives the
-        /// printed text (the PDF that holds znak).
+        /// printed text (the PDF that holds znak), and hands the PDF to pdf where one is given.
         /// </summary>
-        private static string Drukuj(string zakladka, Action<Control> ustaw, string przyciski, string znak)
+        private static string Drukuj(string zakladka, Action<Control> ustaw, string przyciski, string znak, Action<string> pdf = null)
         {
             string[] byly = Wydruki.Teraz();
             bool podglad = false;
@@ -81,9 +81,10 @@ namespace Repertorium.Tests
                 });
             }
             Assert.True(podglad);
-            string pdf = Wydruki.Nowy(byly, p => Wydruki.Tekst(p).Contains(znak));
-            Assert.NotNull(pdf);
-            return Wydruki.Tekst(pdf);
+            string plik = Wydruki.Nowy(byly, p => Wydruki.Tekst(p).Contains(znak));
+            Assert.NotNull(plik);
+            pdf?.Invoke(plik);
+            return Wydruki.Tekst(plik);
         }
 
         [Fact]
@@ -94,24 +95,32 @@ namespace Repertorium.Tests
                 WybierzNotariusza(panel, "sdNotariuszCB");
                 Ui.Znajdz<DateTimePicker>(panel, "sdMiesiacDTP").Value = Marzec;
                 Ui.Wybierz(panel, "sdGminaCB", g => g.ToString() == "Gmina Zestawowo");
+                Ui.Wpisz(Ui.Znajdz<NumericUpDown>(panel, "sdNrStrNUD"), "7");
             }, "sdZest", "Dla Gmina Zestawowo");
             Assert.Contains("11/1998", tekst);
             Assert.Contains("13/1998", tekst);
             Assert.DoesNotContain("14/1998", tekst);
             Assert.Contains(6234.5.ToString("F"), tekst);
+            Assert.Contains("Str. 7", tekst);
         }
         [Fact]
         public void PccRegisterOfTheMonthIsPrintedAndPreviewed()
         {
+            double lp = 0;
             string tekst = Drukuj("PCC2", panel =>
             {
                 WybierzNotariusza(panel, "pccNotariuszCB");
                 Ui.Znajdz<DateTimePicker>(panel, "pccMiesiacDTP").Value = Marzec;
-            }, "pccZest", "Rejestr podatku od czynności cywilnoprawnych");
+                Ui.Wpisz(Ui.Znajdz<NumericUpDown>(panel, "pccNrStrNUD"), "7");
+                Ui.Znajdz<CheckBox>(panel, "pccMarginesNaSzycieChB").Checked = true;
+            }, "pccZest", "Rejestr podatku od czynności cywilnoprawnych", pdf => lp = Wydruki.Lewo(pdf, "Lp."));
             Assert.Contains("12/1998", tekst);
             Assert.Contains("13/1998", tekst);
             Assert.DoesNotContain("11/1998", tekst);
             Assert.Contains(7000.ToString("F"), tekst);
+            Assert.Contains("Str. 7", tekst);
+            // The table stands an inch in: the page's half-inch margin and the binding margin.
+            Assert.True(lp > 72, "Lp. at " + lp);
         }
 
         [Fact]
@@ -122,11 +131,13 @@ namespace Repertorium.Tests
                 WybierzNotariusza(panel, "osNotariuszCB");
                 Ui.Znajdz<DateTimePicker>(panel, "osMiesiacDTP").Value = Marzec;
                 Ui.Wybierz(panel, "osSadCB", g => g.ToString() == "Sąd Rejonowy Zestawowo");
+                Ui.Wpisz(Ui.Znajdz<NumericUpDown>(panel, "osNrStrNUD"), "7");
             }, "os", "Dla Sąd Rejonowy Zestawowo");
             Assert.Contains("11/1998", tekst);
             Assert.Contains("12/1998", tekst);
             Assert.DoesNotContain("13/1998", tekst);
             Assert.Contains(500.ToString("F"), tekst);
+            Assert.Contains("Str. 7", tekst);
         }
 
         [Fact]

@@ -91,6 +91,7 @@ namespace FENLETEC.Repertorium.Widoki
                     pd.PrintSettings.PageBind = BindType.None;
                 
                 pd.PrintSettings.FirstPageNumber = Convert.ToInt32(osNrStrNUD.Value);
+                pd.MarginesNaZszycie = osMarginesNaSzycieChB.Checked;
 
                 // The dialog is shown once, before any office is printed. The printer and page
                 // range picked here apply to every document in the loop.
@@ -184,6 +185,7 @@ namespace FENLETEC.Repertorium.Widoki
                 else pd.PrintSettings.PageBind = BindType.None;
 
                 pd.PrintSettings.FirstPageNumber = Convert.ToInt32(sdNrStrNUD.Value);
+                pd.MarginesNaZszycie = sdMarginesNaSzycieChB.Checked;
 
                 if (pDialog.ShowDialog() == DialogResult.OK)
                 {
@@ -273,6 +275,7 @@ namespace FENLETEC.Repertorium.Widoki
                     pd.PrintSettings.PageBind = BindType.None;
 
                 pd.PrintSettings.FirstPageNumber = Convert.ToInt32(pccNrStrNUD.Value);
+                pd.MarginesNaZszycie = pccMarginesNaSzycieChB.Checked;
 
                 if (pDialog.ShowDialog() == DialogResult.OK)
                 {

@@ -74,7 +74,6 @@ namespace FENLETEC.Repertorium.Wydruki
             DataTable dt = GetOS(DataOd, Notariusz != null ? Notariusz.IdUslugodawcy : 0, Sad != null ? Sad.IdKlienta : 0);
             
             PrintSettings.FirstEmpty = false;
-            PrintSettings.FirstPageNumber = 1;
             // With a binding margin, pages use BindPatch; otherwise BindText is used.
             if (MarginesNaZszycie)
             {
@@ -1493,7 +1492,7 @@ namespace FENLETEC.Repertorium.Wydruki
             psStrPS.PrintPosition = PrintingPositionType.Footer;
             psStrPS.Size = new SizeF(780F, 12.5F);
             // The page number placeholder is filled in by the print library. Numbering starts from
-            // FirstPageNumber, which Init sets to 1.
+            // FirstPageNumber, which the caller sets before Init.
             psStrPS.Text = "Str. <VarPageNumber>";
             psStrPS.TextAligment = StringAlignment.Center;
 

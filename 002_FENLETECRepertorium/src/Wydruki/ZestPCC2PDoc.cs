@@ -92,9 +92,8 @@ namespace FENLETEC.Repertorium.Wydruki
             // A missing provider or municipality is passed as 0, and GetPCC then leaves out that
             // filter.
             DataTable dataSource = this.GetPCC(Data, Notariusz != null ? Notariusz.IdUslugodawcy : 0, Gmina != null ? Gmina.IdKlienta : 0);
-            // FirstPageNumber = 1 makes the footer page counter start at 1.
+            // The footer page counter starts at FirstPageNumber, which the caller sets.
             PrintSettings.FirstEmpty = false;
-            PrintSettings.FirstPageNumber = 1;
             // A binding margin puts the wider margin on the left. Without it, the page is bound on
             // the right.
             if (MarginesNaZszycie)

@@ -89,9 +89,9 @@ namespace FENLETEC.Repertorium.Wydruki
             // means all of them.
             DataTable dt = GetSD(data, Notariusz != null ? Notariusz.IdUslugodawcy : 0, Gmina != null ? Gmina.IdKlienta : 0);
 
-            // Page numbering for the "Str. <VarPageNumber>" footer starts at 1.
+            // Page numbering for the "Str. <VarPageNumber>" footer starts at FirstPageNumber,
+            // which the caller sets.
             PrintSettings.FirstEmpty = false;
-            PrintSettings.FirstPageNumber = 1;
 
             if (MarginesNaZszycie)
                 PrintSettings.PageBind = BindType.Right;
