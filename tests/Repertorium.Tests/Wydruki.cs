@@ -28,9 +28,12 @@ namespace Repertorium.Tests
             return wynik;
         }
 
-        public static string Tekst(string pdf)
+        /// <summary>
+        /// The text of the PDF, or of its page strona where one is given.
+        /// </summary>
+        public static string Tekst(string pdf, int strona = 0)
         {
-            return Wynik("pdftotext", pdf, "-layout ");
+            return Wynik("pdftotext", pdf, "-layout " + (strona > 0 ? "-f " + strona + " -l " + strona + " " : ""));
         }
 
         /// <summary>

@@ -44,7 +44,7 @@ namespace Repertorium.Tests
             {
                 BD.Polacz();
                 foreach (string tabela in new[] { "oplata", "powiazanie_czynnosc_rodzaj", "czynnosc" })
-                    BD.SExNonQuery("DELETE FROM " + tabela + " WHERE id_czynnosci BETWEEN @p0 AND @p1", Id, Id + 3);
+                    BD.SExNonQuery("DELETE FROM " + tabela + " WHERE id_czynnosci BETWEEN @p0 AND @p1", Id, Id + 99);
                 BD.SExNonQuery("DELETE FROM klient WHERE id_klienta BETWEEN @p0 AND @p1", Notariusz, Notariusz + 2);
                 BD.SExNonQuery("DELETE FROM uslugodawca WHERE id_uslugodawcy=@p0", Notariusz);
             }
@@ -107,18 +107,34 @@ namespace Repertorium.Tests
         public void PccRegisterOfTheMonthIsPrintedAndPreviewed()
         {
             double lp = 0;
+            string drugaStrona = null;
             string tekst = Drukuj("PCC2", panel =>
             {
+                // 40 more PCC deeds of the month: the landscape register runs onto a second page.
+                for (long id = Id + 20; id < Id + 60; id++)
+                {
+                    BD.SExNonQuery("INSERT INTO czynnosc (id_czynnosci, numer_repertorium, data, status, tytul, strony, tresc, id_uslugodawcy) " +
+                        "VALUES (@p0, @p1, '1998-03-25', 'ARCHIWUM', 'Umowa sprzedaży', 'Ewa Nowak', 'Sprzedaż lokalu', @p2)", id, id - Id + "/1998", Notariusz);
+                    BD.SExNonQuery("INSERT INTO oplata (id_czynnosci, wartosc_przedmiotu, podatek_od_czynnosci_cywilnoprawnych, stawka_podatku, id_klienta_do_pcc, do_zestawienia_pcc) " +
+                        "VALUES (@p0, 5000, 100, 2, @p1, 'Y')", id, Notariusz + 1);
+                }
                 WybierzNotariusza(panel, "pccNotariuszCB");
                 Ui.Znajdz<DateTimePicker>(panel, "pccMiesiacDTP").Value = Marzec;
                 Ui.Wpisz(Ui.Znajdz<NumericUpDown>(panel, "pccNrStrNUD"), "7");
                 Ui.Znajdz<CheckBox>(panel, "pccMarginesNaSzycieChB").Checked = true;
-            }, "pccZest", "Rejestr podatku od czynności cywilnoprawnych", pdf => lp = Wydruki.Lewo(pdf, "Lp."));
+            }, "pccZest", "Rejestr podatku od czynności cywilnoprawnych", pdf =>
+            {
+                lp = Wydruki.Lewo(pdf, "Lp.");
+                drugaStrona = Wydruki.Tekst(pdf, 2);
+            });
             Assert.Contains("12/1998", tekst);
             Assert.Contains("13/1998", tekst);
             Assert.DoesNotContain("11/1998", tekst);
-            Assert.Contains(7000.ToString("F"), tekst);
             Assert.Contains("Str. 7", tekst);
+            // The second page is printed as the first, whole: its last column and the month's total.
+            Assert.Contains("Str. 8", drugaStrona);
+            Assert.Contains("Uwagi", drugaStrona);
+            Assert.Matches("Razem:.*" + 11000.ToString("F"), drugaStrona);
             // The table stands an inch in: the page's half-inch margin and the binding margin.
             Assert.True(lp > 72, "Lp. at " + lp);
         }

@@ -19,6 +19,7 @@ namespace IPL.PrintLib
 
         private List<OutputPage> pages;   // laid out at the first page of each print run
         private int nextPage;
+        private PageSettings landscapeSettings;   // the document's own while a landscape run prints
 
         public PrintDoc()
         {
@@ -26,6 +27,7 @@ namespace IPL.PrintLib
             PrintSettings = new PrintSettings(Document);
             Document.BeginPrint += OnBeginPrint;
             Document.PrintPage += OnPrintPage;
+            Document.EndPrint += OnEndPrint;
         }
 
         public PrintDocument Document { get; }
@@ -161,6 +163,24 @@ namespace IPL.PrintLib
             nextPage = 0;
             CurrPage = PrintSettings.FirstPageNumber;
             EmptyPagePrinted = false;
+            // Mono prints a landscape job on landscape pages and also hands CUPS the option
+            // "landscape", read from the settings it starts with as the job ends, and CUPS turns
+            // every page after the first once more and cuts it: a copy stands in for the
+            // document's settings while the job runs, and is made upright before it ends.
+            if (IsMono && !Document.PrintController.IsPreview && Document.DefaultPageSettings.Landscape)
+            {
+                landscapeSettings = Document.DefaultPageSettings;
+                Document.DefaultPageSettings = (PageSettings)landscapeSettings.Clone();
+            }
+        }
+
+        private void OnEndPrint(object sender, PrintEventArgs e)
+        {
+            if (landscapeSettings == null)
+                return;
+            Document.DefaultPageSettings.Landscape = false;
+            Document.DefaultPageSettings = landscapeSettings;
+            landscapeSettings = null;
         }
 
         private void OnPrintPage(object sender, PrintPageEventArgs e)
