@@ -101,8 +101,8 @@ namespace FENLETEC.Repertorium.BalanceSheet
                 if (idNotariusza != 0L)
                 {
                     Uslugodawca notariusz = Uslugodawca.Create(idNotariusza);
-                    // mainNotariusz is used here without the null check made above.
-                    if (idNotariusza != mainNotariusz.IdUslugodawcy)
+                    // With no invoice notary set, the chosen notary is always named.
+                    if ((mainNotariusz == null) || (idNotariusza != mainNotariusz.IdUslugodawcy))
                     {
                         name = name + " (Notariusz: " + notariusz.NazwaId + ")";
                     }
