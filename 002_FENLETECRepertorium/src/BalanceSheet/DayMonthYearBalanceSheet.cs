@@ -74,9 +74,9 @@ namespace FENLETEC.Repertorium.BalanceSheet
                 if (idNotariusza != 0)
                 {
                     Uslugodawca notariusz = Uslugodawca.Create(idNotariusza);
-                    // Notary is named only when it differs from the configured provider;
-                    // uslugodawca must not be null here.
-                    if (idNotariusza != uslugodawca.IdUslugodawcy)
+                    // Notary is named only when it differs from the configured provider,
+                    // or when no provider is configured.
+                    if (uslugodawca == null || idNotariusza != uslugodawca.IdUslugodawcy)
                         sgname += " (Notariusz: " + notariusz.NazwaId + ")";
                 }
                 if (idZastepcy > 0)
