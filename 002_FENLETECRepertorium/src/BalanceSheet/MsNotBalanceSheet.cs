@@ -169,9 +169,9 @@ namespace FENLETEC.Repertorium.BalanceSheet
                 query += "AND (czynnosc.status='DZISIEJSZY' OR czynnosc.status='ARCHIWUM') GROUP BY rodzaj.id_rodzaju ORDER BY rodzaj." + order;
 
                 dt = BD.SExQueryDT(query);
-                // The loop starts at 1, so the first row is not added; the query filters to one
+                // Every returned row is added; the query filters to one
                 // kind, so it returns at most one row.
-                for (int i = 1; i < dt.Rows.Count; i++)
+                for (int i = 0; i < dt.Rows.Count; i++)
                     contents.Add(new MsNotContents(dt.Rows[i]["numer"].ToString(), dt.Rows[i]["nazwa"].ToString(), dt.Rows[i]["liczba"].ToString()));
 
                 return contents;
