@@ -3,6 +3,7 @@ namespace FENLETEC.Repertorium.BalanceSheet
     using FENLETEC.Classes.DataBase;
     using System;
     using System.Data;
+    using System.Globalization;
     using System.IO;
     using System.Text;
     using System.Windows.Forms;
@@ -314,7 +315,7 @@ namespace FENLETEC.Repertorium.BalanceSheet
                                     break;
 
                                 case "<N.czynnosc.osoby>":
-                                    rowTemplate.ChildNodes[h].FirstChild.FirstChild.Value = (string)dataRow["strony"];
+                                    rowTemplate.ChildNodes[h].FirstChild.FirstChild.Value = ((string)dataRow["strony"]).Replace("\\par ", "\n");
                                     break;
 
                                 case "<N.czynnosc.tresc>":
@@ -330,15 +331,15 @@ namespace FENLETEC.Repertorium.BalanceSheet
                                     break;
 
                                 case "<N.oplata.os>":
-                                    rowTemplate.ChildNodes[h].FirstChild.FirstChild.Value = (string)dataRow["oplata_sadowa"];
+                                    rowTemplate.ChildNodes[h].FirstChild.FirstChild.Value = SumFees((string)dataRow["oplata_sadowa"]);
                                     break;
 
                                 case "<N.oplata.uwagi>":
-                                    rowTemplate.ChildNodes[h].FirstChild.FirstChild.Value = (string)dataRow["potwierdzenie_odbioru"];
+                                    rowTemplate.ChildNodes[h].FirstChild.FirstChild.Value = Convert.ToString(dataRow["potwierdzenie_odbioru"]);
                                     break;
 
                                 case "<N.czynnosc.uwagi>":
-                                    rowTemplate.ChildNodes[h].FirstChild.FirstChild.Value = (string)dataRow["uwagi"];
+                                    rowTemplate.ChildNodes[h].FirstChild.FirstChild.Value = Convert.ToString(dataRow["uwagi"]);
                                     break;
                             }
                         }
@@ -390,7 +391,7 @@ namespace FENLETEC.Repertorium.BalanceSheet
                     if (dataTableBalance.Rows[cRow].RowState != DataRowState.Deleted)
                     {
                         DataRow row = dataTableBalance.Rows[cRow];
-                        string filledRow = rowTemplate.Replace("<index>", (++counter).ToString()).Replace("<N.czynnosc.nr_repertorium>", (string)row["numer_repertorium"]).Replace("<N.czynnosc.data>", (string)row["data"]).Replace("<N.czynnosc.osoby>", (string)row["strony"]).Replace("<N.czynnosc.tresc>", ((string)row["tresc"]).Replace("<os00>", "")).Replace("<N.oplata.wartosc_przedmiotu>", (string)row["wartosc_przedmiotu"]).Replace("<N.oplata.grupa_podatkowa>", (string)row["grupa_podatkowa"]).Replace("<N.oplata.os>", (string)row["oplata_sadowa"]).Replace("<N.oplata.uwagi>", (string)row["potwierdzenie_odbioru"]).Replace("<N.czynnosc.uwagi>", (string)row["uwagi"]);
+                        string filledRow = rowTemplate.Replace("<index>", (++counter).ToString()).Replace("<N.czynnosc.nr_repertorium>", (string)row["numer_repertorium"]).Replace("<N.czynnosc.data>", (string)row["data"]).Replace("<N.czynnosc.osoby>", (string)row["strony"]).Replace("<N.czynnosc.tresc>", ((string)row["tresc"]).Replace("<os00>", "")).Replace("<N.oplata.wartosc_przedmiotu>", (string)row["wartosc_przedmiotu"]).Replace("<N.oplata.grupa_podatkowa>", (string)row["grupa_podatkowa"]).Replace("<N.oplata.os>", (string)row["oplata_sadowa"]).Replace("<N.oplata.uwagi>", Convert.ToString(row["potwierdzenie_odbioru"])).Replace("<N.czynnosc.uwagi>", Convert.ToString(row["uwagi"]));
                         // Filled rows are inserted at the spot where the template was cut out,
                         // each after the previous one, so the statement keeps query order.
                         content = content.Insert(startIndex, filledRow);
@@ -421,6 +422,20 @@ namespace FENLETEC.Repertorium.BalanceSheet
                 MessageBox.Show("Nie ma takiego typu szablonu dla tego zestawienia !!!");
             }
             return outPath;
+        }
+
+        private static string SumFees(string fees)
+        {
+            if (fees.IndexOf("\\par ") < 0)
+            {
+                return fees;
+            }
+            decimal total = 0m;
+            foreach (string part in fees.Split(new string[] { "\\par " }, StringSplitOptions.None))
+            {
+                total += decimal.Parse(part, CultureInfo.InvariantCulture);
+            }
+            return total.ToString(CultureInfo.InvariantCulture);
         }
     }
 }
