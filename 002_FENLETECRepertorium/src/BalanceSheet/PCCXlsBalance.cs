@@ -243,6 +243,10 @@ namespace FENLETEC.Repertorium.BalanceSheet
         }
       }
       // odczytanie informacji o atrybutach
+      if (indexTh == null)
+      {
+        return "0";
+      }
       string[] indexTd_elements = new string[indexTh.ChildNodes.Count];
       for (int i = 0; i < indexTd_elements.Length; i++)
       {
@@ -298,10 +302,10 @@ namespace FENLETEC.Repertorium.BalanceSheet
               newTableTd.ChildNodes[row_cells].FirstChild.FirstChild.Value = (string)drRepCz["podatek_od_czynnosci_cywilnoprawnych"];
               break;
             case "<N.oplata.uwagi>":
-              newTableTd.ChildNodes[row_cells].FirstChild.FirstChild.Value = (string)drRepCz["potwierdzenie_odbioru"];
+              newTableTd.ChildNodes[row_cells].FirstChild.FirstChild.Value = Convert.ToString(drRepCz["potwierdzenie_odbioru"]);
               break;
             case "<N.czynnosc.uwagi>":
-              newTableTd.ChildNodes[row_cells].FirstChild.FirstChild.Value = (string)drRepCz["uwagi"];
+              newTableTd.ChildNodes[row_cells].FirstChild.FirstChild.Value = Convert.ToString(drRepCz["uwagi"]);
               break;
           }
         }
@@ -371,8 +375,8 @@ namespace FENLETEC.Repertorium.BalanceSheet
               .Replace("<N.oplata.wartosc_przedmiotu>", (string)drRepCz["wartosc_przedmiotu"])
               .Replace("<N.oplata.stawka>", (string)drRepCz["stawka_podatku"])
               .Replace("<N.oplata.pcc>", (string)drRepCz["podatek_od_czynnosci_cywilnoprawnych"])
-              .Replace("<N.oplata.uwagi>", (string)drRepCz["potwierdzenie_odbioru"])
-              .Replace("<N.czynnosc.uwagi>", (string)drRepCz["uwagi"]);
+              .Replace("<N.oplata.uwagi>", Convert.ToString(drRepCz["potwierdzenie_odbioru"]))
+              .Replace("<N.czynnosc.uwagi>", Convert.ToString(drRepCz["uwagi"]));
           // Each filled row is inserted at i1 and i1 is then advanced past it, so rows appear in
           // query order where the template row was.
           zaw = zaw.Insert(i1, tmpNewLine);
