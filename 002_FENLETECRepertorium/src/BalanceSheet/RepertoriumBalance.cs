@@ -100,9 +100,11 @@ namespace FENLETEC.Repertorium.BalanceSheet
 			{
 				actual.PodatekOdSpadkowIDarowizn = Convertions.DoubleMToR(dt.Rows[0]["spadek"].ToString());
 				actual.PodatekOdCzynnosciCywilnoprawnych = Convertions.DoubleMToR(dt.Rows[0]["cywilny"].ToString());
-				// The day row never reads skarbowa or ksiegi, so those stay 0 in actual but are
-				// still added into Razem. The previous row does read them.
+				// The day row reads skarbowa and ksiegi, and both are added into Razem. The
+				// previous row reads them too.
+				actual.OplataSkarbowa = Convertions.DoubleMToR(dt.Rows[0]["skarbowa"].ToString());
 				actual.OplataSadowa = Convertions.DoubleMToR(dt.Rows[0]["sadowa"].ToString());
+				actual.OplataZaDrukKsiegiWieczystej = Convertions.DoubleMToR(dt.Rows[0]["ksiegi"].ToString());
 				actual.WynagrodzenieNotariusza = Convertions.DoubleMToR(dt.Rows[0]["wynagrodzenie"].ToString());
 				actual.PodatekVAT = Convertions.DoubleMToR(dt.Rows[0]["podatek"].ToString());
 				// Gross equals the net fee plus VAT, for example 1000.00 + 230.00 = 1230.00.
