@@ -310,10 +310,10 @@ namespace FENLETEC.Repertorium.BalanceSheet
                                 break;
 
                             case "<N.oplata.uwagi>":
-                                trCopyTen.ChildNodes[iTab].FirstChild.FirstChild.Value = (string)row["potwierdzenie_odbioru"];
+                                trCopyTen.ChildNodes[iTab].FirstChild.FirstChild.Value = Convert.ToString(row["potwierdzenie_odbioru"]);
                                 break;
                             case "<N.czynnosc.uwagi>":
-                                trCopyTen.ChildNodes[iTab].FirstChild.FirstChild.Value = (string)row["uwagi"];
+                                trCopyTen.ChildNodes[iTab].FirstChild.FirstChild.Value = Convert.ToString(row["uwagi"]);
                                 break;
                         }
                     }
@@ -375,8 +375,8 @@ namespace FENLETEC.Repertorium.BalanceSheet
                         .Replace("<N.oplata.wartosc_przedmiotu>", (string)row["wartosc_przedmiotu"])
                         .Replace("<N.oplata.stawka>", (string)row["grupa_podatkowa"])
                         .Replace("<N.oplata.sd>", (string)row["podatek_od_spadkow_i_darowizn"])
-                        .Replace("<N.oplata.uwagi>", (string)row["potwierdzenie_odbioru"])
-                        .Replace("<N.czynnosc.uwagi>", (string)row["uwagi"]);
+                        .Replace("<N.oplata.uwagi>", Convert.ToString(row["potwierdzenie_odbioru"]))
+                        .Replace("<N.czynnosc.uwagi>", Convert.ToString(row["uwagi"]));
                     // Each filled copy is inserted where the template row was and idTo moves past
                     // it, so rows appear in query order rather than reversed.
                     fileContent = fileContent.Insert(idTo, trCopyTenTemp);
