@@ -54,6 +54,8 @@ namespace FENLETEC.Repertorium.Forms
 
         private void OKTSButton_Click(object sender, EventArgs e)
         {
+            stawkiPodatkuDGV.EndEdit();
+
             // Deletes run before the remaining rows are saved, and only when something was
             // removed.
             if (stVatlistToDel.Count > 0)
