@@ -83,7 +83,7 @@ namespace FENLETEC.Repertorium.Formularze
             strumien = a.GetManifestResourceStream("Repertorium.Formularze.sd2grayscale.jpg");
 			if(strumien!=null)
 			{
-				bitmapa=Image.FromStream(strumien) as Bitmap;
+				using(Image obraz=Image.FromStream(strumien)) bitmapa=new Bitmap(obraz);
 				strumien.Close();
 				strumien=null;
 			}
