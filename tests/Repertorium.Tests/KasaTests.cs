@@ -24,6 +24,7 @@ namespace Repertorium.Tests
             BD.Polacz();
             string[] byly = Wydruki.Teraz();
             string[] kp = null, kw = null;
+            bool kpNaStart = false;
             try
             {
                 BD.SExNonQuery("INSERT INTO klient_archiwum (id_klienta, imie, nazwisko) VALUES (@p0, 'Jan', 'Kasowy')", Id);
@@ -35,6 +36,7 @@ namespace Repertorium.Tests
                     okno.Show();
                     KasaForm kasa = new KasaForm();
                     kasa.Show();
+                    kpNaStart = Ui.Znajdz<ListView>(kasa, "KPListView").Items.Cast<ListViewItem>().Any(w => w.SubItems[4].Text == Id.ToString());
                     Ui.Gdy<NowyKPForm>(f => Ui.Znajdz<Button>(f, "anulujButton").PerformClick());
                     Ui.Znajdz<Button>(kasa, "nowyKPButton").PerformClick();
                     kp = Ui.Znajdz<ListView>(kasa, "KPListView").Items.Cast<ListViewItem>().Last().SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
@@ -52,6 +54,7 @@ namespace Repertorium.Tests
                 foreach (string tabela in new[] { "klient_archiwum WHERE id_klienta", "kp WHERE id_kp", "kw WHERE id_kw" })
                     BD.SExNonQuery("DELETE FROM " + tabela + "=@p0", Id);
             }
+            Assert.True(kpNaStart);
             Assert.Equal(new[] { "Kasowy", "5", Id.ToString() }, kp.Skip(2));
             Assert.Equal(new[] { "Kasowy", "Zwrot zaliczki", "150" }, kw.Skip(2));
             // The voucher prints as a picture (DokumentRastrowy): one page with both copies.

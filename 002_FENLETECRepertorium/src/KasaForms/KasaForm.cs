@@ -66,8 +66,9 @@ namespace FENLETEC.Repertorium.KasaForms
 			InitializeComponent();
 			listaKW = new ArrayList();
 			listaKP = new ArrayList();
-			// Only the KW list is loaded here. The KP list stays empty until refreshKP runs, which
-			// happens after the KP "Nowy" dialog closes.
+			// Both lists are loaded here. refreshKP also runs again after the KP "Nowy" dialog
+			// closes.
+			refreshKP();
 			refreshKW();
 		}
 
@@ -493,10 +494,11 @@ namespace FENLETEC.Repertorium.KasaForms
 		private void kasujKP_Click(object sender, System.EventArgs e)
 		{
 			// Acts only when the selected row is the first row. It removes that row from the list
-			// view only. listaKW/listaKP and the database are left as they were.
+			// view and from listaKP. The database is left as it was.
 			if (KPListView.SelectedIndices.Count>0&&KPListView.SelectedIndices[0]==KPListView.Items[0].Index )
 			{
 				KPListView.Items.RemoveAt(0);
+				listaKP.RemoveAt(0);
 			}
 		}
 
@@ -524,6 +526,7 @@ namespace FENLETEC.Repertorium.KasaForms
 			if (KWListView.SelectedIndices.Count>0&&KWListView.SelectedIndices[0]==KWListView.Items[0].Index )
 			{
 				KWListView.Items.RemoveAt(0);
+				listaKW.RemoveAt(0);
 			}
 		}
 
