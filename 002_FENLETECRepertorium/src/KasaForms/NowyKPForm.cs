@@ -729,7 +729,8 @@ namespace FENLETEC.Repertorium.KasaForms
 			{
 				if(klientForm.Klient!=null)
 					klient=klientForm.Klient.ToKlientArchiwum();
-				FromKlient();
+				if(klient!=null)
+					FromKlient();
 			}
 		}
 		public void drukujButton_Click(object sender, System.EventArgs e)
