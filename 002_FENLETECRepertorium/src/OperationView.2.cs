@@ -180,7 +180,7 @@ namespace FENLETEC.Repertorium
                 return;
             }
             // Recalculates the control sums after the dialog is dismissed without adding anything.
-            this.SumaChanged(null, new SumaKontrolnaOplatEventArgs(0, 0, -1));
+            this.SumaChanged(null, new SumaKontrolnaOplatEventArgs(0, -1, -1));
         }
 
         private void edit_Click(object sender, EventArgs e)
@@ -299,12 +299,12 @@ namespace FENLETEC.Repertorium
                 {
                     if (telnelia_jest)
                     {
-                        this.czynnosc.Dane.Tresc = "TELNELIA NOTARIALNY\n" + this.czynnosc.Dane.Tresc;
+                        this.czynnosc.Dane.Tresc = this.czynnosc.Dane.Tresc.StartsWith("TELNELIA NOTARIALNY\n", StringComparison.Ordinal) ? this.czynnosc.Dane.Tresc : "TELNELIA NOTARIALNY\n" + this.czynnosc.Dane.Tresc;
                         this.details.Czynnosc = this.czynnosc;
                     }
-                    else if (this.czynnosc.Dane.Tresc.Length > 14 && this.czynnosc.Dane.Tresc.Substring(0, 15) == "TELNELIA NOTARIALNY\n")
+                    else if (this.czynnosc.Dane.Tresc.StartsWith("TELNELIA NOTARIALNY\n", StringComparison.Ordinal))
                     {
-                        this.czynnosc.Dane.Tresc = this.czynnosc.Dane.Tresc.Remove(0, 15);
+                        this.czynnosc.Dane.Tresc = this.czynnosc.Dane.Tresc.Remove(0, "TELNELIA NOTARIALNY\n".Length);
                         this.details.Czynnosc = this.czynnosc;
                     }
                 }
