@@ -85,7 +85,8 @@ namespace FENLETEC.Repertorium
 			// The confirmation texts are written to the configuration only after a save. A
 			// cancelled or rejected save leaves the defaults unchanged.
 			if (DlgRes == DialogResult.Yes) {			
-				SaveOperation();
+				if (!SaveOperation())
+					return false;
 				konfiguracja.Wypisy.PotwierdzenieKlient = klienciOdbiorTextBox.Text;
 				konfiguracja.Wypisy.PotwierdzenieKsiegi = ksiegiOdbiorTextBox.Text;
 				konfiguracja.Wypisy.PotwierdzenieGeodezja = geodezjaOdbiorTextBox.Text;
@@ -141,9 +142,9 @@ namespace FENLETEC.Repertorium
 			Czynnosc.Dane.Data = OstatnieId.CurrentData().DataRepertorium;
 			Czynnosc.Dane.ZnacznikCzasu = DateTime.Now;
 
-			// A positive act number marks the template as a deed, so it receives the next act
-			// number. Templates store -5, which skips this.
-			if (Czynnosc.Dane.NumerAktu > 0)
+			// A non-zero act number marks the template as a deed, so it receives the next act
+			// number. Deed templates store -5.
+			if (Czynnosc.Dane.NumerAktu != 0)
 			{
 				Czynnosc.Dane.NumerAktu = OstatnieId.CurrentData().NumerAktu;
 				TelneliaLast += 1;
@@ -200,7 +201,7 @@ namespace FENLETEC.Repertorium
 			}
 		}
 
-		private void SaveOperation()
+		private bool SaveOperation()
 		{
 			InitializeSave();
 
@@ -293,6 +294,7 @@ namespace FENLETEC.Repertorium
 				lastId.Save();
 
 				importCzynnosci.ZapiszZalaczniki((int)czynnosc.Dane.IdCzynnosci);
+				return true;
 			}
 			catch (Exception exc)
 			{
@@ -305,6 +307,7 @@ namespace FENLETEC.Repertorium
 				// This runs even after a successful Save, so every path ends what Load began.
 				lastId.Abort();
 			}
+			return false;
 		}
 
 		/// <summary>
