@@ -136,10 +136,17 @@ namespace FENLETEC.Repertorium.Plugins.LORRORIX
                 if (dZest[i].Powiazana)
                 {
                     rtf = rtf + clientRow.Replace("<N.klient.login>", dZest[i].LoginKlienta.ToString()).Replace("<N.klient.nazwa>", dZest[i].Name).Replace("<N.suma>", dZest[i].SumaEuro.ToString("F"));
-                    rtf = rtf + transactionRow.Replace("<N.transakcja.id>", dZest[i].Deal.ToString()).Replace("<N.transakcja.data>", dZest[i].Data.ToString("yyyy-MM-dd")).Replace("<N.transakcja.euro>", dZest[i].KwotaEuro.ToString("F")).Replace("<N.transakcja.waluta>", dZest[i].Kwota.ToString("F") + dZest[i].Waluta.ToString());
-                    // The first transaction of a linked group always uses transactionRow, even
-                    // when the group has one entry, so a single-entry group gets a normal row
-                    // followed by whatever row comes next.
+                    if (((i + 1) < dZest.Count) && ((dZest[i].IdPowiazania == dZest[i + 1].IdPowiazania) && (dZest[i].Pesel == dZest[i + 1].Pesel)))
+                    {
+                        rtf = rtf + transactionRow.Replace("<N.transakcja.id>", dZest[i].Deal.ToString()).Replace("<N.transakcja.data>", dZest[i].Data.ToString("yyyy-MM-dd")).Replace("<N.transakcja.euro>", dZest[i].KwotaEuro.ToString("F")).Replace("<N.transakcja.waluta>", dZest[i].Kwota.ToString("F") + dZest[i].Waluta.ToString());
+                    }
+                    else
+                    {
+                        rtf = rtf + lastTransactionRow.Replace("<N.transakcja.id>", dZest[i].Deal.ToString()).Replace("<N.transakcja.data>", dZest[i].Data.ToString("yyyy-MM-dd")).Replace("<N.transakcja.euro>", dZest[i].KwotaEuro.ToString("F")).Replace("<N.transakcja.waluta>", dZest[i].Kwota.ToString("F") + dZest[i].Waluta.ToString());
+                        continue;
+                    }
+                    // A single-entry group is closed with lastTransactionRow right away; otherwise
+                    // the first transaction uses transactionRow and the rest follow below.
                     i++;
                     // Walks forward from the first transaction of the group; rows not marked
                     // Powiazana are skipped. The row is a middle row while the next entry has the
