@@ -601,8 +601,8 @@ namespace FENLETEC.Repertorium.Plugins.LORRORIX.Widoki
 					string id_karty = "takiego chyba nie będzie";
 					int licznikIndexu=-1;
 					// The grouping relies on the client query being sorted by id_karty DESC, the
-					// same order as the card list. Each change of id_karty moves to the next list
-					// position, so the group number and the list index stay aligned.
+					// same order as the card list. Each change of id_karty moves forward to the
+					// list position holding that card, so the group number and the list index stay aligned.
 					for (int j=0; j < tabelaKlientow.Rows.Count; j++)
 					{
 						DataRow wiersz = tabelaKlientow.Rows[j];
@@ -610,6 +610,8 @@ namespace FENLETEC.Repertorium.Plugins.LORRORIX.Widoki
 						{
 							id_karty = wiersz["id_karty"].ToString();
 							licznikIndexu++;
+							while (KartyListView.Items[licznikIndexu].SubItems[0].Text != id_karty)
+								licznikIndexu++;
 							index2klient[licznikIndexu] = new ArrayList();
 						}
 						index2klient[licznikIndexu].Add(j);
@@ -3095,7 +3097,7 @@ namespace FENLETEC.Repertorium.Plugins.LORRORIX.Widoki
                     // Page j shows the j-th beneficiary, party and party-in-name where present.
                     // The page count comes from the list row, so the list must still be in step
                     // with the selection.
-                    for (int i = ObliczLiczbeKart(item), j = 0; j < i; j++)
+                    for (int i = Math.Max(ObliczLiczbeKart(item), 1), j = 0; j < i; j++)
                     {
                         if (j < liczbaBeneficjentow)
                             numerBeneficjenta = j;
@@ -3113,12 +3115,11 @@ namespace FENLETEC.Repertorium.Plugins.LORRORIX.Widoki
                             numerPodmiotWImieniu = -1;
 
                         // Page j starts the remarks at j × 333 characters. When the remarks are
-                        // shorter than that, the whole text is used, which can only happen when j
-                        // is 0 or the remarks are empty.
+                        // shorter than that, the page gets no remarks.
                         if (karta.Dane.Uwagi.Length > j * 333)
                             czescUwag = karta.Dane.Uwagi.Substring(j * 333);
                         else
-                            czescUwag = karta.Dane.Uwagi;
+                            czescUwag = "";
 
                         if (j > 0)
                         {
