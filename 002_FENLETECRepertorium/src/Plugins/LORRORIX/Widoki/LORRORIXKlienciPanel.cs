@@ -683,10 +683,10 @@ namespace FENLETEC.Repertorium.Plugins.LORRORIX.Widoki
 			if (szukajTSTextBox.Text.Length > 0)
 			{
 				string szukaj = ZabezpieczTekst(szukajTSTextBox.Text);
-                string warunek = " WHERE imie LIKE '" + szukaj + "%' OR nazwisko LIKE '" + szukaj + "%' OR nazwa LIKE '" + szukaj + "%' OR nip LIKE '"
+                string warunek = " WHERE (imie LIKE '" + szukaj + "%' OR nazwisko LIKE '" + szukaj + "%' OR nazwa LIKE '" + szukaj + "%' OR nip LIKE '"
 					+ szukaj + "%' OR pesel LIKE '" + szukaj + "%' OR regon LIKE '" + szukaj + "%' OR rodzaj_dokumentu_tozsamosci LIKE '" + szukaj + "%'"
 					+ " OR numer_dokumentu_tozsamosci LIKE '" + szukaj + "%' OR numer_konta LIKE '" + szukaj + "%' OR numer_rejestru_sadowego LIKE '" + szukaj + "%' OR numer_swift LIKE '" + szukaj + "%'"
-					+ " OR opis LIKE '" + szukaj + "%' OR id_lorrorix LIKE '" + szukaj + "%' OR auth_person LIKE '" + szukaj + "%' OR aml LIKE '" + szukaj + "%'";
+					+ " OR opis LIKE '" + szukaj + "%' OR id_lorrorix LIKE '" + szukaj + "%' OR auth_person LIKE '" + szukaj + "%' OR aml LIKE '" + szukaj + "%')";
                 if (szukajParTSComboBox.SelectedIndex > 0)
                 {
                     warunek = warunek + " AND rodzaj = '" + ((RodzajKlienta)szukajParTSComboBox.SelectedItem).IdGrupy.ToString() + "'";
@@ -739,6 +739,7 @@ namespace FENLETEC.Repertorium.Plugins.LORRORIX.Widoki
 
 		private void klienciListView_ItemActivate(object sender, EventArgs e)
 		{
+			if (klienciListView.SelectedItems.Count == 0) return;
 			int id_klienta = Convert.ToInt32(klienciListView.SelectedItems[0].SubItems[15].Text);
             dialog = new FENLETEC.Controls.Shared.LORRORIXKlientForm26mini(id_klienta);
 			if (dialog.ShowDialog() == DialogResult.OK)
