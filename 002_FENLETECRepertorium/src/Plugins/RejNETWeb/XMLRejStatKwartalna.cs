@@ -8,6 +8,7 @@ using FENLETEC.DB;
 using FENLETEC.Classes;
 using System.Xml;
 using System.Xml.Schema;
+using System.Globalization;
 
 namespace FENLETEC.Repertorium.Plugins.RejNETWeb
 {
@@ -79,44 +80,45 @@ namespace FENLETEC.Repertorium.Plugins.RejNETWeb
          }
          /// <summary>
          /// Maps statistic codes to DANE indices: 101..146 -&gt; 2..47, 201..204 -&gt; 48..51,
-         /// 301..304 -&gt; 52..55. Codes outside these ranges are ignored.
+         /// 301..304 -&gt; 52..55. Codes outside these ranges, or whose index falls past the DANE
+         /// list, are ignored.
          /// </summary>
          public void SetSumStatystyki(int stat, int wart)
          {
-             if (stat >= 101 && stat <= 146)
+             if (stat >= 101 && stat <= 146 && stat - 99 < xmlDoc.DANE.Count)
              {
                  xmlDoc.DANE[stat - 99].strWartosc = wart.ToString();
              }
              else
-                 if (stat >= 201 && stat <= 204)
+                 if (stat >= 201 && stat <= 204 && stat - 153 < xmlDoc.DANE.Count)
                  {
                      xmlDoc.DANE[stat - 153].strWartosc = wart.ToString();
                  }
                  else
-                     if (stat >= 301 && stat <= 304)
+                     if (stat >= 301 && stat <= 304 && stat - 249 < xmlDoc.DANE.Count)
                      {
                          xmlDoc.DANE[stat - 249].strWartosc = wart.ToString();
                      }
          }
          /// <summary>
          /// Mirrors SetSumStatystyki's code-to-index mapping; unknown codes return 0.
-         /// Convert.ToInt32 throws on a value like "0.00" that is not an integer.
+         /// Decimal text such as "0.00" is parsed as a number and converted to an integer.
          /// </summary>
          public int GetSumStatystyki(int stat)
          {
              if (stat >= 101 && stat <= 146)
              {
-                 return Convert.ToInt32(xmlDoc.DANE[stat - 99].strWartosc);
+                 return Convert.ToInt32(decimal.Parse(xmlDoc.DANE[stat - 99].strWartosc, NumberStyles.Number, CultureInfo.InvariantCulture));
              }
              else
                  if (stat >= 201 && stat <= 204)
                  {
-                     return Convert.ToInt32(xmlDoc.DANE[stat - 153].strWartosc);
+                     return Convert.ToInt32(decimal.Parse(xmlDoc.DANE[stat - 153].strWartosc, NumberStyles.Number, CultureInfo.InvariantCulture));
                  }
                  else
                      if (stat >= 301 && stat <= 304)
                      {
-                         return Convert.ToInt32(xmlDoc.DANE[stat - 249].strWartosc);
+                         return Convert.ToInt32(decimal.Parse(xmlDoc.DANE[stat - 249].strWartosc, NumberStyles.Number, CultureInfo.InvariantCulture));
                      }
              return 0;
          }
