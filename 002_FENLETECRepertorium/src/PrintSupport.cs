@@ -45,6 +45,7 @@ namespace FENLETEC.Repertorium
 			catch (InvalidPrinterException)
 			{
 				MessageBox.Show("Nie znaleziono drukarki !!!");
+				print.PrintPage += new PrintPageEventHandler(PrintSupport_PrintPage);
 			}
 			InitializePreviewSettings();
 		}
@@ -251,8 +252,8 @@ namespace FENLETEC.Repertorium
 
 		public void Preview(FENLETEC.Classes.BalanceSheet sheet, int number, bool FirstEmpty, bool numeruj)
 		{
-            // Preview is skipped when the sheet has fewer than two content items.
-            if (sheet.Contents.Count < 2) return;
+            // Preview is skipped when the sheet has no content items.
+            if (sheet.Contents.Count < 1) return;
 			this.sheet = sheet;
 			startNumber = number;
 			firstEmpty = FirstEmpty;
