@@ -145,7 +145,7 @@ namespace FENLETEC.Repertorium.Przelewy
         }
 
         /// <summary>
-        /// One page holds two copies of the slip, one above the other. Each copy is half the page
+        /// One page holds two copies of the slip, one above the other. Each copy is 45% of the page
         /// high and half the page wide, with a 5% margin at top and left.
         /// </summary>
         private void PrzelewZUS_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
@@ -153,7 +153,7 @@ namespace FENLETEC.Repertorium.Przelewy
             e.Graphics.SetClip(e.PageBounds);
             if (pictureBox1.Image != null)
             {
-                float dl = e.Graphics.VisibleClipBounds.Height * 0.5f;
+                float dl = e.Graphics.VisibleClipBounds.Height * 0.45f;
                 float sz = e.Graphics.VisibleClipBounds.Width * 0.5f;
                 float x = e.Graphics.VisibleClipBounds.Width * 0.05f;
                 float y = e.Graphics.VisibleClipBounds.Height * 0.05f;
