@@ -785,10 +785,10 @@ namespace FENLETEC.Repertorium.Widoki
                     int beneficjenci = karta.Beneficjenci.Count;
                     int podmioty = karta.Podmioty.Count;
                     int podmiotyWims = karta.PodmiotyWImieniu.Count;
-                    // A card prints as many sheets as ObliczLiczbeKart returns for its row; sheet
+                    // A card prints as many sheets as ObliczLiczbeKart returns for its row, at least one; sheet
                     // i shows the i-th beneficiary, ordering party and represented party, and any
                     // list shorter than i gets -1, which prints that section blank.
-                    for (int liczbaKart = ObliczLiczbeKart(index), i = 0; i < liczbaKart; ++i)
+                    for (int liczbaKart = Math.Max(ObliczLiczbeKart(index), 1), i = 0; i < liczbaKart; ++i)
                     {
                         // beneficjent
                         if (i < beneficjenci)
@@ -811,7 +811,7 @@ namespace FENLETEC.Repertorium.Widoki
                         if (karta.Dane.Uwagi.Length > i * 333)
                             czescUwag = karta.Dane.Uwagi.Substring(i * 333);
                         else
-                            czescUwag = karta.Dane.Uwagi;
+                            czescUwag = "";
                         // From the second sheet on, druga stays true until the card is finished,
                         // so fields 06 to 16 print as empty cells on every continuation sheet.
                         if (i > 0)
