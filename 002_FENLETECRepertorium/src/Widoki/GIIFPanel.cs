@@ -460,7 +460,7 @@ namespace FENLETEC.Repertorium.Widoki
                             if(row["id_karty"].ToString()!=aktualna)
 							{
 								aktualna=row["id_karty"].ToString();
-								numerKarty++;
+								do numerKarty++; while(KartyListView.Items[numerKarty].SubItems[0].Text!=aktualna);
 								index2klient[numerKarty]=new ArrayList();
 							}
 							index2klient[numerKarty].Add(i);
@@ -567,7 +567,12 @@ namespace FENLETEC.Repertorium.Widoki
 				selected=CzynnosciListView.SelectedIndices[0];
 
 			CzynnosciListView.Items.Clear();
-			double wartosc=Convert.ToDouble(CzynnosciWartoscComboBox.Text);
+			double wartosc;
+			if(!double.TryParse(CzynnosciWartoscComboBox.Text, out wartosc))
+			{
+				MessageBox.Show("Nieprawidłowa wartość progu.");
+				return;
+			}
 			if(wyborNotariuszaTSCombo.ComboBox.SelectedItem!=null)
 			{
 				this.Cursor=Cursors.WaitCursor;
@@ -579,7 +584,7 @@ namespace FENLETEC.Repertorium.Widoki
 				// Each act sums the values of its fee lines. It is kept when that sum is at least
 				// the threshold times the rate stored for the act's date in kurs_euro. For
 				// example, a threshold of 15000 at a rate of 4.5 keeps sums of 67500 or more.
-				zap[2]="CREATE TABLE giiftmp1 SELECT czynnosc.id_czynnosci, id_uslugodawcy, numer_repertorium, czynnosc.data, wartosc, tytul, SUM(wartosc_przedmiotu) AS suma FROM czynnosc INNER JOIN oplata USING(id_czynnosci) LEFT JOIN kurs_euro ON czynnosc.data = kurs_euro.data WHERE czynnosc.data>='"+this.CzynnosciOdDateTimePicker.Value.ToString("yyyy-MM-dd")+"' AND czynnosc.data<='"+this.CzynnosciDoDateTimePicker.Value.ToString("yyyy-MM-dd")+"'  AND (czynnosc.status='DZISIEJSZY' OR czynnosc.status='ARCHIWUM') AND id_uslugodawcy='"+((Uslugodawca)this.wyborNotariuszaTSCombo.ComboBox.SelectedItem).IdUslugodawcy+"' GROUP BY czynnosc.id_czynnosci HAVING suma >= ("+wartosc+"*wartosc)";
+				zap[2]="CREATE TABLE giiftmp1 SELECT czynnosc.id_czynnosci, id_uslugodawcy, numer_repertorium, czynnosc.data, wartosc, tytul, SUM(wartosc_przedmiotu) AS suma FROM czynnosc INNER JOIN oplata USING(id_czynnosci) LEFT JOIN kurs_euro ON czynnosc.data = kurs_euro.data WHERE czynnosc.data>='"+this.CzynnosciOdDateTimePicker.Value.ToString("yyyy-MM-dd")+"' AND czynnosc.data<='"+this.CzynnosciDoDateTimePicker.Value.ToString("yyyy-MM-dd")+"'  AND (czynnosc.status='DZISIEJSZY' OR czynnosc.status='ARCHIWUM') AND id_uslugodawcy='"+((Uslugodawca)this.wyborNotariuszaTSCombo.ComboBox.SelectedItem).IdUslugodawcy+"' GROUP BY czynnosc.id_czynnosci HAVING suma >= ("+wartosc.ToString(System.Globalization.CultureInfo.InvariantCulture)+"*wartosc)";
 				zap[3]="CREATE TABLE giiftmp SELECT giiftmp1.id_czynnosci FROM giiftmp1 LEFT JOIN karta_transakcji USING(id_czynnosci) ";
 				// Index 0 keeps acts that already have a card and index 1 keeps acts without one.
 				// Any other index adds no WHERE clause, so all acts over the threshold are listed.
