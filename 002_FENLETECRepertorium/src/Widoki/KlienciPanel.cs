@@ -200,7 +200,7 @@ namespace FENLETEC.Repertorium.Widoki
 				string warunek;
 				string tekst = szukajTSTextBox.Text.Replace("\\", "\\\\").Replace("'", "\\'");
 				
-				warunek = " WHERE imie LIKE '" + tekst + "%'" +
+				warunek = " WHERE (imie LIKE '" + tekst + "%'" +
 				          " OR nazwisko LIKE '" + tekst + "%'" +
 				          " OR nazwa LIKE '" + tekst + "%'" +
 				          " OR nip LIKE '" + tekst + "%'" +
@@ -211,7 +211,7 @@ namespace FENLETEC.Repertorium.Widoki
 				          " OR numer_konta LIKE '" + tekst + "%'" +
 				          " OR numer_rejestru_sadowego LIKE '" + tekst + "%'" +
 				          " OR numer_swift LIKE '" + tekst + "%'" +
-				          " OR opis LIKE '" + tekst + "%'";
+				          " OR opis LIKE '" + tekst + "%')";
 
 				if (this.szukajParTSComboBox.SelectedIndex > 0)
 				{
