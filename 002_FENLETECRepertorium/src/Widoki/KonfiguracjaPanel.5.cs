@@ -405,17 +405,13 @@ namespace FENLETEC.Repertorium.Widoki
                     DataBaseEx.Query(uslugodawcy[SelectedIndex].Save());
                     // osoby is used without a null check here, so this branch expects it to have
                     // been filled earlier.
-                    osoby.Clear();
-                    OsobaGIIF osoba = new OsobaGIIF();
-                    if (osoba != null)
+                    for (int i = 0; i < osoby.Count; i++)
                     {
-                        osoba.IdUslugodawcy = uslugodawcy[SelectedIndex].IdUslugodawcy;
-                        osoby.Add(osoba);
-                    }
-                    if (osoba != null)
-                    {
-                        osoba.IdUslugodawcy = uslugodawcy[SelectedIndex].IdUslugodawcy;
-                        osoby.Add(osoba);
+                        OsobaGIIF osoba = osoby[i];
+                        if (osoba != null)
+                        {
+                            osoba.IdUslugodawcy = uslugodawcy[SelectedIndex].IdUslugodawcy;
+                        }
                     }
                     Queries queries = osoby.Save();
                     if (queries.Count > 0)
