@@ -56,13 +56,23 @@ namespace FENLETEC.Repertorium.Widoki
             }
 
             // Clearing the items resets SelectedIndex and raises the SelectedIndexChanged
-            // handlers, which can write a default id back into the configuration before the saved
-            // id is read below.
+            // handlers, which can write a default id back into the configuration, so the saved
+            // ids are kept here and put back before they are read below.
+            long zapisanyODKW = RepertoriumConfiguration2.Repertorium.Zestawienia.IdDefPoborcaODKW;
+            long zapisanyOS = RepertoriumConfiguration2.Repertorium.Zestawienia.IdDefPoborcaOS;
+            long zapisanyUG = RepertoriumConfiguration2.Repertorium.Zestawienia.IdDefPoborcaUG;
+            long zapisanyPCC = RepertoriumConfiguration2.Repertorium.Zestawienia.IdDefPoborcaPCC;
+            long zapisanySD = RepertoriumConfiguration2.Repertorium.Zestawienia.IdDefPoborcaSD;
             domyslnyPoborcaODKWCBox.Items.Clear();
             domyslnyPoborcaOSCBox.Items.Clear();
             domyslnyPoborcaUGCBox.Items.Clear();
             domyslnyPoborcaPCCCBox.Items.Clear();
             domyslnyPoborcaSDCBox.Items.Clear();
+            RepertoriumConfiguration2.Repertorium.Zestawienia.IdDefPoborcaODKW = zapisanyODKW;
+            RepertoriumConfiguration2.Repertorium.Zestawienia.IdDefPoborcaOS = zapisanyOS;
+            RepertoriumConfiguration2.Repertorium.Zestawienia.IdDefPoborcaUG = zapisanyUG;
+            RepertoriumConfiguration2.Repertorium.Zestawienia.IdDefPoborcaPCC = zapisanyPCC;
+            RepertoriumConfiguration2.Repertorium.Zestawienia.IdDefPoborcaSD = zapisanySD;
 
             // Index 0 is always "Brak"; each office sits one place after its index in urzedy.
             domyslnyPoborcaODKWCBox.Items.Add("Brak");
