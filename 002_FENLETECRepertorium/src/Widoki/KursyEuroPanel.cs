@@ -230,6 +230,10 @@ namespace FENLETEC.Repertorium.Widoki
             // cast throw, so every row must carry a rate. The three amounts are the rate times
             // 5000, 10000 and 15000; for example, a rate of 4.3000 gives 21500, 43000 and 64500
             // złoty.
+            if (e.Row.ItemArray[2] is DBNull)
+            {
+                return;
+            }
             KursEuro.ZmienKurs((DateTime)e.Row.ItemArray[2], (double)e.Row.ItemArray[3]);
             e.Row.ItemArray[4] = ((double)e.Row.ItemArray[3] * 5000.0);
             e.Row.ItemArray[5] = ((double)e.Row.ItemArray[3] * 10000.0);
