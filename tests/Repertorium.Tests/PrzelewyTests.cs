@@ -87,9 +87,16 @@ namespace Repertorium.Tests
                     lista.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "Czynsz test").Selected = true;
                     Ui.Komunikat(t => { }, DialogResult.Yes);
                     Ui.Przycisk(panel, "kpKwToolStrip", "usunTSButton").PerformClick();
+
+                    // Saved as new while a row is still selected, then delete: no other slip goes.
+                    Lista(panel).Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "Opłata test").Selected = true;
+                    Ui.Przycisk(panel, "kpKwToolStrip", "edycjaTSButton").PerformClick();
+                    Assert.Equal("Przelew został zapisany", Zapisz(panel, "Kopia test"));
+                    Ui.Komunikat(t => { }, DialogResult.Yes);
+                    Ui.Przycisk(panel, "kpKwToolStrip", "usunTSButton").PerformClick();
                     okno.Close();
                 });
-                Assert.Equal("Opłata test|Bankowy|12,00 ZUS test|PrzelewZUS|1500,00", BD.SExQueryS("SELECT GROUP_CONCAT(CONCAT_WS('|', nazwa, typ, " +
+                Assert.Equal("Opłata test|Bankowy|12,00 ZUS test|PrzelewZUS|1500,00 Kopia test|Bankowy|12,00", BD.SExQueryS("SELECT GROUP_CONCAT(CONCAT_WS('|', nazwa, typ, " +
                     "IF(typ='PrzelewZUS', k03, k05)) ORDER BY id_przelewu SEPARATOR ' ') FROM przelew WHERE id_przelewu > @p0", przed));
             }
             finally

@@ -745,7 +745,10 @@ namespace FENLETEC.Repertorium.Widoki
         /// </summary>
         private void edycjaButton_Click(object sender, EventArgs e)
         {
-            AktywujEdycje(false);
+            if (PrzelewyListView.SelectedIndices.Count > 0)
+            {
+                AktywujEdycje(false);
+            }
         }
 
         /// <summary>
@@ -830,18 +833,18 @@ namespace FENLETEC.Repertorium.Widoki
                 {
                     FENLETEC.Classes.DataBase.Przelew przel = new FENLETEC.Classes.DataBase.Przelew();
                     przel.nazwa = nazwaTextBox.Text;
-                    // The copy saved under the same name takes the type of the matched entry, not
-                    // the class name of the panel being shown.
-                    przel.typ = przelewy[i].typ;
+                    // The copy saved under the same name takes the class name of the panel being
+                    // shown, which matches one of the type constants.
+                    przel.typ = przelew.GetType().Name;
                     przel.k20 = DateTime.Now.ToString("yyyy-MM-dd");
 
                     przelew.DoPrzelewu(przel);
 
                     FENLETEC.Classes.DataBase.DataBaseEx.Query(przel.Save());
                     // The new form goes in at position 0 so that the list stays newest-first. The
-                    // rows are rebuilt from this list only when AktywujListe runs, so the visible
-                    // list does not change until then.
+                    // rows are rebuilt from this list right away, so rows and entries stay in step.
                     przelewy.Insert(0, FENLETEC.Classes.DataBase.Przelew.CreateOstatni());
+                    OdswiezPrzelewyListView();
 
                     MessageBox.Show("Przelew został zapisany jako nowy z tą samą nazwą", "Informacja", MessageBoxButtons.OK);
                 }
@@ -870,9 +873,10 @@ namespace FENLETEC.Repertorium.Widoki
                 // przelewy index for index, because edit and delete look up przelewy by the
                 // selected row index.
                 przelewy.Insert(0, FENLETEC.Classes.DataBase.Przelew.CreateOstatni());
+                OdswiezPrzelewyListView();
 
-                // Enables delete after a save, although the new entry has no row in the list until
-                // the list is rebuilt.
+                // Enables delete after a save, although no row is selected until the user picks
+                // one.
                 usunTSButton.Enabled = true;
                 MessageBox.Show("Przelew został zapisany", "Informacja", MessageBoxButtons.OK);
             }
