@@ -207,7 +207,7 @@ namespace FENLETEC.Repertorium.Widoki
                     string zalacznikID = daneZalacznikow.Rows[zalacznikiListView.SelectedIndices[0]].ItemArray[0].ToString();
 
                     Zalacznik.UsunZBazy(zalacznikID);
-                    daneZalacznikow.Rows[zalacznikiListView.SelectedIndices[0]].Delete();
+                    daneZalacznikow.Rows.RemoveAt(zalacznikiListView.SelectedIndices[0]);
                     zalacznikiListView.SelectedItems[0].Remove();
                     zalacznikiListView.Refresh();
                 }
@@ -299,6 +299,7 @@ namespace FENLETEC.Repertorium.Widoki
         {
             if (e.KeyCode.Equals(Keys.Enter))
             {
+                wyswietlaneOd = 1;
                 PobierzDaneZalacznikow();
                 WyswietlDaneZalacznikow();
             }
