@@ -30,7 +30,7 @@ namespace FENLETEC.Repertorium.Workers {
 	}
 
     public class MainBos {
-        public bool bosON;
+        public bool bosON = true;
         public delegate void StatusChangeHandler( object clock , StatusEventArgs statusInformation );
         public static event StatusChangeHandler OnStatusChange;
 
@@ -40,7 +40,6 @@ namespace FENLETEC.Repertorium.Workers {
         /// they keep it.
         /// </summary>
         public void BosThread() {
-            bosON = true;
             StatusEventArgs statusInfo = new StatusEventArgs( FlagiStatus.Sleeping );
 
             while ( bosON ) {
