@@ -1635,14 +1635,14 @@ namespace FENLETEC.Repertorium.Wydruki
 					+ "WHERE czynnosc.data>='" + Convertions.DateRToM(start) + "' AND czynnosc.data<='" + Convertions.DateRToM(end) + "' " 
 					+ "AND rodzaj.status='1' AND rodzaj.numer != 101 AND rodzaj.numer LIKE('"+dzialCyfry+"__') ";
 
-				// An id of 0 means "do not filter by this person", and bForAll drops all three
+				// An id of 0 or less means "do not filter by this person", and bForAll drops all three
 				// filters. The filters combine with AND, so setting a deputy narrows the result to
 				// actions with both that notary and that deputy.
-				if (!bForAll && idUslugodawcy != 0)
+				if (!bForAll && idUslugodawcy > 0)
 					sql += "AND id_uslugodawcy='" + idUslugodawcy.ToString() + "' ";
-				if (!bForAll && idZastepcy != 0)
+				if (!bForAll && idZastepcy > 0)
 					sql += "AND id_zast_not='" + idZastepcy.ToString() + "' ";
-				if (!bForAll && idReferenta != 0)
+				if (!bForAll && idReferenta > 0)
 					sql += "AND id_ref_czy='" + idReferenta.ToString() + "' ";
 
 				// Only actions with status DZISIEJSZY or ARCHIWUM are counted. Non-parent actions
