@@ -297,7 +297,7 @@ namespace FENLETEC.Repertorium.Wydruki
 
                 // This must run after DataOd and DataDo are set. GetSum below only sees payments
                 // that were loaded for this range.
-                ListaPlatnosci.ReadFromDB(DataOd, DataDo);
+                ListaPlatnosci.ReadFromDB(new DateTime(DataOd.Year, DataOd.Month, 1), DataDo);
                 if (!PoDacie)
                 {
                     ListaChwilowa.ReadFromDB(NumerOd, NumerDo);
@@ -628,12 +628,12 @@ namespace FENLETEC.Repertorium.Wydruki
                         // row, so the updated sum appears there and not on this deed's row.
                         if (SumaWynagrodzenie != 0)
                         {
-                            RzadSuma.Childrens[7].Text = SumaWynagrodzenie.ToString("F");
+                            RzadSuma.Childrens[12].Text = SumaWynagrodzenie.ToString("F");
                         }
 
                         if (SumaLacznie != 0)
                         {
-                            RzadSuma.Childrens[8].Text = SumaLacznie.ToString("F");
+                            RzadSuma.Childrens[13].Text = SumaLacznie.ToString("F");
                         }
                         bufor.Childrens[14].Text = CzynnoscLine["dane_faktury"].ToString();
                         bufor.Childrens[15].Text =
@@ -702,12 +702,12 @@ namespace FENLETEC.Repertorium.Wydruki
                         // The totals go back to the family's first row through LinieRzadSuma.
                         if (SumaWynagrodzenie != 0)
                         {
-                            LinieRzadSuma.Childrens[7].Text = SumaWynagrodzenie.ToString("F");
+                            LinieRzadSuma.Childrens[12].Text = SumaWynagrodzenie.ToString("F");
                         }
 
                         if (SumaLacznie != 0)
                         {
-                            LinieRzadSuma.Childrens[8].Text = SumaLacznie.ToString("F");
+                            LinieRzadSuma.Childrens[13].Text = SumaLacznie.ToString("F");
                         }
 
                         rodzinaOplatInRow = RodzinaOplat;
