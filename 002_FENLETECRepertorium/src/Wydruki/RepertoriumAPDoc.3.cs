@@ -355,8 +355,8 @@ namespace FENLETEC.Repertorium.Wydruki
             naglowekStr.WidthSizeType = System.Windows.Forms.SizeType.AutoSize;
             #endregion
             #region ColumnStr
-            // Entry cells of one register row. Widths follow the headings except column 4, set
-            // here to 200 against its 500-wide heading.
+            // Entry cells of one register row. Widths follow the headings, column 4 included at
+            // 500.
             PrintSquare col1Str = new PrintSquare("col1PS",
                 new PrintSquare[] {  }
             );
@@ -429,7 +429,7 @@ namespace FENLETEC.Repertorium.Wydruki
             col4Str.PercentHeight = 0F;
             col4Str.PercentWidth = 0F;
             col4Str.PrintPosition = PrintingPositionType.None;
-            col4Str.Size = new System.Drawing.SizeF(200F, 15F);
+            col4Str.Size = new System.Drawing.SizeF(500F, 15F);
             col4Str.Text = "dfgdgdfg";
             col4Str.TextAligment = StringAlignment.Near;
             col4Str.TextFormat = new System.Drawing.StringFormat() { Alignment = StringAlignment.Near, LineAlignment = StringAlignment.Near,
