@@ -57,16 +57,15 @@ namespace FENLETEC.Repertorium.Wydruki {
             RantKwadracikMargin.Top = 1f;
             RantKwadracikMargin.Bottom = 1f;
 
-            // RantBorderZero is never given values here; the four lines that follow write into
-            // RantKwadracikMargin instead. Both Rant objects therefore need to be read with this
-            // in mind.
+            // RantBorderZero is a frame with all four sides at zero, set by the four lines that
+            // follow.
             Rant RantBorderZero = new Rant();
-            // These assignments run after the one-unit values above, so every cell that uses
-            // RantKwadracikMargin ends up with the values written here.
-            RantKwadracikMargin.Left = 0f;
-            RantKwadracikMargin.Right = 0f;
-            RantKwadracikMargin.Top = 0f;
-            RantKwadracikMargin.Bottom = 0f;
+            // These assignments set only RantBorderZero; RantKwadracikMargin keeps its one-unit
+            // values.
+            RantBorderZero.Left = 0f;
+            RantBorderZero.Right = 0f;
+            RantBorderZero.Top = 0f;
+            RantBorderZero.Bottom = 0f;
 
 
 
@@ -731,8 +730,7 @@ namespace FENLETEC.Repertorium.Wydruki {
             tytolPS.ChildrenArrange = ChildrenArrangeType.None;
             tytolPS.Font = new Font("Arial", 9.75f, FontStyle.Regular, GraphicsUnit.Point, ((System.Byte)(238)));
             tytolPS.FontKolor = Color.Black;
-            // RantBorderZero was never given values, so the title frame is whatever a new Rant
-            // holds by default.
+            // The title frame uses RantBorderZero, so it is drawn with no border.
             tytolPS.Frame = RantBorderZero;
             tytolPS.FrameColor = Color.Black;
             tytolPS.HeightSizeType = SizeType.Absolute;
@@ -1079,7 +1077,7 @@ namespace FENLETEC.Repertorium.Wydruki {
             col4PS.PercentHeight = 0F;
             col4PS.PercentWidth = 0F;
             col4PS.PrintPosition = PrintingPositionType.Flow;
-            col4PS.Size = new SizeF(200, 15);
+            col4PS.Size = new SizeF(500, 15);
             col4PS.Text = "dfgdgdfg";
             col4PS.TextAligment = StringAlignment.Near;
             col4PS_SF.Alignment = StringAlignment.Near;
