@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using FENLETEC.Controls.ToolStripData;
 using FENLETEC.DB;
@@ -22,9 +23,10 @@ namespace Repertorium.Tests
             {
                 BD.SExNonQuery("INSERT INTO czynnosc (id_czynnosci, numer_repertorium, data, status, numer_aktu, tytul, strony, tresc, rodzina_oplat) VALUES " +
                     "(@p0, '501/2002', @p2, 'ARCHIWUM', 12, 'Umowa', 'Jan Kowalski', 'Umowa sprzedaży lokalu', @p0), " +
-                    "(@p1, '502/2002', @p2, 'ARCHIWUM', 0, 'Poświadczenie', 'Ewa Nowak', 'Poświadczenie podpisu', @p1)", Pierwszy, Pierwszy + 1, Dzien);
+                    "(@p1, '502/2002', @p2, 'ARCHIWUM', 0, 'Poświadczenie', 'Ewa Nowak', 'Poświadczenie podpisu', @p1), " +
+                    "(@p3, '499/2002', @p4, 'ARCHIWUM', 0, 'Umowa', 'Adam Wcześniejszy', 'Umowa', @p3)", Pierwszy, Pierwszy + 1, Dzien, Pierwszy + 2, Dzien.AddDays(-4));
                 BD.SExNonQuery("INSERT INTO oplata (id_czynnosci, wartosc_przedmiotu, podatek_od_czynnosci_cywilnoprawnych, wynagrodzenie_notariusza, podatek_vat) VALUES " +
-                    "(@p0, 300000, 6000, 1910, 439.30), (@p1, 0, 0, 25, 5.75)", Pierwszy, Pierwszy + 1);
+                    "(@p0, 300000, 6000, 1910, 439.30), (@p1, 0, 0, 25, 5.75), (@p2, 50000, 1000, 0, 0)", Pierwszy, Pierwszy + 1, Pierwszy + 2);
                 string[] byly = Wydruki.Teraz();
                 string[] numery = null;
                 string zapisano = null, bilans = null;
@@ -57,6 +59,11 @@ namespace Repertorium.Tests
                         Ui.Znajdz<TextBox>(f, "numerDoTB").Text = "502/2002";
                         Ui.Dialog();
                         Ui.Znajdz<Button>(f, "wydruk2BT").PerformClick();
+                        Ui.Znajdz<RadioButton>(f, "dzienRB").Checked = true;
+                        FENLETEC.Classes.Configuration.RepertoriumConfiguration2.Repertorium.DrukRepNa1SrtonieA3 = true;
+                        Ui.Dialog();
+                        Ui.Znajdz<Button>(f, "wydruk2BT").PerformClick();
+                        FENLETEC.Classes.Configuration.RepertoriumConfiguration2.Repertorium.DrukRepNa1SrtonieA3 = false;
                         f.Close();
                     });
                     Ui.Przycisk(panel, "archiwumToolStrip", "drukujTSButton").PerformClick();
@@ -76,8 +83,11 @@ namespace Repertorium.Tests
                 Assert.Contains("502/2002", numer);
                 Assert.DoesNotContain("501/2002", numer);
                 Assert.Contains("Repertorium A/2002", numer);
-                // The preview came before both prints: had it printed, its pages would be here.
-                Assert.Single(Wydruki.Teraz().Except(byly), pdf => Wydruki.Tekst(pdf).Contains("501/2002"));
+                // On one sheet the deed's row holds its fees too, and the month's balance up to the
+                // day counts the deed of 2 May.
+                Assert.Contains(7000.ToString("F2"), Wydruki.Tekst(Wydruki.Nowy(byly, pdf => Regex.IsMatch(Wydruki.Tekst(pdf), "501/2002.*6000,00.*1910,00"))));
+                // The preview came before the prints by day: had it printed, its pages would be here.
+                Assert.Equal(2, Wydruki.Teraz().Except(byly).Count(pdf => Wydruki.Tekst(pdf).Contains("501/2002")));
             }
         }
     }
