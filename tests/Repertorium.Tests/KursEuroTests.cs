@@ -20,7 +20,10 @@ namespace Repertorium.Tests
         {
             RepertoriumConfiguration.Load();
             BD.Polacz();
+            // A Monday at least 20 days back, with two working days after it in its month.
             DateTime ostatni = DateTime.Today.AddDays(-20);
+            while (ostatni.DayOfWeek != DayOfWeek.Monday || ostatni.AddDays(2).Month != ostatni.Month)
+                ostatni = ostatni.AddDays(-1);
             DataTable byly = BD.SExQueryDT("SELECT * FROM kurs_euro WHERE data >= @p0", ostatni.AddDays(-31));
             string plik = Path.GetTempFileName();
             // The bank's rates of the last weeks: working days only, table numbers counting on.
@@ -38,6 +41,7 @@ namespace Repertorium.Tests
                     serwer.Start(Port);
                     string stan = null, odmowa = null;
                     DataTable kursy = null;
+                    double naMiejscu = 0;
                     Ui.Run(() =>
                     {
                         RepertoriumForm okno = Program.UtworzOkno();
@@ -60,6 +64,7 @@ namespace Repertorium.Tests
                         kursy = (DataTable)siatka.DataSource;
                         DataRow pierwszy = kursy.Rows.Cast<DataRow>().First(r => (DateTime)r["Data"] > ostatni);
                         pierwszy["Kurs EURO"] = 4.5;
+                        naMiejscu = (double)pierwszy["15000 EU w PLN"];
                         miesiac.Value = ostatni;
                         miesiac.Value = ostatni.AddDays(1);
                         kursy = ((DataTable)siatka.DataSource).Copy();
@@ -75,6 +80,8 @@ namespace Repertorium.Tests
                     Assert.Equal(4.5, (double)edytowany["Kurs EURO"]);
                     Assert.Equal(22500.0, (double)edytowany[" 5000 EU w PLN"], 6);
                     Assert.Equal(67500.0, (double)edytowany["15000 EU w PLN"], 6);
+                    // The edited row's amounts follow its rate at once.
+                    Assert.Equal(67500.0, naMiejscu, 6);
                     DataRow pobrany = kursy.Rows.Cast<DataRow>().Where(r => (DateTime)r["Data"] > ostatni).Skip(1).First();
                     string[] zDanych = wDanych.Single(l => l.Split(';')[2] == ((DateTime)pobrany["Data"]).ToString("yyyy-MM-dd")).Split(';');
                     Assert.Equal(int.Parse(zDanych[1].Substring(0, 3)), (int)pobrany["Nr. Tabeli NBP"]);

@@ -162,7 +162,7 @@ namespace FENLETEC.Repertorium.Widoki
                 DGkursyEuro.TableStyles.Add(TStyle);
                 // Attached after the table is replaced, so the handler hooks the table that was
                 // just loaded. A later LoadKursy adds the table anew and subscribes again.
-                dse.Tables[0].RowChanging += new DataRowChangeEventHandler(KursyEuroPanel_RowChanging);
+                dse.Tables[0].ColumnChanged += new DataColumnChangeEventHandler(KursyEuroPanel_ColumnChanged);
         }
         /// <summary>
         /// Saves the whole current table, so the table must already be loaded by LoadKursy.
@@ -224,20 +224,21 @@ namespace FENLETEC.Repertorium.Widoki
             }
         }
 
-        private void KursyEuroPanel_RowChanging(object sender, DataRowChangeEventArgs e)
+        private void KursyEuroPanel_ColumnChanged(object sender, DataColumnChangeEventArgs e)
         {
-            // Fires before a row change is committed. A null rate in column 3 makes the double
-            // cast throw, so every row must carry a rate. The three amounts are the rate times
+            // Fires when the rate (column 3) is changed; a row's values can't be set while the
+            // row change itself is being committed. A null rate makes the double cast throw, so
+            // every row must carry a rate. The three amounts are the rate times
             // 5000, 10000 and 15000; for example, a rate of 4.3000 gives 21500, 43000 and 64500
             // złoty.
-            if (e.Row.ItemArray[2] is DBNull)
+            if (e.Column.Ordinal != 3 || e.Row.ItemArray[2] is DBNull)
             {
                 return;
             }
             KursEuro.ZmienKurs((DateTime)e.Row.ItemArray[2], (double)e.Row.ItemArray[3]);
-            e.Row.ItemArray[4] = ((double)e.Row.ItemArray[3] * 5000.0);
-            e.Row.ItemArray[5] = ((double)e.Row.ItemArray[3] * 10000.0);
-            e.Row.ItemArray[6] = ((double)e.Row.ItemArray[3] * 15000.0);
+            e.Row[4] = ((double)e.Row.ItemArray[3] * 5000.0);
+            e.Row[5] = ((double)e.Row.ItemArray[3] * 10000.0);
+            e.Row[6] = ((double)e.Row.ItemArray[3] * 15000.0);
         }
 
         #region Component Designer generated code
