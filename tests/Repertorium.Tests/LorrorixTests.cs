@@ -5,6 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using FENLETEC.Classes.Configuration;
+using FENLETEC.Classes.DataBase;
 using FENLETEC.DB;
 using FENLETEC.Plugins.GiiFXML;
 using FENLETEC.Repertorium;
@@ -207,7 +208,8 @@ namespace Repertorium.Tests
                 {
                     RepertoriumForm okno;
                     Control panel = k.Otworz(out okno, k.Plik("t1.csv", "Deal;Login;DateStamp;Amount;Currency", "6001;917003;2017-03-01 10:00:00;8000;EUR",
-                        "6002;917003;2017-03-16 10:00:00;8000;EUR", "6003;917003;2017-03-20 10:00:00;7000;EUR", "6004;917004;2017-03-03 10:00:00;16000;EUR"));
+                        "6002;917003;2017-03-16 10:00:00;8000;EUR", "6003;917003;2017-03-20 10:00:00;7000;EUR", "6004;917004;2017-03-03 10:00:00;16000;EUR",
+                        "6007;917004;2017-03-31;100;EUR"));
                     Importuj(panel, k.Plik("t2.csv", "Deposit and Withdrawal EUR", "Deal;Login;Name;Date;Comment;Amount", "6005;917001;Łukasz Żółkiewski;2017-03-04 08:00:00;Deposit;20000",
                         "6006;917001;Łukasz Żółkiewski;2017-03-05 08:00:00;Withdrawal to card;-17200"));
                     Ui.Znajdz<Button>(panel, "wyszukajPowiazaneBT").PerformClick();
@@ -218,9 +220,91 @@ namespace Repertorium.Tests
                 });
 
                 Assert.Equal(new[] { "6001 Nie 8000,00 Wczytana", "6004 Nie 16000,00 Wczytana", "6005 Nie 20000,00 Wczytana", "6006 Nie 17200,00 Wczytana",
-                    "6002 Tak 15000,00 Powiazana", "6003 Tak 15000,00 Powiazana" }, powiazane);
+                    "6002 Tak 15000,00 Powiazana", "6003 Tak 15000,00 Powiazana", "6007 Nie 100,00 Wczytana" }, powiazane);
                 // A deposit is no GIIF row; a withdrawal of 15 000 EUR or more is shown alone.
                 Assert.Equal(new[] { "6004", "6006", "6002", "6003" }, doGiif);
+            }
+        }
+
+        [Fact]
+        public void ReportsLinkAPersonsWithdrawalsUnderAnyLoginAndTheAmlReportListsTheHighRiskClientsRowsOfThePeriod()
+        {
+            using (Kancelaria k = new Kancelaria())
+            {
+                // A second login of the same person (PESEL), who is no high-risk client.
+                k.Plik("klienci.csv", "id_lorrorix;nazwa;nazwisko;imie;pesel;rodzaj;auth_person;aml", "917001;;Żółkiewski;Łukasz;80010112345;1;;HR",
+                    "917005;;Żółkiewski;Łukasz;80010112345;1;;");
+                string plik = k.Plik("t.csv", "Deposit and Withdrawal EUR", "Deal;Login;Name;Date;Comment;Amount",
+                    "7001;917001;Łukasz Żółkiewski;2017-03-02 10:00:00;Withdrawal to card;-9000", "7002;917001;Łukasz Żółkiewski;2017-03-03 10:00:00;Deposit;8000",
+                    "7003;917005;Łukasz Żółkiewski;2017-03-10 10:00:00;Withdrawal to card;-7000", "7004;917001;Łukasz Żółkiewski;2017-05-10 10:00:00;Withdrawal to card;-100");
+                Directory.CreateDirectory(Path.Combine(k.Folder, "AML"));
+                string raport = null, aml = null;
+                Ui.Run(() =>
+                {
+                    RepertoriumForm okno;
+                    Control panel = k.Otworz(out okno, plik);
+                    Ui.Znajdz<DateTimePicker>(panel, "raportOdDTP").Value = Dzien;
+                    Ui.Znajdz<DateTimePicker>(panel, "raportDoDTP").Value = Dzien.AddDays(30);
+                    Ui.Znajdz<Button>(panel, "raportPowiazaneBT").PerformClick();
+                    Ui.Znajdz<Button>(panel, "raportPowiazaneAmlBT").PerformClick();
+                    raport = File.ReadAllText(Directory.GetFiles(Path.Combine(k.Folder, "fg")).Single());
+                    aml = File.ReadAllText(Directory.GetFiles(Path.Combine(k.Folder, "AML")).Single());
+                    okno.Close();
+                });
+
+                // The withdrawals of both logins within 14 days make 16 000 EUR; the deposit and the row after the period stay out.
+                Assert.Contains(@"\cell 16000,00\cell", raport);
+                Assert.Contains(@"\intbl 7001\cell", raport);
+                Assert.Contains(@"\intbl 7003\cell", raport);
+                Assert.DoesNotContain(@"\intbl 7002\cell", raport);
+                Assert.Contains(@"\intbl 7001\cell", aml);
+                Assert.Contains(@"\intbl 7002\cell", aml);
+                Assert.DoesNotContain(@"\intbl 7003\cell", aml);
+                Assert.DoesNotContain(@"\intbl 7004\cell", aml);
+            }
+        }
+
+        [Fact]
+        public void ScrolledListsOfTransactionsAndCardsAreFilteredDownToFewerRows()
+        {
+            using (Kancelaria k = new Kancelaria())
+            {
+                // 30 cards of a deed of the notary, the first of them a correction.
+                long akt = k.Rejestr.PierwszeId + 700, karta = OstatnieId.CurrentData().IdKarty + 700;
+                BD.SExNonQuery("INSERT INTO czynnosc (id_czynnosci, numer_repertorium, data, status, id_uslugodawcy) VALUES (@p0, '7000/2017', @p1, 'ARCHIWUM', @p2)", akt, Dzien, Rejestr.Notariusz);
+                for (int i = 0; i < 30; i++)
+                    BD.SExNonQuery("INSERT INTO karta_transakcji (id_karty, id_czynnosci, numer_karty, status, data_rejestracji_transakcji) VALUES (@p0, @p1, @p2, @p3, @p4)",
+                        karta + i, akt, i + 1, i == 0 ? 0 : 1, Dzien);
+                string plik = k.Plik("t.csv", new[] { "Deposit and Withdrawal EUR", "Deal;Login;Name;Date;Comment;Amount", "7200;917004;Adam Nowak;2017-03-21 10:00:00;Withdrawal to card;-20000" }
+                    .Concat(Enumerable.Range(7100, 30).Select(d => d + ";917004;Adam Nowak;2017-03-20 10:00:00;Deposit;100")).ToArray());
+                string[] doGiif = null;
+                string blad = null;
+                int korekty = 0;
+                Ui.Run(() =>
+                {
+                    RepertoriumForm okno;
+                    Control panel = k.Otworz(out okno, plik);
+                    // The first row chosen and the list scrolled down, then only the GIIF rows shown.
+                    ListView lista = Ui.Znajdz<ListView>(panel, "transakcjeLV");
+                    lista.Items[0].Selected = true;
+                    lista.TopItem = lista.Items[20];
+                    Ui.Znajdz<CheckBox>(panel, "pokazTylkoGiiFChB").Checked = true;
+                    doGiif = Transakcje(panel).Select(t => t.Split(' ')[0]).ToArray();
+
+                    Ui.Znajdz<Button>(panel, "KartyZastosujButton").PerformClick();
+                    ListView karty = Ui.Znajdz<ListView>(panel, "KartyListView");
+                    karty.Items[0].Selected = true;
+                    karty.TopItem = karty.Items[20];
+                    Ui.Znajdz<ComboBox>(panel, "KartyStatusComboBox").SelectedIndex = 0;
+                    Ui.Komunikat(t => blad = t);
+                    Ui.Znajdz<Button>(panel, "KartyZastosujButton").PerformClick();
+                    korekty = karty.Items.Count;
+                    okno.Close();
+                });
+
+                Assert.Equal(new[] { "7200" }, doGiif);
+                Assert.Null(blad);
+                Assert.Equal(1, korekty);
             }
         }
 

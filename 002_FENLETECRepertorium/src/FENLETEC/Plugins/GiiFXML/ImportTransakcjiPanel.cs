@@ -290,7 +290,7 @@ continue;
                         {
                             // Only the first ten characters are read, as yyyy-MM-dd. A shorter
                             // date gives DateTime.MinValue.
-                            if (values[2].Length > 10)
+                            if (values[2].Length >= 10)
                             {
                                 ts.Data = new DateTime(Convert.ToInt32(values[2].Substring(0, 4)), Convert.ToInt32(values[2].Substring(5, 2)), Convert.ToInt32(values[2].Substring(8, 2)));
                             }
@@ -316,7 +316,7 @@ continue;
                         }
                         else
                         {
-                            if (values[3].Length > 10)
+                            if (values[3].Length >= 10)
                             {
                                 ts.Data = new DateTime(Convert.ToInt32(values[3].Substring(0, 4)), Convert.ToInt32(values[3].Substring(5, 2)), Convert.ToInt32(values[3].Substring(8, 2)));
                             }
@@ -1016,7 +1016,7 @@ continue;
             {
                 transakcjeLV.SelectedIndices.Clear();
                 transakcjeLV.SelectedIndices.Add(indx);
-                transakcjeLV.TopItem = transakcjeLV.Items[indt];
+                transakcjeLV.TopItem = transakcjeLV.Items[Math.Min(indt, transakcjeLV.Items.Count - 1)];
             }
 
             usunBT.Enabled = false;
@@ -1543,7 +1543,9 @@ continue;
                 {
                     Trasa.RemoveAt(o);
                     o--;
-                    continue; 
+                    // When the last rows go, the rows kept before them still get their batch below.
+                    if (o < 0 || o < Trasa.Count - 1)
+                        continue; 
                 }               
 
                 wka2 = Trasa[o].LoginKlienta.ToString();
@@ -1594,9 +1596,8 @@ continue;
                         break;
                     }
 
-                    // The withdrawal test looks at the window's first row, not at xx, so deposits
-                    // of the same client inside the window are added too.
-                    if (Trasa[xx].Stan != TransakcjaState.Powiazana && Trasa[xx].Stan != TransakcjaState.Usunieta && Trasa[x].Wyplata == true) 
+                    // Only withdrawals of the same client inside the window are added.
+                    if (Trasa[xx].Stan != TransakcjaState.Powiazana && Trasa[xx].Stan != TransakcjaState.Usunieta && Trasa[xx].Wyplata == true) 
                     {
 
 
@@ -1677,7 +1678,9 @@ continue;
                 {
                     Trasa.RemoveAt(o);
                     o--;
-                    continue;
+                    // When the last rows go, the rows kept before them still get their batch below.
+                    if (o < 0 || o < Trasa.Count - 1)
+                        continue;
                 }
 
                 wka2 = Trasa[o].LoginKlienta.ToString();
@@ -2027,7 +2030,7 @@ continue;
 
                     if (IsXLS)
                     {
-                        if (values[2].Length > 10)
+                        if (values[2].Length >= 10)
                         {
                             ts.Data = new DateTime(Convert.ToInt32(values[2].Substring(0, 4)), Convert.ToInt32(values[2].Substring(5, 2)), Convert.ToInt32(values[2].Substring(8, 2)));
                         }
@@ -2049,7 +2052,7 @@ continue;
                     }
                     else
                     {
-                        if (values[3].Length > 10)
+                        if (values[3].Length >= 10)
                         {
                             ts.Data = new DateTime(Convert.ToInt32(values[3].Substring(0, 4)), Convert.ToInt32(values[3].Substring(5, 2)), Convert.ToInt32(values[3].Substring(8, 2)));
                         }

@@ -714,7 +714,7 @@ namespace FENLETEC.Repertorium.Plugins.LORRORIX.Widoki
 						KartyListView.SelectedIndices.Clear();
 						KartyListView.SelectedIndices.Add(indeksZaznaczonego);
 
-						KartyListView.TopItem = KartyListView.Items[indeksPierwszegoWidzialnego];
+						KartyListView.TopItem = KartyListView.Items[Math.Min(indeksPierwszegoWidzialnego, KartyListView.Items.Count - 1)];
 					}
 
 				}
