@@ -167,7 +167,7 @@ namespace FENLETEC.Repertorium
 								}
 							}
 							tempQueryCzynnosciWWypisie = tempQueryCzynnosciWWypisie+" ORDER BY id_czynnosci";
-							tempQuerySumaOplat = tempQuerySumaOplat+" GROUP BY id_czynnosci ORDER BY id_czynnosci";
+							tempQuerySumaOplat = tempQuerySumaOplat+" ORDER BY id_czynnosci";
 								
 							//Ilość czynności w wypisie (faktura za wszystko jak za jeden tylko że z kilkoma tytułami)
 							DataRow oplaty = DataBaseEx.QueryDs(tempQuerySumaOplat).Tables[0].Rows[0];

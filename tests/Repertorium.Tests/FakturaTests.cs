@@ -77,7 +77,7 @@ namespace Repertorium.Tests
             /// </summary>
             private static void UsunDaneTestu()
             {
-                foreach (string tabela in new[] { "oplata", "powiazanie_czynnosc_klient", "czynnosc" })
+                foreach (string tabela in new[] { "oplata", "powiazanie_czynnosc_klient", "powiazanie_czynnosc_wypis", "czynnosc" })
                     BD.SExNonQuery("DELETE FROM " + tabela + " WHERE id_czynnosci > @p0 AND id_czynnosci < @p1", Pierwszy, Pierwszy + 1000);
                 BD.SExNonQuery("DELETE FROM klient_archiwum WHERE id_klienta > @p0 AND id_klienta < @p1", Pierwszy, Pierwszy + 1000);
                 BD.SExNonQuery("DELETE FROM uslugodawca WHERE id_uslugodawcy = @p0", Pierwszy + 1);
@@ -319,10 +319,19 @@ namespace Repertorium.Tests
             using (Dane dane = new Dane())
                 Ui.Run(() =>
                 {
+                    // Two copies (wypisy) of the first deed, 30 + 6.90 VAT and 20 + 4.60 VAT.
+                    for (int i = 3; i <= 4; i++)
+                    {
+                        BD.SExNonQuery("INSERT INTO czynnosc (id_czynnosci, numer_repertorium, data, status, tytul, id_uslugodawcy) VALUES (@p0, @p1, CURDATE(), 'DZISIEJSZY', 'Wypis', @p2)",
+                            Pierwszy + i, Dane.Numer(i), Pierwszy + 1);
+                        BD.SExNonQuery("INSERT INTO powiazanie_czynnosc_wypis (id_czynnosci, id_wypisu) VALUES (@p0, @p1)", Pierwszy + 1, Pierwszy + i);
+                    }
+                    BD.SExNonQuery("INSERT INTO oplata (id_czynnosci, wynagrodzenie_notariusza, podatek_vat, id_stawki, procent_podatku) VALUES " +
+                        "(@p0, 30, 6.90, 1, 23), (@p1, 20, 4.60, 1, 23)", Pierwszy + 3, Pierwszy + 4);
                     RepertoriumForm okno;
                     Control panel = Ui.Widok(RepertoriumView.Faktury, out okno);
                     Wybierz(panel);
-                    string[][] kroki = new string[4][];
+                    string[][] kroki = new string[5][];
                     Ui.Gdy<FakturaForm>(f =>
                     {
                         DataGridView pozycje = Ui.Znajdz<DataGridView>(f, "dataGrid1");
@@ -346,6 +355,19 @@ namespace Repertorium.Tests
                         Ui.Znajdz<Button>(f, "anuluj").PerformClick();
                     });
                     Ui.Przycisk(panel, "fakturaToolStrip", "nowaTSButton").PerformClick();
+                    // The deed with its two copies, the copies grouped in one line.
+                    Ui.Gdy<FakturaForm>(f =>
+                    {
+                        DataGridView pozycje = Ui.Znajdz<DataGridView>(f, "dataGrid1");
+                        TextBox czynnosci = Ui.Znajdz<TextBox>(f, "czynnosci");
+                        czynnosci.Text = Dane.Numer(1) + "," + Dane.Numer(3) + "," + Dane.Numer(4);
+                        Ui.Zdarzenie(czynnosci, "OnKeyPress", new KeyPressEventArgs('\r'));
+                        Ui.Zdarzenie(Ui.Znajdz<CheckBox>(f, "gWypisy"), "OnClick", EventArgs.Empty);
+                        kroki[4] = pozycje.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Tytulem"].Value + "|" + r.Cells["Ilosc"].Value + "|" +
+                            ((double)r.Cells["Brutto"].Value).ToString("F2").Replace(',', '.')).ToArray();
+                        Ui.Znajdz<Button>(f, "anuluj").PerformClick();
+                    });
+                    Ui.Przycisk(panel, "fakturaToolStrip", "nowaTSButton").PerformClick();
                     okno.Close();
 
                     string darowizna = "Za Rep. A nr " + Dane.Numer(2) + " - Umowa darowizny|615.00", sprzedaz = "Za Rep. A nr " + Dane.Numer(1) + " - Umowa sprzedaży lokalu|1230.00";
@@ -353,6 +375,8 @@ namespace Repertorium.Tests
                     Assert.Equal(new[] { sprzedaz, darowizna }, kroki[1]);
                     Assert.Equal(new[] { sprzedaz, darowizna, "|0.00" }, kroki[2]);
                     Assert.Equal(new[] { darowizna, "|0.00" }, kroki[3]);
+                    Assert.Equal(new[] { "Za Rep. A nr " + Dane.Numer(1) + " - Umowa sprzedaży lokalu|1|1230.00",
+                        "wypisy czynnosci Rep. A Nr. " + Dane.Numer(1) + " Numery Rep. A " + Dane.Numer(3) + " - " + Dane.Numer(4) + "|2|61.50" }, kroki[4]);
                 });
         }
 
