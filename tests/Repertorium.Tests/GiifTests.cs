@@ -20,6 +20,11 @@ namespace Repertorium.Tests
     public class GiifTests
     {
         private const int Port = 18426;
+
+        /// <summary>
+        /// A certificate with an EC key, which the GIIF encryption (RSA key transport) can't use.
+        /// </summary>
+        private const string KluczEC = "MIIBcjCCARegAwIBAgIUeyZPwQon+XFzU4cTN9zBH8hZoP0wCgYIKoZIzj0EAwIwDTELMAkGA1UEAwwCRUMwIBcNMjYxMjE3MTczMDEzWhgPMjEyNjExMjMxNzMwMTNaMA0xCzAJBgNVBAMMAkVDMFkwEwYHKoZIzj0CAQYIKoZIzj0DAQcDQgAExXBIo/W9SUREDOy4/v6CDg1CV0cMTAXL2lFuNF2afaJ13fE1+jcYt1EnM3UBLGTzKmpPWDR90CruKWt2s6m+TqNTMFEwHQYDVR0OBBYEFN/Gw8WoK2bOONM1H0GTJfs9WtMKMB8GA1UdIwQYMBaAFN/Gw8WoK2bOONM1H0GTJfs9WtMKMA8GA1UdEwEB/wQFMAMBAf8wCgYIKoZIzj0EAwIDSQAwRgIhANQNevvcb0V5vW61/910OVjGkr0PEgNXXBzqzPJUrnzAAiEAj3liSsNMLmzRYEa3urMSNCgJifdOUkfAdo3gPK6q8JU=";
         private static readonly DateTime Dzien = new DateTime(2001, 3, 15);
 
         /// <summary>
@@ -302,7 +307,7 @@ namespace Repertorium.Tests
         {
             using (Kancelaria k = new Kancelaria())
             {
-                string brak = null, podpisano = null;
+                string brak = null, podpisano = null, nieudany = null, pytanie = null, wyslano = null, potem = null;
                 string[] przed = null, po = null;
                 int wyslanePrzed = 0;
                 Ui.Run(() =>
@@ -327,16 +332,42 @@ namespace Repertorium.Tests
                     wyslanePrzed = k.Wiadomosci().Length;
 
                     File.Move(Path.Combine(k.Folder, "giif.cer"), Path.Combine(k.Folder, "klucz", "giif.cer"));
+                    // First a GIIF key that the encryption can't use: the file stays unsigned.
+                    string zlyKlucz = Path.Combine(k.Folder, "klucz", "0.cer");
+                    File.WriteAllBytes(zlyKlucz, Convert.FromBase64String(KluczEC));
                     Ui.Znajdz<ListView>(panel, "plikiListView").Items[0].Checked = true;
                     Ui.Przycisk(panel, "giifToolStrip", "plikiGiifTSButton").PerformClick();
                     Ui.Komunikat(t => podpisano = t);
                     Ui.Przycisk(panel, "giifToolStrip", "pospisziSzyfrujTSButton").PerformClick();
+                    nieudany = BD.SExQueryS("SELECT typ FROM giif_plik WHERE plik=@p0", k.Plik("B01X.xml").Replace('/', '\\'));
+                    File.Delete(zlyKlucz);
+                    Ui.Przycisk(panel, "giifToolStrip", "pospisziSzyfrujTSButton").PerformClick();
                     Ui.Przycisk(panel, "giifToolStrip", "wyslijGiiFTSButton").PerformClick();
                     po = Pliki(panel);
+
+                    // A chosen file sent while the mail server is away: only the failure is told.
+                    string wskazany = Path.Combine(k.Folder, "wskazany.xml");
+                    File.WriteAllText(wskazany, "<a/>");
+                    RepertoriumConfiguration.SerwerPoczty = "127.0.0.1:1";
+                    Ui.Dialog(wskazany);
+                    Ui.Komunikat(t => wyslano = t);
+                    Ui.Komunikat(t => potem = t);
+                    Ui.Przycisk(panel, "giifToolStrip", "wyslijwskazanyPlikDoGiifTSButton").PerformClick();
+
+                    // A chosen file whose signing fails is not offered for sending, though an older signed copy is there.
+                    File.WriteAllText(wskazany + ".p7m", "stary");
+                    File.WriteAllBytes(zlyKlucz, Convert.FromBase64String(KluczEC));
+                    Ui.Dialog(wskazany);
+                    Ui.Komunikat(t => pytanie = t, DialogResult.No);
+                    Ui.Przycisk(panel, "giifToolStrip", "podpisziSzyfrujWskazanyPlikTSButton").PerformClick();
                     okno.Close();
                 });
 
                 Assert.Equal("Brak i nie wybrano podpisu giif !!!", brak);
+                Assert.Equal("NiePodpisany", nieudany);
+                Assert.Null(pytanie);
+                Assert.Equal("Problem z wysłaniem pliku.", wyslano);
+                Assert.Null(potem);
                 Assert.Equal(new[] { "B01X.xml NiePodpisany" }, przed);
                 Assert.Equal(0, wyslanePrzed);
                 Assert.Equal("Podpisano i zaczyfrowano plik " + Path.Combine(k.Folder, DateTime.Today.ToString("yyyy-MM-dd"), "B01X.xml.p7m").Replace('/', '\\'), podpisano);

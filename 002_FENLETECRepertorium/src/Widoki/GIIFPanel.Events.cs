@@ -325,7 +325,7 @@ namespace FENLETEC.Repertorium.Widoki
 
         /// <summary>
         /// This signs only the checked entries that are still unsigned and whose source file
-        /// exists, and stores them as signed.
+        /// exists, and stores those it signed as signed.
         /// </summary>
         private void pospisziSzyfrujTSButton_Click(object sender, EventArgs e)
         {
@@ -349,7 +349,8 @@ namespace FENLETEC.Repertorium.Widoki
                                 System.Windows.Forms.MessageBox.Show("Brak i nie wybrano podpisu giif !!!");
                                 return;
                             }
-                            podpis.PodpiszIszyfrojGiiF(ld.Plik, ld.PlikPodpisany);
+                            if (!podpis.PodpiszIszyfrojGiiF(ld.Plik, ld.PlikPodpisany))
+                                continue;
                             ld.Typ = TypPlikuGiiF.Podpisany;
                             ld.DataPodpisania = DateTime.Now;
                             new GiifPlikiDaneDB { Dane = ld }.Save();
@@ -410,9 +411,9 @@ namespace FENLETEC.Repertorium.Widoki
                             "Notaris - pliki GIIF", "Plik w załączniku", pl.Dane.Plik);
                        
                         pl.Dane.DataPodpisania = DateTime.Now;
+                        MessageBox.Show("Plik wysłano.");
                     }
                     catch { MessageBox.Show("Problem z wysłaniem pliku."); }
-                    finally { MessageBox.Show("Plik wysłano."); }
                 }
             }
         }
@@ -500,7 +501,8 @@ namespace FENLETEC.Repertorium.Widoki
                         return;
                     }
 
-                    podpis.PodpiszIszyfrojGiiF(pl.Dane.Plik, pl.Dane.PlikPodpisany);
+                    if (!podpis.PodpiszIszyfrojGiiF(pl.Dane.Plik, pl.Dane.PlikPodpisany))
+                        return;
 
                     pl.Dane.DataPodpisania = System.DateTime.Now;
                     pl.Dane.Typ = TypPlikuGiiF.Podpisany;
