@@ -179,7 +179,7 @@ namespace FENLETEC.Repertorium.Formularze
 			grafika.DrawString(miejcowoscKancelarii,czcionka,pedzel,lx*gw,(wy[5]+2*oy)*gh);
 			grafika.DrawString(kodPocztowyKancelarii,czcionka,pedzel,0.464F*gw,(wy[5]+2*oy)*gh);
 			grafika.DrawString(pocztaKancelarii,czcionka,pedzel,0.61F*gw,(wy[5]+2*oy)*gh);
-			if(kwotaPodatku.Length>3)
+			if(KwotaPodatku.Length>0)
 			{
 				StringFormat sf=new StringFormat();
 				sf.Alignment=StringAlignment.Far;
